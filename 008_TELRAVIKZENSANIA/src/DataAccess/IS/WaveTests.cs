@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using NUnit.Framework;
+using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
+using TELRAVIK.Framework.Common.DataStructures;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.IfManagerObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IS.AssocManagerObjects;
+using TELRAVIK.Framework.Common.FilterStructures;
+using TELRAVIK.Framework.Common.Manager;
+using TELRAVIK.ZENSANIA.DataAccess.DA2.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.DA2.BusinessObjects;
+using System.Collections;
+
+
+namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.IS
+{
+	/// <summary>
+	/// Summary description for WaveManagerTests
+	/// </summary>
+	[TestFixture]
+	public class WaveTests : TELRAVIK.Framework.DataAccess.UNuitTestBase
+	{
+		protected WaveManager manager;
+		public WaveTests() : base()
+		{
+			manager = new WaveManager();
+		}
+		protected Wave CreateNewWave()
+		{
+			Wave obj = new Wave();
+			obj.WaveCode		= "Test Test Test";
+			obj.WaveName		= "Test Test Test Test Test Tes";
+			UserManager UpdatedUserManager = new UserManager();
+			obj.UpdatedUser = UpdatedUserManager.GetAll(1)[0];
+			UserManager CreatedUserManager = new UserManager();
+			obj.CreatedUser = CreatedUserManager.GetAll(1)[0];
+			obj.CreatedDate		= System.DateTime.Now;
+			obj.UpdatedDate		= System.DateTime.Now;
+			obj.Version		= null;
+			return obj;
+		}
+
+		protected Wave GetFirstWave()
+		{
+			IList<Wave> objects = manager.GetAll(1);
+			
+			if(objects.Count == 0)
+			{
+				Assert.Fail("All tables must have at least one row for unit tests to succeed.");
+			}
+
+			return objects[0];
+		}
+
+		#region Test methods
+		[Test]
+		public void Create()
+		{
+			try
+			{
+				Wave obj = CreateNewWave();
+			
+			    object id = manager.Save(obj);
+			
+				Assert.IsNotNull(id);
+			}
+			catch(Exception ex)
+			{
+				Assert.Fail(ex.ToString());
+			}
+		}
+
+		[Test]
+		public void Read()
+		{
+			try
+			{
+				Wave obj1 = CreateNewWave();
+			
+			    manager.Save(obj1);
+			
+				Wave obj2 = manager.GetById(obj1.Id);
+			
+				Assert.AreEqual(obj1, obj2); // Technically, they're not "Equal", but we want to know if all the internal values are equal
+			}
+			catch(Exception ex)
+			{
+				Assert.Fail(ex.ToString());
+			}
+		}
+
+		[Test]
+		public void Update()
+		{
+			try
+			{
+				Wave obj1 = GetFirstWave();
+				obj1.UpdatedDate	= System.DateTime.Now;
+				
+				manager.Update(obj1);
+				
+				Wave obj2 = manager.GetById(obj1.Id);
+			
+				Assert.AreEqual(obj1.UpdatedDate, obj2.UpdatedDate);
+			}
+			catch(Exception ex)
+			{
+				Assert.Fail(ex.ToString());
+			}
+		}
+
+		[Test]
+		public void Delete()
+		{
+			try
+			{
+				Wave obj = GetFirstWave();
+				
+				manager.Delete(obj);
+				
+				obj = manager.GetById(obj.Id);
+				
+				Assert.IsNull(obj);
+			}
+			catch(Exception ex)
+			{
+				Assert.Fail(ex.ToString());
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using NHibernate;
+using NHibernate.Criterion;
+using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.Framework.Common;
+using TELRAVIK.Framework.Common.Collections;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
+namespace TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects
+{
+    public class EntityCatalogManager: ManagerBase<EntityCatalog, Int32>
+    {
+        #region Constructor
+
+        public EntityCatalogManager() : base() { }
+
+        public EntityCatalogManager(INHibernateSession session) : base(session) { }
+        #endregion
+	}
+}

@@ -1,0 +1,23 @@
+using System;
+using NHibernate;
+using NHibernate.Criterion;
+using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.Framework.Common;
+using TELRAVIK.Framework.Common.Collections;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
+namespace TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects
+{
+    public class OrderPartnerManager : ManagerBase<OrderPartner, Int32>
+    {
+        #region Constructor
+
+        public OrderPartnerManager()
+            : base() { }
+
+        public OrderPartnerManager(INHibernateSession session)
+            : base(session) { }
+
+        #endregion
+    }
+}

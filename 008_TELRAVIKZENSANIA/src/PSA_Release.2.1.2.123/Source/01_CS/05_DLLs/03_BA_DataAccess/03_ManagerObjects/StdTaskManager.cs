@@ -1,0 +1,20 @@
+using System;
+using NHibernate;
+using NHibernate.Criterion;
+using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.Framework.Common;
+using TELRAVIK.Framework.Common.Collections;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
+namespace TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects
+{
+    public class StdTaskManager: ManagerBase<StdTask, Int32>
+    {
+        #region Constructor
+
+        public StdTaskManager() : base() { }
+
+        public StdTaskManager(INHibernateSession session) : base(session) { }
+        #endregion
+	}
+}

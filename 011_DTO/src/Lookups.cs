@@ -1,0 +1,34 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace TELRAVIK.Framework.DataTransferObjects
+{
+    [Serializable]
+    [DataContract]
+    public class Lookup
+    {
+        [Serializable]
+        public enum AuthorityType
+        {
+            PCCode,
+            Entity,
+            UserGroup,
+            User
+        }
+
+        [Serializable]
+        public enum AuthorityClass
+        {
+            Role,
+            Privilege
+        }
+
+        [Serializable]
+        public enum SelectOption
+        {
+            UnSelect,
+            Select,
+            All
+        }
+    }
+}
