@@ -1,0 +1,19 @@
+using NHibernate.Tool.hbm2ddl;
+using NUnit.Framework;
+using TELRAVIK.Framework.DataAccess;
+
+namespace TELRAVIK.ZENSANIA.Tests
+{
+    /// <summary>
+    /// Creates the schema from the mappings once per run.
+    /// </summary>
+    [SetUpFixture]
+    public class DatabaseSetUp
+    {
+        [OneTimeSetUp]
+        public void CreateSchema()
+        {
+            new SchemaExport(NHibernateSessionManager.Instance.Configuration).Create(false, true);
+        }
+    }
+}
