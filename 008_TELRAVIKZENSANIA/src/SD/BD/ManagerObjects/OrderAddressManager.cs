@@ -5,10 +5,11 @@ using NHibernate.Criterion;
 using NHibernate;
 using TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.Framework.Common.Util;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.SD.ManagerObjects
 {
+  using Order = TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects.Order;
+
   /// <summary>
   /// OrderAddress manger class
   /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.Common.Exceptions;
 using System.Text;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using System.Collections.Generic;

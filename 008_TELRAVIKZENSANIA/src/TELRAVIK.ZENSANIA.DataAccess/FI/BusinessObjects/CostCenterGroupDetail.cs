@@ -1,6 +1,5 @@
 using System;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.Common.Exceptions;
 using System.Text;
 namespace TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects
 {
