@@ -4,8 +4,6 @@ using System.Collections;
 using System.Collections.Generic;
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.Framework.Common.Criterion;
-using TELRAVIK.Framework.Common.Exceptions;
 
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;

@@ -7,8 +7,6 @@ using NUnit.Framework;
 
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.Framework.Common.Util;
-using TELRAVIK.Framework.DataAccess.Exceptions;
 
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
@@ -16,7 +14,6 @@ using System.Linq.Expressions;
 using System.Runtime.Serialization;
 using NHibernate;
 using NHibernate.Transform;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Utility;
 using TELRAVIK.Framework.DataAccess;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.BA

@@ -7,8 +7,7 @@ using NUnit.Framework;
 
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.Framework.Common.Util;
-using TELRAVIK.Framework.DataAccess.Exceptions;
+using TELRAVIK.Framework.DataAccess;
 
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;

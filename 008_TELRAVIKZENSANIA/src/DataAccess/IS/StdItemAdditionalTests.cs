@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
-using TELRAVIK.Framework.Common.DataStructures;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.IfManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.IS.AssocManagerObjects;
-using TELRAVIK.Framework.Common.FilterStructures;
-using TELRAVIK.Framework.Common.Manager;
-using TELRAVIK.ZENSANIA.DataAccess.DA2.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.DA2.BusinessObjects;
 using System.Collections;
 
 

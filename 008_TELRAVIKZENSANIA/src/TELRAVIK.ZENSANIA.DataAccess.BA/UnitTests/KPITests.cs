@@ -1,7 +1,6 @@
 using System;
 using NUnit.Framework;
 using TELRAVIK.ZENSANIA.DataAccess;
-using TELRAVIK.ZENSANIA.DataAccess.Enums;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.Framework.DataAccess;

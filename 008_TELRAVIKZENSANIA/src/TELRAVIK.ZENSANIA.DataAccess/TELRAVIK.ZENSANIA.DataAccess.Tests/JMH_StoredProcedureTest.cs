@@ -1,10 +1,7 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.Common.BusinessObjects;
 using TELRAVIK.Framework.Common;
-using TELRAVIK.Framework.Common.BusinessObjects.ServiceSet;
-using TELRAVIK.Framework.Common.BusinessObjects.SearchSet;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.Common
 {

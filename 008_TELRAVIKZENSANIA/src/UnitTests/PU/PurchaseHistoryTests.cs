@@ -32,7 +32,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             purchaseHistory.OrderTypeID = 34;
             purchaseHistory.StdItemID = 2;
             purchaseHistory.ItemID = 9;
-            purchaseHistory.RelatedDocType = (PUDocTypeCode)0;
+            purchaseHistory.RelatedDocType = 0;
             purchaseHistory.RelatedDocCode = "Test T";
             purchaseHistory.RelatedDocID = 5;
             purchaseHistory.RelatedDocDetailID = 33;
@@ -45,9 +45,9 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             purchaseHistory.WorkGroupID = 17;
             purchaseHistory.PurchaseAgentID = 67;
             purchaseHistory.PaymentTermID = 43;
-            purchaseHistory.ShipmentTermCode = (ShipmentTerm)0;
-            purchaseHistory.ShipmentMethodCode = (ShipmentMethod)0;
-            purchaseHistory.PaymentMethodCode = (PaymentMethod)0;
+            purchaseHistory.ShipmentTermCode = 0;
+            purchaseHistory.ShipmentMethodCode = 0;
+            purchaseHistory.PaymentMethodCode = 0;
             purchaseHistory.OrderID = 85;
             purchaseHistory.OrderCode = "Test Tes";
             purchaseHistory.DeptID = 26;

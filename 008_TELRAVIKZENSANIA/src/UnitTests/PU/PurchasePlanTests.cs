@@ -42,7 +42,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             purchasePlan.LocalPrice = 1;
             purchasePlan.PurchaseAgentID = 65;
             purchasePlan.Comments = "Test Test Test Test Test Test Test Test T";
-            purchasePlan.LineStatus = (LineStatus)3;
+            purchasePlan.LineStatus = 3;
             UserManager UserManager_UpdatedUserManager = new UserManager();
             purchasePlan.UpdatedUser = UserManager_UpdatedUserManager.GetAll(1)[0];
             UserManager UserManager_CreatedUserManager = new UserManager();

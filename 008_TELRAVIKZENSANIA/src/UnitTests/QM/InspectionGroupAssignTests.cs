@@ -26,7 +26,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.QM
         protected InspectionGroupAssign CreateNewInspectionGroupAssign()
         {
             InspectionGroupAssign inspectionGroupAssign = new InspectionGroupAssign();
-            inspectionGroupAssign.InspectionGroupCode = (InspectionSolutionCode)0;
+            inspectionGroupAssign.InspectionGroupCode = 0;
             inspectionGroupAssign.Comments = "Test Test Test Test Test Test Test Test Test ";
             inspectionGroupAssign.Version = null;
             InspectionSolutionManager InspectionSolutionManager_InspectionSolutionManager = new InspectionSolutionManager();

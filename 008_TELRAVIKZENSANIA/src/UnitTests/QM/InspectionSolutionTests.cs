@@ -5,8 +5,6 @@ using TELRAVIK.ZENSANIA.DataAccess.QM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using Spring.Context;
-using Spring.Context.Support;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common;
 using System.Collections.Generic;

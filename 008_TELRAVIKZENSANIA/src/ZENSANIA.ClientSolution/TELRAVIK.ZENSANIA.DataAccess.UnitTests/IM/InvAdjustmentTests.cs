@@ -6,11 +6,9 @@ using System.Data;
 using NUnit.Framework;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common.Utility;
-using TELRAVIK.ZENSANIA.Data;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.PM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.HR.ManagerObjects;
 
 

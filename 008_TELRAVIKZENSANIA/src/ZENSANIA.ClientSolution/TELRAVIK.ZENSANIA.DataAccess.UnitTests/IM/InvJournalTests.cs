@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using NUnit.Framework;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common.Utility;
-using TELRAVIK.ZENSANIA.Data;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;

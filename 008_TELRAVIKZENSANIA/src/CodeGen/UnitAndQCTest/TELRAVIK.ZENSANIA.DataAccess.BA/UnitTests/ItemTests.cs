@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using TELRAVIK.ZENSANIA.DataAccess;
-using TELRAVIK.ZENSANIA.DataAccess.Enums;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.Framework.DataAccess;

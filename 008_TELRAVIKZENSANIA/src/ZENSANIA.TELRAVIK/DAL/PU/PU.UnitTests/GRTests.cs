@@ -49,10 +49,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
 			newGR.StorageAreaID = (Int32?)18;
 			newGR.ReceiptReason = 0;
 			newGR.OrderTypeID = 9;
-			newGR.ShipmentTermCode = (Int32?)0;
-			newGR.ShipmentMethodCode = (Int32?)0;
-			newGR.PaymentTermID = (Int32?)47;
-			newGR.PaymentMethodCode = (Int32?)0;
+			newGR.ShipmentTermCode = 0;
+			newGR.ShipmentMethodCode = 0;
+			newGR.PaymentTermID = 47;
+			newGR.PaymentMethodCode = 0;
 			newGR.FromPortCode = "Test Test Test";
 			newGR.ToPortCode = "Test Te";
 			newGR.PretaxAmount = 2;
@@ -60,8 +60,8 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
 			newGR.TotalAmount = 69;
 			newGR.TotalLocalAmount = 90;
 			newGR.Comments = "Test Test Test Test ";
-			newGR.PrintNum = (Int32?)98;
-			newGR.Status = (TELRAVIK.Framework.DataAccess.DocumentStatus?)0;
+			newGR.PrintNum = 98;
+			newGR.Status = 0;
 			newGR.CreatedDate = DateTime.Now ;
 			newGR.UpdatedDate = DateTime.Now ;
 			//Variant Type properties

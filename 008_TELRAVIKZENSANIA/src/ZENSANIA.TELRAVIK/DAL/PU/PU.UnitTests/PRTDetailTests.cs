@@ -64,7 +64,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             newPRTDetail.CostPrice = (Decimal?)7;
             newPRTDetail.BaseQty = 24;
             newPRTDetail.Remark = "Test Test Tes";
-            newPRTDetail.LineStatus = (TELRAVIK.Framework.DataAccess.DocumentLineStatus?)0;
+            newPRTDetail.LineStatus = 0;
             newPRTDetail.CreatedDate = DateTime.Now;
             newPRTDetail.UpdatedDate = DateTime.Now;
             //Variant Type properties

@@ -39,25 +39,25 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             //primitive properties
             newPRT.PRTCode = "Test Test ";
             newPRT.DocumentDate = DateTime.Now;
-            newPRT.WorkGroupID = (Int32?)68;
-            newPRT.PurchaseAgentID = (Int32?)69;
-            newPRT.SOBID = (Int32?)40;
-            newPRT.AccYear = (Int32?)97;
-            newPRT.AccPeriod = (Int32?)50;
+            newPRT.WorkGroupID = 68;
+            newPRT.PurchaseAgentID = 69;
+            newPRT.SOBID = 40;
+            newPRT.AccYear = 97;
+            newPRT.AccPeriod = 50;
             newPRT.PostDate = DateTime.Now;
             newPRT.BuyerID = 39;
-            newPRT.ShipFromID = (Int32?)72;
-            newPRT.ShipToID = (Int32?)84;
-            newPRT.BillToID = (Int32?)77;
+            newPRT.ShipFromID = 72;
+            newPRT.ShipToID = 84;
+            newPRT.BillToID = 77;
             newPRT.CarrierID = (Int32?)22;
-            newPRT.DeptID = (Int32?)81;
+            newPRT.DeptID = 81;
             newPRT.Revision = (Int32?)0;
             newPRT.PaymentTermID = (Int32?)99;
             newPRT.ShipmentTermCode = (Int32?)0;
             newPRT.ShipmentMethodCode = (Int32?)0;
             newPRT.PaymentMethodCode = (Int32?)0;
             newPRT.ReturnReasonCode = 0;
-            newPRT.RelatedDocType = (Int16?)0;
+            newPRT.RelatedDocType = 0;
             newPRT.RelatedDocID = (Int32?)60;
             newPRT.RelatedDocCode = "Te";
             newPRT.RefrenceNo = "Tes";
@@ -68,7 +68,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.PU
             newPRT.StorageAreaID = (Int32?)19;
             newPRT.PrintNum = (Int32?)64;
             newPRT.Comments = "Te";
-            newPRT.Status = (TELRAVIK.Framework.DataAccess.DocumentStatus?)0;
+            newPRT.Status = 0;
             newPRT.CreatedDate = DateTime.Now;
             newPRT.UpdatedDate = DateTime.Now;
             //Variant Type properties

@@ -6,7 +6,6 @@ namespace TELRAVIK.ZENSANIA.DataAccess.UnitTests.BA
     using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
     using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 	using TELRAVIK.Framework.DataAccess;
-	using TELRAVIK.Framework.DataAccess.ManagerObjects.Interface;
 
     [TestFixture]
     public class MyHomeSettingTests : UNuitTestBase
