@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using NHibernate;
+using NHibernate.Mapping.ByCode;
+using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
+
+namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
+{
+    /// <summary>
+    /// 业务对象的映射(按约定): 表 {模块}_{类}, 主键列 {类}ID, 属性列 = 属性名,
+    /// 关联列 {属性}ID (Entity 类关联如 BGEntity 为 BGID; 与同名标量属性同列时关联只读),
+    /// 一对多的外键取子对象指回本类的关联列, 没有时为多对多, 中间表 {模块}_{类}{类}。
+    /// </summary>
+    public class BusinessObjectMapper : ConventionModelMapper
+    {
+        public BusinessObjectMapper()
+        {
+            IsEntity((type, declared) => IsBusinessObject(type));
+            IsRootEntity((type, declared) => IsBusinessObject(type) && !IsBusinessObject(type.BaseType));
+            IsTablePerClass((type, declared) => true);
+            IsPersistentId((member, declared) => member.Name == "Id" && !IsComposed(member.ReflectedType));
+            IsPersistentProperty((member, declared) => declared || (IsPersistent(member) && !string.Equals(member.Name, member.ReflectedType.Name + "ID", StringComparison.OrdinalIgnoreCase)));
+            IsOneToMany((member, declared) => ElementType(member) != null && !IsManyToMany(member));
+            IsManyToMany((member, declared) => ElementType(member) != null && IsManyToMany(member));
+            IsBag((member, declared) => ElementType(member) != null);
+
+            BeforeMapClass += (inspector, type, map) =>
+            {
+                map.Table(TableName(type));
+                if (IsComposed(type))
+                {
+                    return;
+                }
+                map.Id(id =>
+                {
+                    id.Column(type.Name + "ID");
+                    Type idType = IdType(type);
+                    id.Generator(idType == typeof(int) || idType == typeof(long) ? Generators.Identity : Generators.Assigned);
+                });
+                if (HasNonVirtualMembers(type))
+                {
+                    map.Lazy(false);
+                }
+            };
+            BeforeMapJoinedSubclass += (inspector, type, map) =>
+            {
+                map.Table(TableName(type));
+                map.Key(key => key.Column(type.BaseType.Name + "ID"));
+            };
+            BeforeMapProperty += (inspector, member, map) =>
+            {
+                if (member.LocalMember.GetPropertyOrFieldType() == typeof(string))
+                {
+                    map.Type(NHibernateUtil.StringClob);
+                }
+            };
+            BeforeMapManyToOne += (inspector, member, map) =>
+            {
+                string column = ColumnOf((PropertyInfo)member.LocalMember);
+                map.Column(column);
+                if (HasScalarColumn(member.GetContainerEntity(inspector), column))
+                {
+                    map.Insert(false);
+                    map.Update(false);
+                }
+                map.NotFound(NotFoundMode.Ignore);
+            };
+            BeforeMapOneToOne += (inspector, member, map) => map.Constrained(false);
+            BeforeMapBag += (inspector, member, map) =>
+            {
+                PropertyInfo property = (PropertyInfo)member.LocalMember;
+                Type owner = property.ReflectedType;
+                Type element = ElementType(property);
+                if (IsManyToMany(property))
+                {
+                    Type[] pair = new[] { owner, element }.OrderBy(p => p.Name).ToArray();
+                    map.Table(TableName(pair[0]).Split('_')[0] + "_" + pair[0].Name + pair[1].Name);
+                    map.Key(key => key.Column(owner.Name + "ID"));
+                    map.Inverse(owner != pair[0] && HasCollectionOf(element, owner));
+                }
+                else
+                {
+                    map.Key(key => key.Column(KeyColumn(property)));
+                    map.Inverse(true);
+                }
+            };
+            BeforeMapManyToMany += (inspector, member, map) =>
+                map.Column(ElementType((PropertyInfo)member.LocalMember).Name + "ID");
+
+            // 会员账号的键(与主键 UserID 同名不同列)
+            Class<BA.BusinessObjects.User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
+
+            // 会计年度、期间以自然键(账簿, 年度[, 期间])为主键
+            Class<AccountingYear>(map => map.ComposedId(id =>
+            {
+                id.Property(p => p.SOBID);
+                id.Property(p => p.AccYear);
+            }));
+            Class<AccountingPeriod>(map => map.ComposedId(id =>
+            {
+                id.Property(p => p.SOBID);
+                id.Property(p => p.AccYear);
+                id.Property(p => p.AccPeriod);
+            }));
+        }
+
+        private static bool IsBusinessObject(Type type)
+        {
+            for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
+            {
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(BusinessBase<>))
+                {
+                    return type != t;
+                }
+            }
+            return false;
+        }
+
+        private static bool IsComposed(Type type)
+        {
+            return type == typeof(AccountingYear) || type == typeof(AccountingPeriod);
+        }
+
+        private static string TableName(Type type)
+        {
+            string[] parts = type.Namespace.Split('.');
+            return parts[Array.IndexOf(parts, "DataAccess") + 1] + "_" + type.Name;
+        }
+
+        private static Type IdType(Type type)
+        {
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(BusinessBase<>))
+                {
+                    return t.GetGenericArguments()[0];
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// 有读写访问器的属性; *_Bool 是对 Y/N 列的换算, 不是列
+        /// </summary>
+        private static bool IsPersistent(MemberInfo member)
+        {
+            PropertyInfo property = member as PropertyInfo;
+            if (property == null || !property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0)
+            {
+                return false;
+            }
+            return !property.Name.EndsWith("_Bool");
+        }
+
+        private static bool HasNonVirtualMembers(Type type)
+        {
+            return type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+                .SelectMany(p => p.GetAccessors())
+                .Any(p => !p.IsVirtual || p.IsFinal);
+        }
+
+        private static Type ElementType(MemberInfo member)
+        {
+            PropertyInfo property = member as PropertyInfo;
+            if (property == null || !property.PropertyType.IsGenericType)
+            {
+                return null;
+            }
+            Type element = property.PropertyType.GetGenericArguments()[0];
+            return IsBusinessObject(element) && typeof(IEnumerable<>).MakeGenericType(element).IsAssignableFrom(property.PropertyType) ? element : null;
+        }
+
+        /// <summary>
+        /// 多对一关联 {前缀}{类} 的列: {前缀}{类}ID 或 {前缀}ID, 依被关联类集合名中的 By{列}、
+        /// 本类的同名标量属性而定; 都没有时对 Entity 为 {前缀}ID, 其余为 {属性}ID
+        /// </summary>
+        private static string ColumnOf(PropertyInfo property)
+        {
+            string name = property.Name;
+            Type type = property.PropertyType;
+            if (name.Length <= type.Name.Length || !name.EndsWith(type.Name))
+            {
+                return name + "ID";
+            }
+            string prefixColumn = name.Substring(0, name.Length - type.Name.Length) + "ID";
+            string[] hints = type.GetProperties()
+                .Select(p => p.Name.LastIndexOf("By", StringComparison.OrdinalIgnoreCase) > 0 && ElementType(p) != null ? p.Name.Substring(p.Name.LastIndexOf("By", StringComparison.OrdinalIgnoreCase) + 2) : null)
+                .Where(p => p != null).ToArray();
+            if (hints.Contains(name + "ID", StringComparer.OrdinalIgnoreCase))
+            {
+                return name + "ID";
+            }
+            if (hints.Contains(prefixColumn, StringComparer.OrdinalIgnoreCase) || HasScalarColumn(property.ReflectedType, prefixColumn))
+            {
+                return prefixColumn;
+            }
+            if (HasScalarColumn(property.ReflectedType, name + "ID") || type.Name != "Entity")
+            {
+                return name + "ID";
+            }
+            return prefixColumn;
+        }
+
+        private static bool HasScalarColumn(Type owner, string column)
+        {
+            return owner.GetProperties().Any(p => string.Equals(p.Name, column, StringComparison.OrdinalIgnoreCase) && !IsBusinessObject(p.PropertyType) && ElementType(p) == null);
+        }
+
+        /// <summary>
+        /// 子对象中指回本类的关联(不计创建人、修改人); 集合名 ...By{列} 指明是哪一个
+        /// </summary>
+        private static PropertyInfo[] BackReferences(PropertyInfo collection)
+        {
+            Type owner = collection.ReflectedType;
+            PropertyInfo[] candidates = ElementType(collection).GetProperties()
+                .Where(p => p.PropertyType == owner && p.Name != "CreatedUser" && p.Name != "UpdatedUser")
+                .ToArray();
+            int by = collection.Name.LastIndexOf("By", StringComparison.OrdinalIgnoreCase);
+            if (candidates.Length > 1 && by > 0)
+            {
+                string hint = collection.Name.Substring(by + 2);
+                return candidates.Where(p => string.Equals(ColumnOf(p), hint, StringComparison.OrdinalIgnoreCase)
+                    || string.Equals(p.Name + "ID", hint, StringComparison.OrdinalIgnoreCase)).ToArray();
+            }
+            return candidates;
+        }
+
+        private static string ScalarKey(PropertyInfo collection)
+        {
+            Type element = ElementType(collection);
+            int by = collection.Name.LastIndexOf("By", StringComparison.OrdinalIgnoreCase);
+            string hint = by > 0 ? collection.Name.Substring(by + 2) : collection.ReflectedType.Name + "ID";
+            PropertyInfo scalar = element.GetProperties().FirstOrDefault(p => string.Equals(p.Name, hint, StringComparison.OrdinalIgnoreCase));
+            return scalar == null || IsBusinessObject(scalar.PropertyType) ? null : scalar.Name;
+        }
+
+        private static bool IsManyToMany(MemberInfo member)
+        {
+            PropertyInfo collection = (PropertyInfo)member;
+            return BackReferences(collection).Length != 1 && ScalarKey(collection) == null;
+        }
+
+        private static string KeyColumn(PropertyInfo collection)
+        {
+            PropertyInfo[] back = BackReferences(collection);
+            return back.Length == 1 ? ColumnOf(back[0]) : ScalarKey(collection);
+        }
+
+        private static bool HasCollectionOf(Type type, Type element)
+        {
+            return type.GetProperties().Any(p => ElementType(p) == element);
+        }
+    }
+}
