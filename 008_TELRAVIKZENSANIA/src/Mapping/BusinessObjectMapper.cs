@@ -5,7 +5,9 @@ using System.Reflection;
 using NHibernate;
 using NHibernate.Mapping.ByCode;
 using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
 {
@@ -63,8 +65,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.Column(column);
                 if (HasScalarColumn(member.GetContainerEntity(inspector), column))
                 {
+                    // 由同列的标量属性写入, 不加约束
                     map.Insert(false);
                     map.Update(false);
+                    map.ForeignKey("none");
                 }
                 map.NotFound(NotFoundMode.Ignore);
             };
@@ -83,15 +87,36 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 }
                 else
                 {
-                    map.Key(key => key.Column(KeyColumn(property)));
+                    map.Key(key =>
+                    {
+                        key.Column(KeyColumn(property));
+                        if (HasScalarColumn(element, KeyColumn(property)))
+                        {
+                            // 子对象以标量属性记外键: 不加约束, 0 表示没有
+                            key.ForeignKey("none");
+                        }
+                    });
                     map.Inverse(true);
                 }
             };
             BeforeMapManyToMany += (inspector, member, map) =>
                 map.Column(ElementType((PropertyInfo)member.LocalMember).Name + "ID");
 
+            // 标准物料的附加信息与标准物料同主键; 物料的属性扩展(子类)与物料同主键
+            Class<StdItemAdditional>(map =>
+            {
+                map.Id(p => p.Id, id =>
+                {
+                    id.Column("StdItemID");
+                    id.Generator(Generators.Foreign<StdItemAdditional>(p => p.StdItem));
+                });
+                map.OneToOne(p => p.StdItem, o => o.Constrained(true));
+            });
+            Class<StdItem>(map => map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All)));
+            Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
+
             // 会员账号的键(与主键 UserID 同名不同列)
-            Class<BA.BusinessObjects.User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
+            Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
 
             // 会计年度、期间以自然键(账簿, 年度[, 期间])为主键
             Class<AccountingYear>(map => map.ComposedId(id =>
