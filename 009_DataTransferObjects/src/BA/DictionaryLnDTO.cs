@@ -1,0 +1,23 @@
+using System;
+using System.Runtime.Serialization;
+using TELRAVIK.Framework.DataTransferObjects;
+
+namespace TELRAVIK.ZENSANIA.DataTransferObjects.BA
+{
+    [DataContract]
+    [Serializable]
+    public class DictionaryLnDTO : DataTransferObjectBase<int>
+    {
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string DicName { get; set; }
+
+        [DataMember]
+        public int DictionaryID { get; set; }
+
+        [DataMember]
+        public string LanguageCode { get; set; }
+    }
+}

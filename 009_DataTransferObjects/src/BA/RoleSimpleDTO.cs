@@ -1,0 +1,19 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace TELRAVIK.ZENSANIA.DataTransferObjects.BA
+{
+    [DataContract]
+    [Serializable]
+    public class RoleSimpleDTO
+    {
+        [DataMember]
+        public string Code { get; set; }
+
+        [DataMember]
+        public int ID { get; set; }
+
+        [DataMember]
+        public string Name { get; set; }
+    }
+}
