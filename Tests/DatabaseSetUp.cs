@@ -1,4 +1,3 @@
-using NHibernate.Tool.hbm2ddl;
 using NUnit.Framework;
 using TELRAVIK.Framework.DataAccess;
 
@@ -13,7 +12,7 @@ namespace TELRAVIK.ZENSANIA.Tests
         [OneTimeSetUp]
         public void CreateSchema()
         {
-            new SchemaExport(NHibernateSessionManager.Instance.Configuration).Create(false, true);
+            NHibernateSessionManager.Instance.BuildSchema(true);
         }
     }
 }

@@ -1,11 +1,15 @@
 using System;
 using ConfigurationManager = System.Configuration.ConfigurationManager;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using NHibernate;
 using NHibernate.Cfg;
 using NHibernate.Cfg.ConfigurationSchema;
 using NHibernate.Mapping.ByCode;
+using NHibernate.Tool.hbm2ddl;
 
 namespace TELRAVIK.Framework.DataAccess
 {
@@ -19,6 +23,7 @@ namespace TELRAVIK.Framework.DataAccess
         private static INHibernateSession _threadSession;
 
         private readonly object _locker = new object();
+        private readonly List<Assembly> _mappingAssemblies = new List<Assembly>();
         private Configuration _configuration;
         private ISessionFactory _sessionFactory;
 
@@ -79,7 +84,37 @@ namespace TELRAVIK.Framework.DataAccess
             }
         }
 
-        private static Configuration BuildConfiguration()
+        /// <summary>
+        /// 按映射建立(recreate 时先删除)或补齐数据库结构, 再执行映射程序集中内嵌的 SQL 脚本(存储过程与固定数据)
+        /// </summary>
+        public void BuildSchema(bool recreate)
+        {
+            if (recreate)
+            {
+                new SchemaExport(Configuration).Create(false, true);
+            }
+            else
+            {
+                new SchemaUpdate(Configuration).Execute(false, true);
+            }
+            using (ISession session = SessionFactory.OpenSession())
+            {
+                foreach (Assembly assembly in _mappingAssemblies)
+                {
+                    foreach (string name in assembly.GetManifestResourceNames().Where(p => p.EndsWith(".sql")).OrderBy(p => p))
+                    {
+                        using (StreamReader reader = new StreamReader(assembly.GetManifestResourceStream(name)))
+                        using (IDbCommand command = session.Connection.CreateCommand())
+                        {
+                            command.CommandText = reader.ReadToEnd();
+                            command.ExecuteNonQuery();
+                        }
+                    }
+                }
+            }
+        }
+
+        private Configuration BuildConfiguration()
         {
             Configuration configuration = new Configuration().Configure();
             IHibernateConfiguration section = ConfigurationManager.GetSection(CfgXmlHelper.CfgSectionName) as IHibernateConfiguration;
@@ -87,7 +122,9 @@ namespace TELRAVIK.Framework.DataAccess
             {
                 foreach (MappingConfiguration mapping in section.SessionFactory.Mappings.Where(p => !string.IsNullOrEmpty(p.Assembly)))
                 {
-                    AddMappings(configuration, Assembly.Load(mapping.Assembly));
+                    Assembly assembly = Assembly.Load(mapping.Assembly);
+                    _mappingAssemblies.Add(assembly);
+                    AddMappings(configuration, assembly);
                 }
             }
             return configuration;

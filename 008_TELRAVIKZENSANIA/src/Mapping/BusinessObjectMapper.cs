@@ -14,7 +14,8 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
     /// <summary>
     /// 业务对象的映射(按约定): 表 {模块}_{类}, 主键列 {类}ID, 属性列 = 属性名,
     /// 关联列 {属性}ID (Entity 类关联如 BGEntity 为 BGID; 与同名标量属性同列时关联只读),
-    /// 一对多的外键取子对象指回本类的关联列, 没有时为多对多, 中间表 {模块}_{类}{类}。
+    /// 一对多的外键取子对象指回本类的关联列, 没有时为多对多, 中间表 {模块}_{类}{类}
+    /// (实体与目录组之间为 BA_EntityCatalog)。
     /// </summary>
     public class BusinessObjectMapper : ConventionModelMapper
     {
@@ -80,10 +81,12 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 Type element = ElementType(property);
                 if (IsManyToMany(property))
                 {
+                    // 两端都可增删, 各自写中间表
                     Type[] pair = new[] { owner, element }.OrderBy(p => p.Name).ToArray();
-                    map.Table(TableName(pair[0]).Split('_')[0] + "_" + pair[0].Name + pair[1].Name);
+                    map.Table(pair[0] == typeof(CatalogGroup) && pair[1] == typeof(Entity)
+                        ? "BA_EntityCatalog"
+                        : TableName(pair[0]).Split('_')[0] + "_" + pair[0].Name + pair[1].Name);
                     map.Key(key => key.Column(owner.Name + "ID"));
-                    map.Inverse(owner != pair[0] && HasCollectionOf(element, owner));
                 }
                 else
                 {
@@ -272,11 +275,6 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
         {
             PropertyInfo[] back = BackReferences(collection);
             return back.Length == 1 ? ColumnOf(back[0]) : ScalarKey(collection);
-        }
-
-        private static bool HasCollectionOf(Type type, Type element)
-        {
-            return type.GetProperties().Any(p => ElementType(p) == element);
         }
     }
 }

@@ -20,13 +20,13 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.BA
         public int ItemID { get; set; }
 
         [DataMember]
-        public int PriceFormat { get; set; }
+        public string PriceFormat { get; set; }
 
         [DataMember]
         public decimal Qty { get; set; }
 
         [DataMember]
-        public int QtyFormat { get; set; }
+        public string QtyFormat { get; set; }
 
         [DataMember]
         public int SellerID { get; set; }
