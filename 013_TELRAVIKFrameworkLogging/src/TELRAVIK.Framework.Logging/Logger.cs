@@ -24,5 +24,14 @@ namespace TELRAVIK.Framework.Logging
         }
 
         #endregion
+
+        #region Methods
+
+        public void Info(object message)
+        {
+            _log.Info(message);
+        }
+
+        #endregion
     }
 }

@@ -102,7 +102,7 @@ namespace TELRAVIK.ZENSANIA.Communication.Core
             {
                 var code = (Framework.Exception.ExceptionErrorCode)errorCode;
 
-                if (code == Framework.Exception.ExceptionErrorCode.Unknown)
+                if (code == Framework.Exception.ExceptionErrorCode.UnknownException)
                 {
                     webException = new Framework.Exception.UnknownException(faultException);
                 }
