@@ -16,7 +16,7 @@ namespace TELRAVIK.Framework.DataAccess
     /// 业务对象的管理类基类: 增删改查、条件查询、投影、HQL 与原生 SQL 分页查询。
     /// 会话未开启事务时, 每次写操作立即提交; 开启事务时随事务提交。
     /// </summary>
-    public abstract class ManagerBase<T, TId> where T : class
+    public abstract class ManagerBase<T, TId> : IDisposable where T : class
     {
         private readonly INHibernateSession _session;
         private readonly Dictionary<string, FetchMode> _fetchModes = new Dictionary<string, FetchMode>();
@@ -47,6 +47,13 @@ namespace TELRAVIK.Framework.DataAccess
         protected Search<T> search
         {
             get { return new Search<T>(_session); }
+        }
+
+        /// <summary>
+        /// 管理类不占有资源: 会话属于当前线程, 由它的事务或 Close 结束
+        /// </summary>
+        public void Dispose()
+        {
         }
 
         #region 读取

@@ -1,5 +1,4 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.QueryObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.Dictionary;
 using TELRAVIK.Framework.Common.Collections;
@@ -8,7 +7,6 @@ using TELRAVIK.Framework.Common.Lookups;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TELRAVIK.Framework.Common.Utils;
 
 namespace TELRAVIK.ZENSANIA.Business.Configuration.Dictionary
 {

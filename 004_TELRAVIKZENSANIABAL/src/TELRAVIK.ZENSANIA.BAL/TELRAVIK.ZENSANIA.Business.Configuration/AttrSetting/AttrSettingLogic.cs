@@ -1,11 +1,9 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.QueryObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.AttrSetting;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common.Lookups;
-using TELRAVIK.Framework.Common.Utils;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.Currency;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.Common.Utils;
 using System.Collections.Generic;
 using System.Linq;
 

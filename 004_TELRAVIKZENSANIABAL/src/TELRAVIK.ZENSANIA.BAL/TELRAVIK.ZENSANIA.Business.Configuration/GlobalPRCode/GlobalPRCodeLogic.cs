@@ -1,5 +1,4 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.QueryObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.GlobalPRCode;
 using TELRAVIK.Framework.Common.Collections;

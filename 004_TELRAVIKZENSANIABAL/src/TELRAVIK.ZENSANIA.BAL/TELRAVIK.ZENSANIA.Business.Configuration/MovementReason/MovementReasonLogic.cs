@@ -1,9 +1,7 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.QueryObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.MovementReason;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.Common.Utils;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -1,10 +1,8 @@
 using TELRAVIK.ZENSANIA.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.IS.QueryObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.Configuration.Size;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.Framework.Common.Utils;
 using TELRAVIK.Framework.DataAccess;
 using System.Collections.Generic;
 using System.Linq;
