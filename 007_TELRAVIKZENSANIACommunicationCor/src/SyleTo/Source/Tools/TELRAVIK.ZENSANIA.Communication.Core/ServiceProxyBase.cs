@@ -98,7 +98,7 @@ namespace TELRAVIK.ZENSANIA.Communication.Core
             TELRAVIK.Framework.Exception.ExceptionBase webException = null;
             int errorCode;
 
-            if (int.TryParse(faultException.Code.Name, out errorCode))
+            if (int.TryParse(faultException.Code.Name.TrimStart('_'), out errorCode))
             {
                 var code = (Framework.Exception.ExceptionErrorCode)errorCode;
 
