@@ -103,8 +103,8 @@ namespace TELRAVIK.ZENSANIA.Business.PU
                                 (SELECT SUM(RequestQty) PlanQty FROM PU_PurchasePlan WHERE PRDetailID=a.PRDetailID) PlanQty,
                                 (SELECT SUM(OrderQty) OrderQty FROM SD_OrderDetail 
 	                                WHERE OrderDetailID IN (SELECT OrderDetailID FROM PU_PurchasePlan WHERE PRDetailID=a.PRDetailID) )QrderQty";
-                string nativeJoin = @" from PU_PRDetail a LEFT JOIN [BA_Item] b ON a.[ItemID]=b.[ItemID]
-                                LEFT JOIN [BA_StdItem] c ON a.[StdItemID]=c.[StdItemID]
+                string nativeJoin = @" from PU_PRDetail a LEFT JOIN BA_Item b ON a.ItemID=b.ItemID
+                                LEFT JOIN BA_StdItem c ON a.StdItemID=c.StdItemID
                                 LEFT JOIN [BA_Entity] d ON a.[SellerID]=d.[EntityID] where a.PRID=" + PRID.ToString();
                 string nativeOrder = "order by a.PRDetailID";
                 string[] strarray = { "PRDetailID", "PRID", "StdItemID", "ItemID", "SellerID", "LineNum", "CurrencyCode", 
@@ -133,10 +133,10 @@ namespace TELRAVIK.ZENSANIA.Business.PU
             PagingOptions pagingOption = new PagingOptions();
             pagingOption.PageSize = 0;
             string nativeSelect = @"SELECT a.ItemID, a.ItemCode, a.ItemBarCode, a.BGID, a.StdItemID, a.ItemType ";
-            string nativeJoin = @"FROM [BA_Item] a WHERE a.[ItemID] IN 
-                            (SELECT b.[ItemID] FROM BA_ItemPurchaseData b 
-                            LEFT JOIN PU_PRTypeAssign c ON b.[PUGroupCode]=c.[PUGroupCode]
-                            where c.[PRTypeID]=" + prTypeID.ToString() + ")";
+            string nativeJoin = @"FROM BA_Item a WHERE a.ItemID IN 
+                            (SELECT b.ItemID FROM BA_ItemPurchaseData b 
+                            LEFT JOIN PU_PRTypeAssign c ON b.PUGroupCode=c.PUGroupCode
+                            where c.PRTypeID=" + prTypeID.ToString() + ")";
             string nativeOrder = "order by a.ItemID";
             string[] strarray = { "ItemID", "ItemCode", "ItemBarCode", "BGID", "StdItemID", "ItemType" };
 

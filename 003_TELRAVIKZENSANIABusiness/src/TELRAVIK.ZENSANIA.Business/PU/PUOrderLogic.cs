@@ -921,7 +921,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
 
 			int status = (int)StatusValues.ConfirmedOffer;
 			string strSql = "SELECT	OfferCode, DocumentDate, NetPrice, 208 as DocTypeCode";
-			StringBuilder strValueSql = new StringBuilder(" FROM	dbo.EC_Offer o WITH(NOLOCK) INNER JOIN dbo.EC_OfferDetail od WITH(NOLOCK) ON o.OfferID = od.OfferID");
+			StringBuilder strValueSql = new StringBuilder(" FROM	EC_Offer o INNER JOIN EC_OfferDetail od ON o.OfferID = od.OfferID");
 			strValueSql.Append(" WHERE	o.Status = " + status + "");
 			strValueSql.Append(" AND    o.BuyerID = " + query.BuyerID + "");
 			strValueSql.Append(" AND    o.SellerID = " + query.SellerID + "");

@@ -217,7 +217,7 @@ mm.MMTypeName AS MMTypeName,
 OccupyDetail.OccupiedQty AS OccupiedQty,
 OccupyDetail.UMCode AS UMCode,
 um.UMName AS UMName,
-OccupyDetail.[Status] AS [Status], 
+OccupyDetail.Status AS Status, 
 st.StatusName AS StatusName";
 
             StringBuilder tableContent = new StringBuilder();
@@ -243,7 +243,7 @@ st.StatusName AS StatusName";
             }
 
                 tableContent.Append(@"
-        b.LineStatus AS [Status],
+        b.LineStatus AS Status,
 		c.InvAdjustmentCode AS DocumentNo,
 		c.DocumentDate AS DocumentDate,
 		b.LineNumber AS LineNumber,
@@ -278,7 +278,7 @@ st.StatusName AS StatusName";
             }
 
                 tableContent.Append(@"
-		b.LineStatus AS [Status],
+		b.LineStatus AS Status,
 		c.InvTransferCode AS DocumentNo,
 		c.DocumentDate AS DocumentDate,
 		b.LineNumber AS LineNumber,
@@ -297,7 +297,7 @@ st.StatusName AS StatusName";
 LEFT JOIN BA_MovementType mm
 ON OccupyDetail.MMTypeCode=mm.MMTypeCode 
 LEFT JOIN BA_GlobalUMCode um ON OccupyDetail.UMCode=um.UMCode
-LEFT JOIN BA_Status st ON OccupyDetail.[Status]=st.StatusCode
+LEFT JOIN BA_Status st ON OccupyDetail.Status=st.StatusCode
 LEFT JOIN BA_StorageArea sto1 ON OccupyDetail.FromStorageAreaID=sto1.StorageAreaID
 LEFT JOIN BA_StorageArea sto2 ON (OccupyDetail.ToStorageAreaID =sto2.StorageAreaID AND OccupyDetail.ToStorageAreaID IS NOT NULL)
                 ");

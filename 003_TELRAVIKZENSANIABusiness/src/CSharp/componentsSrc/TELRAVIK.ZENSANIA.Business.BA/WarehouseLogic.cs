@@ -488,7 +488,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
                 {
                     string strColums = "select f.lotNo ";
                     string sql = @" from (
-									select m.lotNo, isnull(m.qty,0) as mqty, isnull(n.qty,0) as nqty from 
+									select m.lotNo, coalesce(m.qty,0) as mqty, coalesce(n.qty,0) as nqty from 
 									(
 									select b.LotNo,sum(b.BaseQty) as qty from IM_InvTransferInAllocDetail b 
 									where b.InvTransferDetailID = {0}

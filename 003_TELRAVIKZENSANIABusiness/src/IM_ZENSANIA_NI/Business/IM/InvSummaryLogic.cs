@@ -31,12 +31,12 @@ namespace TELRAVIK.ZENSANIA.Business.IM
             InvSummaryManager manager = new InvSummaryManager();
             #region 主语句
             string sqlSelect = @"select detail.*,tipUp.Qty as TieUp  ";
-            StringBuilder sqlFrom = new StringBuilder(@"from (select invs.InvSummaryID,item.ItemCode,UMName,Color.ColorName,[size].sizeName,std.ItemDesc,invs.LocationCode,LotNo,invs.BalanceQty from IM_InvSummary invs
+            StringBuilder sqlFrom = new StringBuilder(@"from (select invs.InvSummaryID,item.ItemCode,UMName,Color.ColorName,size.sizeName,std.ItemDesc,invs.LocationCode,LotNo,invs.BalanceQty from IM_InvSummary invs
                 inner join BA_Stditem std on invs.StditemId=std.StditemId
                 inner join BA_Item item on invs.ItemID=item.ItemID
                 left join BA_ItemAttr itemAttr on invs.ItemID=itemAttr.ItemID
                 left join is_color color on itemAttr.Attr1=color.ColorCode
-                left join is_size [size] on itemAttr.Attr2=[size].SizeCode
+                left join is_size size on itemAttr.Attr2=size.SizeCode
                 left join IS_StdItemAdditional stdAdd on invs.StditemId=stdAdd.StdItemID
                 inner join BA_GlobalUMCode gum on std.UMCode=gum.UMCode");
             #endregion
