@@ -463,18 +463,18 @@ namespace TELRAVIK.Framework.DataAccess
         public void Update(T entity)
         {
             CheckLogicIdentity(entity);
-            Write(() => _session.GetISession().Update(entity));
+            Write(() => Attach(entity, p => p.Update(entity)));
         }
 
         public void SaveOrUpdate(T entity)
         {
             CheckLogicIdentity(entity);
-            Write(() => _session.GetISession().SaveOrUpdate(entity));
+            Write(() => Attach(entity, p => p.SaveOrUpdate(entity)));
         }
 
         public void Delete(T entity)
         {
-            Write(() => _session.GetISession().Delete(entity));
+            Write(() => Attach(entity, p => p.Delete(entity), p => p.Delete(p.Merge(entity))));
         }
 
         public void Delete(TId id)
@@ -496,6 +496,27 @@ namespace TELRAVIK.Framework.DataAccess
         public void CommitChanges()
         {
             Write(() => { });
+        }
+
+        /// <summary>
+        /// 把对象放进会话; 会话里已有同一标识的另一个实例(如先前读出的)时, 把它的状态合并到那个实例上
+        /// </summary>
+        private void Attach(T entity, Action<ISession> attach)
+        {
+            Attach(entity, attach, p => p.Merge(entity));
+        }
+
+        private void Attach(T entity, Action<ISession> attach, Action<ISession> merge)
+        {
+            ISession session = _session.GetISession();
+            try
+            {
+                attach(session);
+            }
+            catch (NonUniqueObjectException)
+            {
+                merge(session);
+            }
         }
 
         private object Write(Func<object> action)

@@ -57,6 +57,18 @@ namespace TELRAVIK.ZENSANIA.Tests.Framework
         }
 
         [Test]
+        public void DetachedCopyOfAnObjectAlreadyReadIsSaved()
+        {
+            SampleManager manager = new SampleManager();
+            Sample read = manager.GetUniqueByCriteria(Filter.Equal("Code", "A1"));
+
+            manager.SaveOrUpdate(new Sample { Id = read.Id, Code = "A1", Qty = 42, Group = read.Group });
+            ReopenSession();
+
+            Assert.AreEqual(42, new SampleManager().GetById(read.Id).Qty);
+        }
+
+        [Test]
         public void FiltersOnPropertiesAndAssociationPaths()
         {
             SampleManager manager = new SampleManager();
