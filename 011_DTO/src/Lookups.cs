@@ -13,7 +13,11 @@ namespace TELRAVIK.Framework.DataTransferObjects
             PCCode,
             Entity,
             UserGroup,
-            User
+            User,
+            Privilege = 4,
+            Group = UserGroup,
+            System = PCCode,
+            Company = Entity
         }
 
         [Serializable]
@@ -28,7 +32,13 @@ namespace TELRAVIK.Framework.DataTransferObjects
         {
             UnSelect,
             Select,
-            All
+            All,
+            Selected,
+            UnSelected,
+            Unselect,
+            None,
+            Temporary,
+            Available
         }
     }
 }

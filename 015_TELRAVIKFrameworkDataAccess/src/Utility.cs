@@ -12,7 +12,7 @@ namespace TELRAVIK.Framework.DataAccess
             return version == null ? null : Convert.ToBase64String(version);
         }
 
-        public static byte[] VersionParse(string version)
+        public static byte[] VersionParse(this string version)
         {
             return string.IsNullOrEmpty(version) ? null : Convert.FromBase64String(version);
         }

@@ -43,7 +43,7 @@ namespace TELRAVIK.Framework.Common.Utility
         /// <summary>
         /// 对象为 null 时取默认值, 否则取 selector 的值
         /// </summary>
-        public static TResult DefaultValue<T, TResult>(T obj, Func<T, TResult> selector, TResult defaultValue) where T : class
+        public static TResult DefaultValue<T, TResult>(this T obj, Func<T, TResult> selector, TResult defaultValue) where T : class
         {
             return obj == null ? defaultValue : selector(obj);
         }
