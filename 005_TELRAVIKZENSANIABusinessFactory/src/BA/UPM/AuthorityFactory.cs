@@ -1,7 +1,7 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 namespace TELRAVIK.ZENSANIA.Business.Factory.BA.UPM
 {
     public class AuthorityFactory

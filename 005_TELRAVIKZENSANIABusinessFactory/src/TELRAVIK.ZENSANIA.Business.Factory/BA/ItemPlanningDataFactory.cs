@@ -2,10 +2,7 @@ using System;
 using System.Linq;
 
 using TELRAVIK.Framework.Common;
-using TELRAVIK.Framework.Common.Units;
 using TELRAVIK.Framework.Common.Lookups;
-using TELRAVIK.Framework.Common.Reflection;
-using TELRAVIK.Framework.Common.Dictionaries;
 using TELRAVIK.Framework.Common.Collections;
 
 using TELRAVIK.Framework.DataAccess;

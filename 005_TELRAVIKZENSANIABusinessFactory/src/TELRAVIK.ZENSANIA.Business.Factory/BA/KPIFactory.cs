@@ -5,6 +5,7 @@ using System.Linq;
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
+using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 
 using TELRAVIK.Framework.Configuration;
 

@@ -12,6 +12,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.HR
     using TELRAVIK.Framework.Common.Collections;
     using TELRAVIK.Framework.Configuration;
     using TELRAVIK.Framework.Common.Lookups;
+    using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 
     public class DepartmentFactory
     {

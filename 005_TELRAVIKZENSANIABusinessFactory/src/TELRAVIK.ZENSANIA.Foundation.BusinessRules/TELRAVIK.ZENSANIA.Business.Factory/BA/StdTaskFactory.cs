@@ -7,6 +7,7 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.Framework.Configuration;
 using TELRAVIK.Framework.Common.Lookups;
+using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 namespace TELRAVIK.ZENSANIA.Business.Factory.BA
 {
     public class StdTaskFactory

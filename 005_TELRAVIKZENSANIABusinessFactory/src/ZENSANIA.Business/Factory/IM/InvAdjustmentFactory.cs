@@ -6,7 +6,6 @@ using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.HR.ManagerObjects;
-using TELRAVIK.Framework.Common.Caching;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.DataAccess;
 

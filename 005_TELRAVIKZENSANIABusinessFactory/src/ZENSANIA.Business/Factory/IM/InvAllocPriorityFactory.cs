@@ -4,7 +4,6 @@ using System.Linq;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.Framework.Common.Caching;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 

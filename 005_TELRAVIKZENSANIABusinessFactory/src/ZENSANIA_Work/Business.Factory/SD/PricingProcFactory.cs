@@ -6,10 +6,10 @@ using TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
 using DTO = TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 using BO = TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
 using BOManager = TELRAVIK.ZENSANIA.DataAccess.SD.ManagerObjects;
-using BA = TELRAVIK.ZENSANIA.DataAccess.BA;
 
 namespace TELRAVIK.ZENSANIA.Business.Factory.SD
 {
+    using BA = TELRAVIK.ZENSANIA.DataAccess.BA;
     public class PricingProcFactory
     {
         #region Custom methods

@@ -3,7 +3,6 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA
     using TELRAVIK.Framework.Common;
     using TELRAVIK.Framework.Common.Collections;
     using TELRAVIK.Framework.DataAccess;
-    using TELRAVIK.Framework.DataAccess.Criterion;
     using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
     using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
     using TELRAVIK.ZENSANIA.DataTransferObjects.BA;

@@ -5,12 +5,8 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
 using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.PU.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Query;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Criteria;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Query.Item;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Criteria.Item;
 
 namespace TELRAVIK.ZENSANIA.Business.Factory.PU
 {

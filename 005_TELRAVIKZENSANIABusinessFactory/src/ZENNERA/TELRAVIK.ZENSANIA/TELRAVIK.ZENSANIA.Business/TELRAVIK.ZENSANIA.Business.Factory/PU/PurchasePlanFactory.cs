@@ -7,12 +7,8 @@ using TELRAVIK.ZENSANIA.DataAccess.PU.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.SD.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Query;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Criteria;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Query.Item;
-using TELRAVIK.ZENSANIA.DataAccess.BA.Criteria.Item;
 
 namespace TELRAVIK.ZENSANIA.Business.Factory.PU
 {
