@@ -31,6 +31,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Configuration
             new DictionaryLnManager().Save(new DictionaryLn { Dictionary = cutting, LanguageCode = "zh-CN", DicName = "裁剪" });
             NHibernateSessionManager.Instance.Session.Close();
             GlobalSettings.Initialize(new DictionaryRows());
+            GlobalSettings.Refresh(); // the 004 look-ups behind the real service cache their rows: read them again
             CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
             try
             {
