@@ -1,7 +1,8 @@
 // Stand-in for Windows Workflow Foundation 3 (System.Workflow.Activities.Rules), written for this project from its
-// callers (002_OrderWorkflowCSharp); not Microsoft's code.
+// callers (002_OrderWorkflowCSharp, 001's workflow templates); not Microsoft's code.
 // Rule conditions live in a resource "<workflow type's full name>.rules" embedded in the workflow's assembly
-// (any resource whose name ends in ".<type name>.rules" is taken too), in this plain form:
+// (any resource whose name ends in ".<type name>.rules" is taken too), or, for a workflow made from markup, in the
+// rules that WorkflowRuntime.CreateWorkflow(XmlReader, XmlReader, ...) read with it; both in this plain form:
 //     <RuleDefinitions>
 //       <Condition Name="Condition1">OrderAmount &gt; 1000</Condition>
 //     </RuleDefinitions>
@@ -13,7 +14,9 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Workflow.ComponentModel;
+using System.Xml;
 using System.Xml.Linq;
 
 namespace System.Workflow.Activities.Rules
@@ -21,6 +24,7 @@ namespace System.Workflow.Activities.Rules
     public class RuleConditionReference : ActivityCondition
     {
         private static readonly Dictionary<Type, Dictionary<string, string>> RulesByType = new Dictionary<Type, Dictionary<string, string>>();
+        private static readonly ConditionalWeakTable<Activity, Dictionary<string, string>> RulesByWorkflow = new ConditionalWeakTable<Activity, Dictionary<string, string>>();
 
         public string ConditionName { get; set; }
 
@@ -32,8 +36,13 @@ namespace System.Workflow.Activities.Rules
                 workflow = workflow.Parent;
             }
 
+            Dictionary<string, string> rules;
+            if (!RulesByWorkflow.TryGetValue(workflow, out rules))
+            {
+                rules = ReadRules(workflow.GetType());
+            }
             string expression;
-            if (!ReadRules(workflow.GetType()).TryGetValue(ConditionName, out expression))
+            if (!rules.TryGetValue(ConditionName, out expression))
             {
                 throw new InvalidOperationException(string.Format("The rules of {0} hold no condition {1}.", workflow.GetType().FullName, ConditionName));
             }
@@ -79,17 +88,29 @@ namespace System.Workflow.Activities.Rules
                     throw new InvalidOperationException(string.Format("No resource {0}.rules in {1}.", workflowType.FullName, assembly.GetName().Name));
                 }
 
-                rules = new Dictionary<string, string>();
                 using (Stream stream = assembly.GetManifestResourceStream(name))
                 {
-                    foreach (XElement condition in XDocument.Load(stream).Root.Elements("Condition"))
-                    {
-                        rules.Add((string)condition.Attribute("Name"), condition.Value.Trim());
-                    }
+                    rules = ReadRules(XDocument.Load(stream));
                 }
                 RulesByType.Add(workflowType, rules);
                 return rules;
             }
+        }
+
+        // The rules of a workflow made from markup.
+        internal static void AttachRules(Activity workflow, XmlReader rulesReader)
+        {
+            RulesByWorkflow.Add(workflow, ReadRules(XDocument.Load(rulesReader)));
+        }
+
+        private static Dictionary<string, string> ReadRules(XDocument document)
+        {
+            Dictionary<string, string> rules = new Dictionary<string, string>();
+            foreach (XElement condition in document.Root.Elements("Condition"))
+            {
+                rules.Add((string)condition.Attribute("Name"), condition.Value.Trim());
+            }
+            return rules;
         }
     }
 }

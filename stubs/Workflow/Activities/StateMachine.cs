@@ -85,5 +85,11 @@ namespace System.Workflow.Activities
         {
             get { return instance.CurrentStateName; }
         }
+
+        // The state the instance is in: the workflow's own StateActivity, with its properties as the workflow holds them.
+        public StateActivity CurrentState
+        {
+            get { return instance.CurrentState; }
+        }
     }
 }

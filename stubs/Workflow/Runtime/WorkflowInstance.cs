@@ -1,5 +1,6 @@
 // Stand-in for Windows Workflow Foundation 3 (System.Workflow.Runtime.WorkflowInstance), written for this project
-// from its callers (002_OrderWorkflowCSharp); not Microsoft's code. It runs a StateMachineWorkflowActivity:
+// from its callers (002_OrderWorkflowCSharp, 001's WorkflowInstanceMgr); not Microsoft's code. It runs a
+// StateMachineWorkflowActivity:
 // - Start enters the initial state. Entering a state runs its StateInitializationActivity; a SetStateActivity run
 //   there or in an event handler names the next state, entered when that initialization or handler ends.
 //   Entering the completed state (after its initialization) completes the instance.
@@ -9,7 +10,9 @@
 //   a timer). Then the activities after it run: IfElseActivity takes the first branch whose condition holds, any
 //   other composite runs its children in order, other activities run their Execute.
 // - Work (start, events) is queued and run on the caller's thread by Run. An exception terminates the instance and
-//   is passed on to the caller.
+//   is passed on to the caller; reaching the completed state raises the runtime's WorkflowCompleted once Run is done.
+// - Unload hands the instance to the persistence service and takes it out of memory, Load brings it back (as
+//   GetWorkflow does), Terminate ends it at once: gone from memory and from the persistence service.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -30,6 +33,8 @@ namespace System.Workflow.Runtime
         private string nextState;
         private bool started;
         private bool closed;
+        private bool completed;
+        private bool completionRaised;
         private Timer wakeUp;
 
         internal WorkflowInstance(WorkflowRuntime runtime, StateMachineWorkflowActivity workflow)
@@ -58,6 +63,40 @@ namespace System.Workflow.Runtime
         internal string CurrentStateName
         {
             get { return current == null ? null : current.Name; }
+        }
+
+        internal StateActivity CurrentState
+        {
+            get { return current; }
+        }
+
+        public void Load()
+        {
+            runtime.Load(InstanceId);
+        }
+
+        public void Unload()
+        {
+            lock (runtime.Sync)
+            {
+                if (closed)
+                {
+                    throw new InvalidOperationException("Workflow instance " + InstanceId + " has ended and cannot be unloaded.");
+                }
+                runtime.Unload(this);
+            }
+        }
+
+        public void Terminate(string error)
+        {
+            lock (runtime.Sync)
+            {
+                if (!closed)
+                {
+                    Trace.TraceInformation("Workflow instance {0} terminated: {1}", InstanceId, error);
+                    Close();
+                }
+            }
         }
 
         internal void Loaded()
@@ -109,6 +148,7 @@ namespace System.Workflow.Runtime
         // Runs the queued work and the delays that are due, then leaves the instance idle or closed.
         internal void Run()
         {
+            bool raiseCompleted;
             lock (runtime.Sync)
             {
                 try
@@ -138,6 +178,12 @@ namespace System.Workflow.Runtime
                     runtime.Idle(this);
                     WakeUpForDelays();
                 }
+                raiseCompleted = completed && !completionRaised;
+                completionRaised = completed;
+            }
+            if (raiseCompleted)
+            {
+                runtime.RaiseWorkflowCompleted(this);
             }
         }
 
@@ -159,6 +205,7 @@ namespace System.Workflow.Runtime
                 }
                 if (name == workflow.CompletedStateName)
                 {
+                    completed = true;
                     Close();
                     return;
                 }

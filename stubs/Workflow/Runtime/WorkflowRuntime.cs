@@ -1,8 +1,10 @@
 // Stand-in for Windows Workflow Foundation 3 (System.Workflow.Runtime), written for this project from its callers
-// (002_OrderWorkflowCSharp's WorkflowHelper); not Microsoft's code.
+// (002_OrderWorkflowCSharp's WorkflowHelper, 001's WorkflowInstanceMgr); not Microsoft's code.
 // The runtime holds its services and the loaded instances. Instances run on the caller's thread: at once, or, when a
 // ManualWorkflowSchedulerService was added, when it is asked to run them. An idle instance is handed to the
 // SqlWorkflowPersistenceService (kept in memory) and, with UnloadOnIdle, unloaded until GetWorkflow loads it again.
+// A workflow is made from its type or from markup (ComponentModel/Serialization.cs) with its rules (Activities/Rules.cs).
+// WorkflowCompleted is raised on the thread that ran the instance to its completed state, after the runtime's lock.
 // The configuration section named in the constructor is not read: the host adds the services in code.
 using System;
 using System.Collections.Generic;
@@ -11,8 +13,11 @@ using System.Linq;
 using System.Reflection;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
+using System.Workflow.Activities.Rules;
 using System.Workflow.ComponentModel.Compiler;
+using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime.Hosting;
+using System.Xml;
 
 namespace System.Workflow.Runtime
 {
@@ -25,6 +30,8 @@ namespace System.Workflow.Runtime
         public WorkflowRuntime(string configSectionName)
         {
         }
+
+        public event EventHandler<WorkflowCompletedEventArgs> WorkflowCompleted;
 
         public void AddService(object service)
         {
@@ -93,6 +100,27 @@ namespace System.Workflow.Runtime
             {
                 throw new ArgumentException(workflowType.FullName + " is not a StateMachineWorkflowActivity.", "workflowType");
             }
+            return CreateWorkflow(workflow, namedArgumentValues);
+        }
+
+        // The same for a workflow written as markup, with its rules (none when rulesReader is null).
+        public WorkflowInstance CreateWorkflow(XmlReader workflowDefinitionReader, XmlReader rulesReader, Dictionary<string, object> namedArgumentValues)
+        {
+            StateMachineWorkflowActivity workflow = WorkflowMarkupReader.Read(workflowDefinitionReader) as StateMachineWorkflowActivity;
+            if (workflow == null)
+            {
+                throw new ArgumentException("The workflow markup's root is not a StateMachineWorkflowActivity.", "workflowDefinitionReader");
+            }
+            if (rulesReader != null)
+            {
+                RuleConditionReference.AttachRules(workflow, rulesReader);
+            }
+            return CreateWorkflow(workflow, namedArgumentValues);
+        }
+
+        private WorkflowInstance CreateWorkflow(StateMachineWorkflowActivity workflow, Dictionary<string, object> namedArgumentValues)
+        {
+            Type workflowType = workflow.GetType();
             if (namedArgumentValues != null)
             {
                 foreach (KeyValuePair<string, object> argument in namedArgumentValues)
@@ -196,16 +224,13 @@ namespace System.Workflow.Runtime
         // From ManualWorkflowSchedulerService and delay wake-ups: false when no such instance is left.
         internal bool RunWorkflow(Guid instanceId)
         {
-            lock (Sync)
+            WorkflowInstance instance = Find(instanceId);
+            if (instance == null)
             {
-                WorkflowInstance instance = Find(instanceId);
-                if (instance == null)
-                {
-                    return false;
-                }
-                instance.Run();
-                return true;
+                return false;
             }
+            instance.Run();
+            return true;
         }
 
         internal bool HasManualScheduler
@@ -226,6 +251,36 @@ namespace System.Workflow.Runtime
             }
         }
 
+        // From WorkflowInstance.Load: back in memory if the persistence service holds it.
+        internal void Load(Guid instanceId)
+        {
+            Find(instanceId);
+        }
+
+        // From WorkflowInstance.Unload: into the persistence service and out of memory.
+        internal void Unload(WorkflowInstance instance)
+        {
+            lock (Sync)
+            {
+                SqlWorkflowPersistenceService persistence = GetService<SqlWorkflowPersistenceService>();
+                if (persistence == null)
+                {
+                    throw new InvalidOperationException("Unloading workflow instance " + instance.InstanceId + " needs a persistence service.");
+                }
+                persistence.Save(instance);
+                loaded.Remove(instance.InstanceId);
+            }
+        }
+
+        internal void RaiseWorkflowCompleted(WorkflowInstance instance)
+        {
+            EventHandler<WorkflowCompletedEventArgs> handler = WorkflowCompleted;
+            if (handler != null)
+            {
+                handler(this, new WorkflowCompletedEventArgs(instance));
+            }
+        }
+
         // Completed or terminated: gone from memory and from the persistence service.
         internal void Closed(WorkflowInstance instance)
         {
@@ -236,5 +291,15 @@ namespace System.Workflow.Runtime
                 persistence.Remove(instance.InstanceId);
             }
         }
+    }
+
+    public class WorkflowCompletedEventArgs : EventArgs
+    {
+        internal WorkflowCompletedEventArgs(WorkflowInstance workflowInstance)
+        {
+            WorkflowInstance = workflowInstance;
+        }
+
+        public WorkflowInstance WorkflowInstance { get; private set; }
     }
 }
