@@ -22,8 +22,6 @@ namespace TELRAVIK.ZENSANIA.Business.Workflow.Order.Properties
 namespace TELRAVIK.ZENSANIA.Business.Workflow.Order.Properties {
 
 
-    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
     internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
     }
 }
