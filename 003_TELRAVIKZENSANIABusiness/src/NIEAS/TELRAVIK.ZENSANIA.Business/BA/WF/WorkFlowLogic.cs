@@ -171,7 +171,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
             List<int> userIds;
             switch (instanceStatusType)
             {
-                case WFInstanceStatusType.Processing:
+                case WFInstanceStatusType.InProcess:
                     //send message to those approvers.
                     userIds = WorkflowInstanceMgr.GetNeedToApproverIds(instanceDetailDto.InstanceId, instanceDetailDto.RequesterID);
                     foreach (int userId in userIds)
@@ -179,14 +179,14 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                         WriteNoticeMessage(instanceDetailDto, userId, 1, ApproveMessageType.Notice);
                     }
                     break;
-                case WFInstanceStatusType.Approved:
+                case WFInstanceStatusType.Success:
                     //Workflow instance was approved.
                     WriteNoticeMessage(instanceDetailDto, instanceDetailDto.RequesterID, 1, ApproveMessageType.Success);
                     WriteApproveMessage(instanceDetailDto, 0, instanceDetailDto.RequesterID, 2, "", ApproveMessageType.Success);
                     //update document status after finish
                     DocumentTypeLogic.UpdateStausAfterAccept((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
                     break;
-                case WFInstanceStatusType.Rejected:
+                case WFInstanceStatusType.Failed:
                     //Workflow instance was rejected.
                     WriteNoticeMessage(instanceDetailDto, instanceDetailDto.RequesterID, 1, ApproveMessageType.Reject);
                     WriteApproveMessage(instanceDetailDto, 0, instanceDetailDto.RequesterID, 2, "", ApproveMessageType.Failed);
@@ -283,7 +283,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
             }
             var ret = instances.Where(p =>
             {
-                return WorkflowInstanceMgr.GetInstanceStatus(p.InstanceId) == WFInstanceStatusType.Processing;
+                return WorkflowInstanceMgr.GetInstanceStatus(p.InstanceId) == WFInstanceStatusType.InProcess;
             }).ToList();
             if (ret.Count != 1)
             {
