@@ -31,6 +31,7 @@ namespace TELRAVIK.Framework.Common.Lookups
         High = 10,
         [Description("中")]
         Middle = 20,
+        Normal = Middle,
         [Description("低")]
         Low = 30
     }
@@ -50,6 +51,11 @@ namespace TELRAVIK.Framework.Common.Lookups
 	    PurchaseReturn =110,//采购退货（从仓库直接退货给供应商）
 	    SalesDelivery =120, //直接销售
 	    SalesReturn =130,   //销售退货
+        //-------库存调整
+        ReceiptIntoStock = IOverflow,   //入库
+        IssueOutStock = IWriteoff,      //出库
+        TransferInventory = ITransfer,  //移库
+        AdjustInventory = 140,          //库存调整
     }
     public enum UMType
     {
@@ -95,6 +101,27 @@ namespace TELRAVIK.Framework.Common.Lookups
         StocktakeEnd = 71,      //盘点结束
         Complete = 80,		//完成
         Closed = 90,			//已关闭
+        //---------------------------------
+        New = Entered,
+        Draft = Entered,
+        Preliminary = Entered,
+        InitialStatus = Entered,
+        Committed = Pending,    //已提交, 待同意
+        Submit = Pending,
+        PendingReview = Pending,
+        ApprovedByFinance = Approved,
+        ArgeeToPurchase = Approved,     //同意采购
+        OnHold = Hold,
+        Ordered = Opened,               //已下单
+        Received = Accepted,            //已接收
+        ReceiptAccepted = Accepted,
+        ReceiptRejected = Refused,
+        ConfirmedOffer = Accepted,
+        Started = InProgress,
+        Inspected = InspectionDone,
+        Completed = Complete,
+        Cancel = Cancelled,
+        Close = Closed,
     }
 
     [Serializable]
