@@ -411,7 +411,10 @@ namespace TELRAVIK.Framework.DataAccess
                     case FilterOperator.EqualProperty: clauses.Add(filter.Name + " = " + filter.Value); continue;
                     default: clause = filter.Name + " = :" + name; break;
                 }
-                parameters[name] = filter.Operator == FilterOperator.Like ? "%" + filter.Value + "%" : filter.Value;
+                parameters[name] = filter.Operator != FilterOperator.Like ? filter.Value
+                    : filter.MatchMode == Common.Collections.MatchMode.Exact ? filter.Value
+                    : filter.MatchMode == Common.Collections.MatchMode.Left ? filter.Value + "%"
+                    : "%" + filter.Value + "%";
                 clauses.Add(clause);
             }
             if (clauses.Count == 0)

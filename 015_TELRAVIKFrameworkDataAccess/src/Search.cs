@@ -137,13 +137,23 @@ namespace TELRAVIK.Framework.DataAccess
                 case FilterOperator.LessThan:
                     return Restrictions.Lt(property, filter.Value);
                 case FilterOperator.Like:
-                    return Restrictions.Like(property, Convert.ToString(filter.Value), MatchMode.Anywhere);
+                    return Restrictions.Like(property, Convert.ToString(filter.Value), ToMatchMode(filter.MatchMode));
                 case FilterOperator.In:
                     return Restrictions.In(property, ((IEnumerable)filter.Value).Cast<object>().ToArray());
                 case FilterOperator.EqualProperty:
                     return Restrictions.EqProperty(property, ResolvePath(Convert.ToString(filter.Value)));
                 default:
                     return filter.Value == null ? Restrictions.IsNull(property) : Restrictions.Eq(property, filter.Value);
+            }
+        }
+
+        private static NHibernate.Criterion.MatchMode ToMatchMode(Common.Collections.MatchMode? matchMode)
+        {
+            switch (matchMode)
+            {
+                case Common.Collections.MatchMode.Exact: return NHibernate.Criterion.MatchMode.Exact;
+                case Common.Collections.MatchMode.Left: return NHibernate.Criterion.MatchMode.Start;
+                default: return NHibernate.Criterion.MatchMode.Anywhere;
             }
         }
 

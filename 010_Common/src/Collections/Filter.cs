@@ -22,6 +22,17 @@ namespace TELRAVIK.Framework.Common.Collections
     }
 
     /// <summary>
+    /// 模糊匹配的方式 (不给时为值的任意位置)
+    /// </summary>
+    [Serializable]
+    [DataContract]
+    public enum MatchMode
+    {
+        [EnumMember] Exact,     //整个值
+        [EnumMember] Left       //值在左端 (以值开头)
+    }
+
+    /// <summary>
     /// 一个查询条件: 属性(可为 "Entity.Id" 这样的路径)、比较方式和值
     /// </summary>
     [Serializable]
@@ -45,6 +56,12 @@ namespace TELRAVIK.Framework.Common.Collections
 
         [DataMember]
         public object Value { get; set; }
+
+        /// <summary>
+        /// Like 的匹配方式; null 为值的任意位置
+        /// </summary>
+        [DataMember]
+        public MatchMode? MatchMode { get; set; }
 
         public static Filter Equal(string name, object value)
         {
@@ -77,6 +94,11 @@ namespace TELRAVIK.Framework.Common.Collections
         public static Filter Like(string name, object value)
         {
             return new Filter(name, FilterOperator.Like, value);
+        }
+
+        public static Filter Like(string name, object value, MatchMode matchMode)
+        {
+            return new Filter(name, FilterOperator.Like, value) { MatchMode = matchMode };
         }
 
         public static Filter In(string name, ICollection values)
