@@ -275,9 +275,19 @@ namespace TELRAVIK.Framework.DataAccess
         /// </summary>
         public ZENSANIAList<TResult> GetByNativeSql<TResult>(string select, string from, string orderBy, PagingOptions pagingOptions, string[] outputColumns)
         {
+            return GetByNativeSql<TResult>(select, from, false, orderBy, pagingOptions, outputColumns);
+        }
+
+        /// <summary>
+        /// 同上; groupBy 为真时 from 部分带 group by, 总行数按分组后的行计
+        /// </summary>
+        public ZENSANIAList<TResult> GetByNativeSql<TResult>(string select, string from, bool groupBy, string orderBy, PagingOptions pagingOptions, string[] outputColumns)
+        {
             ISession session = _session.GetISession();
             IQuery query = session.CreateSQLQuery(select + " " + from + " " + orderBy);
-            IQuery count = session.CreateSQLQuery("select count(*) " + from);
+            IQuery count = session.CreateSQLQuery(groupBy
+                ? "select count(*) from (" + select + " " + from + ") grouped"
+                : "select count(*) " + from);
             return PagedRows<TResult>(query, count, outputColumns, pagingOptions);
         }
 
