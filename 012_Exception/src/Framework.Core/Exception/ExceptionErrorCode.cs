@@ -56,6 +56,8 @@ namespace TELRAVIK.Framework.Exception
 
         GRNotAllocRejectException = 20019,
 
+        MULTI_UMCODE_EXISTED = 20020,
+
         #endregion
     }
 }
