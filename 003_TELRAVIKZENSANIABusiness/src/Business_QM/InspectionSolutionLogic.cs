@@ -1,11 +1,7 @@
 using TELRAVIK.ZENSANIA.DataAccess.QM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.WorkFlow.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.QM;
-using TELRAVIK.ZENSANIA.DataTransferObjects.Workflow;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.Framework.Common.Globalization;
-using TELRAVIK.Framework.Common.Security;
 using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.Framework.Configuration;
 using TELRAVIK.Framework.DataTransferObjects;

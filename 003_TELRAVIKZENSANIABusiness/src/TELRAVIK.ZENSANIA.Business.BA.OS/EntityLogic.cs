@@ -17,7 +17,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.User;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.Framework.DataAccess;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.Business.BA.DSCM;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;

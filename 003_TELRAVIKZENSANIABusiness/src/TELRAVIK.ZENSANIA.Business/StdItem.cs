@@ -5,17 +5,15 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.Business.Factory.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.ZENSANIA.DataAccess.BA.MappingObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 using TELRAVIK.ZENSANIA.Business.Factory.IS;
 using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataTransferObjects.BA.SCT;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
 using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.Framework.Exception.Business;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.PDM
 {

@@ -8,15 +8,14 @@ using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
-using TELRAVIK.ZENSANIA.DataAccess.IM.SearchObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.Business.BA.PDM;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.PU.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.PU.SearchObjects;
 using Log4PostSharp;
+using Lookups = TELRAVIK.Framework.Common.Lookups;
 
 
 namespace TELRAVIK.ZENSANIA.Business.IM

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using TELRAVIK.ZENSANIA.DataTransferObjects.BA.PRP;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.Framework.Common;
@@ -17,19 +16,18 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataAccess.SD.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
 using TELRAVIK.ZENSANIA.Business.FI.BA;
-using TELRAVIK.ZENSANIA.Business.PU.Order;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.Framework.DataTransferObjects;
-using TELRAVIK.Framework.Configuration.DomainItem;
 using TELRAVIK.ZENSANIA.DataTransferObjects.FI;
 using TELRAVIK.ZENSANIA.Business.BA.PDM;
 using TELRAVIK.ZENSANIA.Business.Factory.BA;
 using TELRAVIK.ZENSANIA.Business.Factory.BA.OS;
-using TELRAVIK.ZENSANIA.Business.Factory.BA.PDM;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
-using TELRAVIK.Framework.Common.ZENSANIAConst;
+using static TELRAVIK.Framework.Common.ZENSANIAConst;
 using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
+using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
+using EntityFactory = TELRAVIK.ZENSANIA.Business.Factory.BA.OS.EntityFactory;
 
 namespace TELRAVIK.ZENSANIA.Business.PU
 {

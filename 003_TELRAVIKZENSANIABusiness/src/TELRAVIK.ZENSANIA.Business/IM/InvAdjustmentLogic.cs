@@ -19,7 +19,6 @@ namespace TELRAVIK.ZENSANIA.Business.IM
     using TELRAVIK.Framework.Common.Utility;
     using TELRAVIK.ZENSANIA.Business.BA.PDM;
     using TELRAVIK.Framework.Common.Lookups;
-    using TELRAVIK.ZENSANIA.DataAccess.ConstValue;
 
     public class InvAdjustmentLogic
     {

@@ -9,7 +9,6 @@ using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.Framework.Common.Utility;
-using TELRAVIK.Framework.Common.Exceptions;
 using TELRAVIK.Framework.Configuration;
 
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA.DSCM;
@@ -17,13 +16,11 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 
 using TELRAVIK.ZENSANIA.DataTransferObjects.FI;
 using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
-using TELRAVIK.ZENSANIA.DataTransferObjects.BA.PDM;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
 using TELRAVIK.ZENSANIA.DataTransferObjects.EC;
 
-using TELRAVIK.Framework.DataAccess.Exceptions;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.Business.Factory.SD;
 using TELRAVIK.ZENSANIA.Business.Factory.BA;
@@ -34,6 +31,7 @@ using TELRAVIK.ZENSANIA.Business.BA.DSCM;
 
 using TELRAVIK.ZENSANIA.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.PU.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.SD.ManagerObjects;
@@ -42,6 +40,7 @@ using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.EC.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.EC.BusinessObjects;
+using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 
 namespace TELRAVIK.ZENSANIA.Business.PU
 {

@@ -11,15 +11,11 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 
 using TELRAVIK.Framework.Common.Collections;
 
-using TELRAVIK.ZENSANIA.DataTransferObjects.PageRule;
-using TELRAVIK.ZENSANIA.DataAccess.PageRule.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.PageRule.ManagerObjects;
 
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 
 using TELRAVIK.ZENSANIA.Business.Factory.BA;
-using TELRAVIK.ZENSANIA.DataAccess.SC.ManagerObjects;
 namespace TELRAVIK.ZENSANIA.Business.IM
 {
     public  class InvBalanceLogic

@@ -3,14 +3,9 @@ namespace TELRAVIK.ZENSANIA.Business.PU
     using DataAccess;
     using DataAccess.SD.BusinessObjects;
     using DataAccess.SD.ManagerObjects;
-    using DataAccess.SD.QueryObjects;
-    using DataAccess.BusinessBase;
     using DataTransferObjects.SD;
-    using DataTransferObjects.BusinessContracts;
     using Framework.Common.Collections;
-    using Framework.Common.Logging;
     using Framework.Common.Utility;
-    using DataAccess.Helper;
     using Framework.DataAccess;
     using Factory.SD;
     using System.Collections.Generic;

@@ -22,10 +22,10 @@ using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.PU.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.SA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.DataAccess.PU;
+using Status = TELRAVIK.Framework.Common.Lookups.Status;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.OS
 {

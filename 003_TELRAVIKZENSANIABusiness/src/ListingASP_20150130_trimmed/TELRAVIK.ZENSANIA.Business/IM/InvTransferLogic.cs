@@ -7,8 +7,6 @@ using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.Business.Factory.IM;
-using TELRAVIK.ZENSANIA.DataAccess.PD.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.IM.Constants;
 using TELRAVIK.ZENSANIA.Business.BA.PDM;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.Framework.Common.Lookups;
@@ -16,7 +14,8 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.HR.ManagerObjects;
 using TELRAVIK.Framework.Common.Utility;
-using TELRAVIK.Framework.Common.ZENSANIAConst;
+using static TELRAVIK.Framework.Common.ZENSANIAConst;
+using TELRAVIK.Framework.Common;
 
 namespace TELRAVIK.ZENSANIA.Business.IM
 {

@@ -15,12 +15,13 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA.DSCM;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 using TELRAVIK.ZENSANIA.Business.Factory.BA.OS;
-using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.OS;
 using WorkGroupManager = TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WorkGroupManager;
 using WorkGroupDetailManager = TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WorkGroupDetailManager;
 using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 using TELRAVIK.ZENSANIA.Business.Factory.PU;
 using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
+using EntityFactory = TELRAVIK.ZENSANIA.Business.Factory.BA.OS.EntityFactory;
+using WarehouseFactory = TELRAVIK.ZENSANIA.Business.Factory.BA.OS.WarehouseFactory;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.DSCM
 {

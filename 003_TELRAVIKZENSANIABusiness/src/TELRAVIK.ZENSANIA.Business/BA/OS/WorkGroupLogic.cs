@@ -5,7 +5,7 @@ using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.Framework.Configuration;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 using System.Collections.Generic;
 using System.Linq;
 using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;

@@ -9,7 +9,6 @@ using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
-using TELRAVIK.ZENSANIA.Business.Workflow.Order.Lookups;
 using TELRAVIK.ZENSANIA.Business.Factory.IM;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.Business.Factory.BA;

@@ -47,7 +47,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
 
             if (exists.Count() > 0)
             {
-                NIException throwEx = new DataDuplicateException(ExceptionErrorCode.MULTI_UMCODE_EXISTED, string.Join(",", exists));
+                ExceptionBase throwEx = new DataDuplicateException(ExceptionErrorCode.MULTI_UMCODE_EXISTED, string.Join(",", exists));
                 throw throwEx;
             }
 

@@ -10,7 +10,6 @@ using TELRAVIK.ZENSANIA.Business.Factory.BA.OS;
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Exception;
 using TELRAVIK.Framework.Configuration;
-using TELRAVIK.ZENSANIA.DataAccess.Helper;
 using TELRAVIK.Framework.DataAccess;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.OS {

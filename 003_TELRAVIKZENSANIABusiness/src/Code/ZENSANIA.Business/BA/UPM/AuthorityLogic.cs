@@ -7,9 +7,8 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.Business.Factory.BA.UPM;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.ZENSANIA.DataTransferObjects;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 using TELRAVIK.ZENSANIA.Business.Factory.BA.OS;
-using TELRAVIK.ZENSANIA.DataAccess.Helper;
 using Log4PostSharp;
 using TELRAVIK.Framework.Common;
 

@@ -22,13 +22,10 @@ using TELRAVIK.Framework.Common;
 using TELRAVIK.ZENSANIA.Business.BA.PDM;
 using TELRAVIK.ZENSANIA.DataAccess.HR.ManagerObjects;
 using TELRAVIK.ZENSANIA.Business.PU;
-using TELRAVIK.ZENSANIA.Business.BA.QMS;
 using TELRAVIK.ZENSANIA.DataAccess.BA;
-using TELRAVIK.ZENSANIA.Business.Workflow.Order.Inspection;
-using TELRAVIK.ZENSANIA.Workflow.Engine.DataContracts.Run;
 using TELRAVIK.ZENSANIA.Workflow.Engine;
-using TELRAVIK.ZENSANIA.Workflow.Engine.DataContracts;
 using TELRAVIK.ZENSANIA.Business.Workflow.Order;
+using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 
 namespace TELRAVIK.ZENSANIA.Business.QM
 {

@@ -14,6 +14,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.Group;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataAccess.BA;
 using TELRAVIK.Framework.Exception.DataAccess;
+using Status = TELRAVIK.Framework.Common.Lookups.Status;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.UPM
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.Framework.Common.Collections;
-using TELRAVIK.ZENSANIA.DataTransferObjects.MA;
 
 namespace TELRAVIK.ZENSANIA.Business
 {

@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.Web;
 using TELRAVIK.Framework.Common;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Utility;
-using TELRAVIK.Framework.DataTransferObjects.Lookup;
+using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 using TELRAVIK.Framework.Configuration;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.PDM

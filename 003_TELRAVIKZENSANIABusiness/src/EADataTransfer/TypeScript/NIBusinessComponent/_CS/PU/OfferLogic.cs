@@ -8,8 +8,6 @@ using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.DataTransferObjects;
 using TELRAVIK.Framework.Common.Lookups;
 using System.Linq.Expressions;
-using TELRAVIK.ZENSANIA.Business.PC;
-using TELRAVIK.ZENSANIA.Business.Factory.PC;
 using System.Threading;
 
 

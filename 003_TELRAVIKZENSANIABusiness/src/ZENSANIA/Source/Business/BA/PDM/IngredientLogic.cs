@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.IS.IDAO;
 using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 using TELRAVIK.Framework.Common.Collections;

@@ -1,5 +1,4 @@
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.IDAO;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;

@@ -7,11 +7,8 @@ using TELRAVIK.Framework.Exception;
 using TELRAVIK.Framework.Common.Utility;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-using TELRAVIK.ZENSANIA.DataAccess.CM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
-using TELRAVIK.ZENSANIA.DataTransferObjects.CM;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.CM.BusinessObjects;
 using TELRAVIK.ZENSANIA.Business.Factory.BA;
 
 namespace TELRAVIK.ZENSANIA.Business.BA.DSCM
