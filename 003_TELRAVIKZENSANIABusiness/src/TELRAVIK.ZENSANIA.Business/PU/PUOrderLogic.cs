@@ -869,13 +869,13 @@ namespace TELRAVIK.ZENSANIA.Business.PU
 
 			int docType = 205;
 			string strSql = string.Format("select OrderCode, GRCode, DocDate, Price * {0} as Price ", query.Factor);
-			StringBuilder strValueSql = new StringBuilder("from (select top 5 OrderCode, RelatedDocCode as GRCode, DocDate, Price, CreatedDate from PU_PurchaseHistory a where");
+			StringBuilder strValueSql = new StringBuilder("from (select OrderCode, RelatedDocCode as GRCode, DocDate, Price, CreatedDate from PU_PurchaseHistory a where");
             strValueSql.Append(" a.RelatedDocType = " + docType + "");
 			strValueSql.Append(" and a.buyerid = " + query.BuyerID + "");
 			strValueSql.Append(" and a.sellerid = " + query.SellerID + "");
 			strValueSql.Append(" and a.itemid = " + query.ItemID + "");
 			strValueSql.Append(" and a.currencycode = '" + EscapeSql(query.CurrencyCode) + "'");
-			strValueSql.Append(" ) history  ");
+			strValueSql.Append(" limit 5) history  ");
 
 			PagingOptions page = PagingOptions.Default;
 			page.PageSize = 0;
@@ -925,7 +925,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
 			strValueSql.Append(" AND    o.BuyerID = " + query.BuyerID + "");
 			strValueSql.Append(" AND    o.SellerID = " + query.SellerID + "");
 			strValueSql.Append(" AND	o.CurrencyCode = '" + EscapeSql(query.CurrencyCode) + "'");
-			strValueSql.Append(" AND	GETDATE() BETWEEN o.StartDate AND o.ExpireDate + 1");
+			strValueSql.Append(" AND	current_timestamp BETWEEN o.StartDate AND o.ExpireDate + interval '1 day'");
 			strValueSql.Append(" AND	od.ItemId = " + query.ItemID + "");
 			strValueSql.Append(" AND    UMCode = '" + EscapeSql(query.UMCode) + "'");
 

@@ -63,7 +63,7 @@ namespace TELRAVIK.ZENSANIA.Business.IM
             sqlFrom.Append(") as detail");
             #endregion
             #region 调整作业库存
-            sqlFrom.Append(@" left join (select InvSummaryID,Convert(int,sum(Qty)) as Qty from (select invToad.InvSummaryID,invToad.Qty from IM_InvTransferOutAllocDetail invToad left join  IM_InvTransferDetail invTd on invToad.InvTransferDetailID=invTd.InvTransferDetailID where invTd.LineStatus in('10','51','52')");
+            sqlFrom.Append(@" left join (select InvSummaryID,cast(sum(Qty) as int) as Qty from (select invToad.InvSummaryID,invToad.Qty from IM_InvTransferOutAllocDetail invToad left join  IM_InvTransferDetail invTd on invToad.InvTransferDetailID=invTd.InvTransferDetailID where invTd.LineStatus in('10','51','52')");
             sqlFrom.Append(@" union select invAad.InvSummaryID,invAad.Qty from IM_InvAdjustmentAllocDetail invAad left join IM_InvAdjustmentDetail invad on invAad.InvAdjustmentDetailID=invad.InvAdjustmentDetailID where invad.LineStatus in('10','51','52')) as test1 group by InvSummaryID) as tipUp on detail.InvSummaryID=tipUp.InvSummaryID");
             #endregion
             #region  返回字段与pagingOptions
@@ -87,7 +87,7 @@ namespace TELRAVIK.ZENSANIA.Business.IM
             InvSummaryManager manager = new InvSummaryManager();
             #region 主语句
             string sqlSelect = @"select A.*,B.MMTypeName ";
-            StringBuilder sqlFrom = new StringBuilder(@"from (select invA.MMTypeCode,invA.InvAdjustmentCode as DocType,N'库存调整' as DocCode,invA.DocumentDate,invAd.LineNumber,invAad.Qty from dbo.IM_InvAdjustmentAllocDetail invAad
+            StringBuilder sqlFrom = new StringBuilder(@"from (select invA.MMTypeCode,invA.InvAdjustmentCode as DocType,N'库存调整' as DocCode,invA.DocumentDate,invAd.LineNumber,invAad.Qty from IM_InvAdjustmentAllocDetail invAad
                     inner join IM_InvAdjustmentDetail invAd on invAad.InvAdjustmentDetailID=invAd.InvAdjustmentDetailID
                     inner join IM_InvAdjustment invA on invAad.invAdjustmentID=invA.invAdjustmentID");
             #endregion
