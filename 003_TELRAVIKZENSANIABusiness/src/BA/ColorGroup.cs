@@ -92,6 +92,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
             ColorGroup group = cgMgr.LoadById(groupId);
 
             group.IsColors.Where(p => colorIds.Contains(p.Id)).ToList().Each(p => group.IsColors.Remove(p));
+            cgMgr.CommitChanges();
         }
 
         /// <summary>
@@ -106,6 +107,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
             ColorGroup group = cgMgr.LoadById(groupId);
             ColorManager colMgr = new ColorManager();
             colMgr.GetByCriteria(Filter.In("Id", colorIds)).Items.Each(p => group.IsColors.Add(p));
+            cgMgr.CommitChanges();
         }
 
     }

@@ -1,0 +1,54 @@
+using System;
+using System.Runtime.Remoting.Messaging;
+using NHibernate;
+using NHibernate.Type;
+
+namespace TELRAVIK.Framework.DataAccess
+{
+    /// <summary>
+    /// 写入时记下当前用户(调用上下文的 currentUserId)与时间: 新对象未给的 CreatedUser/CreatedDate、UpdatedUser/UpdatedDate
+    /// 补上, 改动的对象更新 UpdatedUser/UpdatedDate
+    /// </summary>
+    [Serializable]
+    public class AuditInterceptor : EmptyInterceptor
+    {
+        private ISession _session;
+
+        public override void SetSession(ISession session)
+        {
+            _session = session;
+        }
+
+        public override bool OnSave(object entity, object id, object[] state, string[] propertyNames, IType[] types)
+        {
+            bool created = Stamp(state, propertyNames, types, "CreatedUser", "CreatedDate", false);
+            return Stamp(state, propertyNames, types, "UpdatedUser", "UpdatedDate", false) || created;
+        }
+
+        public override bool OnFlushDirty(object entity, object id, object[] currentState, object[] previousState, string[] propertyNames, IType[] types)
+        {
+            return Stamp(currentState, propertyNames, types, "UpdatedUser", "UpdatedDate", true);
+        }
+
+        private bool Stamp(object[] state, string[] propertyNames, IType[] types, string userName, string dateName, bool always)
+        {
+            bool changed = false;
+            object userId = CallContext.GetData("currentUserId");
+            int user = Array.IndexOf(propertyNames, userName);
+            if (user >= 0 && userId != null && types[user].IsEntityType && (always || state[user] == null))
+            {
+                Type userType = types[user].ReturnedClass;
+                Type idType = _session.SessionFactory.GetClassMetadata(userType).IdentifierType.ReturnedClass;
+                state[user] = _session.Load(userType, Convert.ChangeType(userId, idType));
+                changed = true;
+            }
+            int date = Array.IndexOf(propertyNames, dateName);
+            if (date >= 0 && state[date] is DateTime && (always || (DateTime)state[date] == default(DateTime)))
+            {
+                state[date] = DateTime.Now;
+                changed = true;
+            }
+            return changed;
+        }
+    }
+}
