@@ -125,3 +125,59 @@ begin
   return query select round(coalesce(price, 0), FormatPlaces(GetItemPrice.PriceFormat));
 end
 $$;
+
+-- Fixed rows: BA.SCT
+-- Languages (a new unit of measure is kept once per language)
+insert into BA_GlobalLanguageCode (GlobalLanguageCodeID, LanguageName)
+select v.id, v.name from (values ('zh-CN', '中文(简体)'), ('en-US', 'English')) v(id, name)
+where not exists (select 1 from BA_GlobalLanguageCode l where l.GlobalLanguageCodeID = v.id);
+
+-- Movement types (MMType): surplus, loss, transfer, split
+insert into BA_MovementType (MMTypeCode, LanguageCode, MMTypeName, IOFlag, ShortName)
+select v.code, v.lang, v.name, v.io, v.short from (values
+  (10, 'zh-CN', '报溢', 'I', '溢'), (10, 'en-US', 'Surplus', 'I', 'SUR'),
+  (20, 'zh-CN', '报损', 'O', '损'), (20, 'en-US', 'Loss', 'O', 'LOS'),
+  (50, 'zh-CN', '移库', 'T', '移'), (50, 'en-US', 'Transfer', 'T', 'TRF'),
+  (60, 'zh-CN', '拆零', 'T', '拆'), (60, 'en-US', 'Split', 'T', 'SPL')) v(code, lang, name, io, short)
+where not exists (select 1 from BA_MovementType m where m.MMTypeCode = v.code and m.LanguageCode = v.lang);
+
+-- The values an option may take: LOT_CONTROL
+insert into BA_OptionValueSource (LanguageCode, OptionName, OptionValue, Description)
+select v.lang, v.name, v.value, v.description from (values
+  ('zh-CN', 'LOT_CONTROL', 'Y', '批号管理'), ('zh-CN', 'LOT_CONTROL', 'N', '不管理批号'),
+  ('en-US', 'LOT_CONTROL', 'Y', 'Lot controlled'), ('en-US', 'LOT_CONTROL', 'N', 'No lot control')) v(lang, name, value, description)
+where not exists (select 1 from BA_OptionValueSource o where o.LanguageCode = v.lang and o.OptionName = v.name and o.OptionValue = v.value);
+
+-- Dictionary types (DictionaryType) that the KPIs name
+insert into BA_DictionaryType (DictionaryTypeID, DictionaryTypeName, IsSystem)
+select v.id, v.name, 'N' from (values ('155', 'KPI类型'), ('156', '值类型')) v(id, name)
+where not exists (select 1 from BA_DictionaryType t where t.DictionaryTypeID = v.id);
+
+-- Currencies
+insert into BA_GlobalCurrencyCode (CurrencyCode, LanguageCode, CurrencyName)
+select v.code, v.lang, v.name from (values
+  ('CNY', 'zh-CN', '人民币'), ('CNY', 'en-US', 'Renminbi'), ('USD', 'zh-CN', '美元'), ('USD', 'en-US', 'US Dollar'),
+  ('EUR', 'zh-CN', '欧元'), ('EUR', 'en-US', 'Euro')) v(code, lang, name)
+where not exists (select 1 from BA_GlobalCurrencyCode c where c.CurrencyCode = v.code and c.LanguageCode = v.lang);
+
+-- Modules of the application
+insert into BA_Module (ApplicationCode, ModuleCode, ModuleName)
+select 'ZENSANIA', v.code, v.name from (values ('BA', '基础资料'), ('IM', '库存管理'), ('PU', '采购管理'), ('SD', '销售管理'),
+  ('QM', '质量管理'), ('FI', '财务管理')) v(code, name)
+where not exists (select 1 from BA_Module m where m.ApplicationCode = 'ZENSANIA' and m.ModuleCode = v.code);
+
+-- Channels of the message center (home page)
+insert into BA_MsgCenterChannel (MsgCenterChannelType, MsgCenterChannelName)
+select v.type, v.name from (values (1, '公告'), (2, '待办'), (3, '消息')) v(type, name)
+where not exists (select 1 from BA_MsgCenterChannel c where c.MsgCenterChannelType = v.type);
+
+-- Material types
+insert into BA_MaterialType (MaterialTypeCode, LanguageCode, MaterialTypeName, InvAttrType, ItemRoleType, IsLotControl, IsSerialControl)
+select v.code, v.lang, v.name, 0, 0, v.lot, 'N' from (values
+  ('RM', 'zh-CN', '原材料', 'Y'), ('RM', 'en-US', 'Raw material', 'Y'), ('FG', 'zh-CN', '成品', 'N'), ('FG', 'en-US', 'Finished goods', 'N')) v(code, lang, name, lot)
+where not exists (select 1 from BA_MaterialType m where m.MaterialTypeCode = v.code and m.LanguageCode = v.lang);
+
+-- Item attributes (Attr1, Attr2) that item families choose from
+insert into BA_AttrSetting (AttrNo, AttrDisplayName, ValueType, Status)
+select v.no, v.name, 0, 41 from (values (1, '颜色'), (2, '尺码')) v(no, name)
+where not exists (select 1 from BA_AttrSetting a where a.AttrNo = v.no);
