@@ -50,7 +50,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
         public static int CheckParentMenuCount(int pId)
         {
             MenuManager mgr = new MenuManager();
-            var result = mgr.GetAll().Where(p => p.ParentMenu.Id == pId).Count();
+            var result = mgr.GetAll().Where(p => p.ParentMenu != null && p.ParentMenu.Id == pId).Count();
             return result;
         }
 
