@@ -140,6 +140,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
                 detail.ItemFamily = family;
                 detail.AttrSetting = attr;
                 family.BaFamilydetails.Add(detail);
+                new FamilyDetailManager().Save(detail);
             }            
         }
 
@@ -161,6 +162,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
                 detail.ItemFamily = family;
                 detail.AttrSetting = attr;
                 family.BaFamilydetails.Add(detail);
+                new FamilyDetailManager().Save(detail);
             }          
         }
         public static List<BrandDTO> GetBrandSummary(PagingOptions pagingOption, List<Filter> filters)
@@ -299,6 +301,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
                 manager.Save(entity);
                 entity.BaEntitys.Add(entitymanager.LoadById(entityId));
             }
+            manager.CommitChanges();
         }
 
         public static void UpdateCatalogGroupList(List<CatalogGroupDTO> dtos)
