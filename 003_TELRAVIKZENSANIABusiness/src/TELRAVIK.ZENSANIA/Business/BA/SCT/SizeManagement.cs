@@ -32,6 +32,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
 				sizeManager.Save(p));
 
 			recorders.Updated.Each(p => SizeFactory.ConvertDTOToDomain(p));
+			sizeManager.CommitChanges();
 		}
 
 		public static ZENSANIAList<SizeGroupDTO>  GetSizeGroup(PagingOptions pagingOption, List<Filter> filters)
@@ -51,6 +52,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
 				sizeGroupManager.Save(p));
 
 			recorders.Updated.Each(p => SizeGroupFactory.ConvertDTOToDomain(p));
+			sizeGroupManager.CommitChanges();
 		}
 	}
 }
