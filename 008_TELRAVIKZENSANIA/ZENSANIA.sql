@@ -181,3 +181,9 @@ where not exists (select 1 from BA_MaterialType m where m.MaterialTypeCode = v.c
 insert into BA_AttrSetting (AttrNo, AttrDisplayName, ValueType, Status)
 select v.no, v.name, 0, 41 from (values (1, '颜色'), (2, '尺码')) v(no, name)
 where not exists (select 1 from BA_AttrSetting a where a.AttrNo = v.no);
+
+-- Main types of business messages: to-do notices (1) and approval messages (2) that the workflow writes, announcements (3)
+insert into BA_BizMsgMainType (BizMsgMainTypeID, BizMsgMainTypeName, BizMsgMainTypeDesc)
+select v.id, v.name, v.description from (values (1, '待办', 'To-do notice'), (2, '审批消息', 'Approval message'), (3, '公告', 'Announcement')) v(id, name, description)
+where not exists (select 1 from BA_BizMsgMainType t where t.BizMsgMainTypeID = v.id);
+select setval(pg_get_serial_sequence('BA_BizMsgMainType', 'bizmsgmaintypeid'), (select max(BizMsgMainTypeID) from BA_BizMsgMainType));

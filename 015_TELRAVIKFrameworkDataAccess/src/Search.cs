@@ -218,7 +218,20 @@ namespace TELRAVIK.Framework.DataAccess
             foreach (SortBy sortBy in pagingOptions.SortBy.Where(p => !string.IsNullOrEmpty(p.Property)))
             {
                 string property = ResolvePath(sortBy.Property);
-                _criteria.AddOrder(sortBy.Ascending ? Order.Asc(property) : Order.Desc(property));
+                _criteria.AddOrder(new NullsLowestOrder(property, sortBy.Ascending));
+            }
+        }
+
+        /// <summary>
+        /// 排序时 NULL 最小, 如 SQL Server: 升序排在最前, 降序排在最后
+        /// </summary>
+        private sealed class NullsLowestOrder : Order
+        {
+            public NullsLowestOrder(string propertyName, bool ascending) : base(propertyName, ascending) { }
+
+            public override SqlString ToSqlString(ICriteria criteria, ICriteriaQuery criteriaQuery)
+            {
+                return base.ToSqlString(criteria, criteriaQuery).Append(ascending ? " nulls first" : " nulls last");
             }
         }
 

@@ -103,9 +103,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Framework
                 new List<Filter> { Filter.Like("Code", "2") }, paging,
                 p => new SampleSummary { Id = p.Id, Code = p.Code, GroupName = p.Group.GroupName });
 
-            Assert.AreEqual(new[] { "A2", "B2" }, result.Items.Select(p => p.Code).ToArray());
-            Assert.AreEqual("blue", result.Items[0].GroupName);
-            Assert.IsNull(result.Items[1].GroupName);
+            Assert.AreEqual(new[] { "B2", "A2" }, result.Items.Select(p => p.Code).ToArray()); // NULL sorts lowest, as on SQL Server
+            Assert.IsNull(result.Items[0].GroupName);
+            Assert.AreEqual("blue", result.Items[1].GroupName);
         }
 
         [Test]

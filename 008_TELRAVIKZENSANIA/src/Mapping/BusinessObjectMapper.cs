@@ -118,9 +118,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             Class<StdItem>(map => map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All)));
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
-            // 字典项、菜单的各语言名称随之保存、删除
+            // 字典项、菜单、消息的各语言名称随之保存、删除
             Class<Dictionary>(map => map.Bag(p => p.BaDictionarylns, b => b.Cascade(Cascade.All | Cascade.DeleteOrphans), r => r.OneToMany()));
             Class<Menu>(map => map.Bag(p => p.BaMenulns, b => b.Cascade(Cascade.All | Cascade.DeleteOrphans), r => r.OneToMany()));
+            Class<BizMsg>(map => map.Bag(p => p.BaBizmsglangs, b => b.Cascade(Cascade.All), r => r.OneToMany()));
 
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));

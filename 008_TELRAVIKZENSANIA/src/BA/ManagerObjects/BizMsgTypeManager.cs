@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using NHibernate;
 using NHibernate.Criterion;
 using TELRAVIK.Framework.DataAccess;
@@ -20,7 +21,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects
             BizMsgTypeManager _manager = new BizMsgTypeManager();
             List<Filter> filters = new List<Filter>();
             filters.Add(Filter.Equal("MsgTypeCode",msgTypeCode));
-            return _manager.GetByCriteria(filters).Items[0];
+            return _manager.GetByCriteria(filters).Items.FirstOrDefault();
         }
             
     public BizMsgTypeManager()

@@ -102,6 +102,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
                     langMgr.Save(domainLang);
                 }
             }
+            msgMgr.CommitChanges();
             return msgDto;
         }
 
@@ -143,6 +144,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
             var mgr = new BizMsgManager();
             var msg = mgr.LoadById(msgId);
             msg.TopDate = DateTime.Now;
+            mgr.CommitChanges();
         }
 
         public static void RemoveTop(int msgId)
@@ -150,6 +152,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
             var mgr = new BizMsgManager();
             var msg = mgr.LoadById(msgId);
             msg.TopDate = null;
+            mgr.CommitChanges();
         }
 
         public static void UpdateAnnouncementStatus(Int32 id, StatusValues status)
