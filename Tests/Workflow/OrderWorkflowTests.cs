@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.IO;
 using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.ZENSANIA.Business.Workflow.Order;
@@ -17,27 +16,21 @@ namespace TELRAVIK.ZENSANIA.Tests.Workflow
     [TestFixture]
     public class OrderWorkflowTests
     {
-        private AppDomain _start;
+        private StartDomain _start;
         private OrderDesk _desk;
 
         [OneTimeSetUp]
         public void StartTheRuntime()
         {
-            string directory = TestContext.CurrentContext.TestDirectory;
-            _start = AppDomain.CreateDomain("start", null, new AppDomainSetup
-            {
-                ApplicationBase = directory,
-                ConfigurationFile = Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe.config")
-            });
-            _start.ExecuteAssembly(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe"));
-            _desk = (OrderDesk)_start.CreateInstanceAndUnwrap(typeof(OrderDesk).Assembly.FullName, typeof(OrderDesk).FullName);
+            _start = new StartDomain();
+            _desk = _start.Create<OrderDesk>();
         }
 
         [OneTimeTearDown]
         public void StopTheRuntime()
         {
             _desk.Stop();
-            AppDomain.Unload(_start);
+            _start.Dispose();
         }
 
         [Test]
