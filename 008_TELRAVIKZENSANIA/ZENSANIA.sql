@@ -125,3 +125,15 @@ begin
   return query select round(coalesce(price, 0), FormatPlaces(GetItemPrice.PriceFormat));
 end
 $$;
+
+-- Fixed rows: BA.UPM
+-- The privileges, which no call creates: those below 100 are the system's own and are never offered to roles, groups
+-- or users; a privilege's parent groups it. The id sequence goes on after the last one.
+insert into BA_Privilege (PrivilegeID, PrivilegeCode, PrivilegeType, PrivilegeName, ParentPrivPrivilegeID)
+select v.* from (values
+    (1, 'SYS', 0, 'System administration', null),
+    (101, 'UPM', 0, 'Users and rights', null),
+    (102, 'UPM.USER', 1, 'Users', 101),
+    (103, 'UPM.ROLE', 1, 'Roles and privileges', 101)) v (PrivilegeID, PrivilegeCode, PrivilegeType, PrivilegeName, ParentPrivPrivilegeID)
+where not exists (select 1 from BA_Privilege p where p.PrivilegeID = v.PrivilegeID);
+select setval(pg_get_serial_sequence('ba_privilege', 'privilegeid'), (select max(PrivilegeID) from BA_Privilege));
