@@ -259,6 +259,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.UPM
         public static string MuDeleteGroup(int rid)
         {
             string returnMessage = string.Empty;
+            returnMessage = new RoleManager().MuDeleteGroup(rid);
             return returnMessage;
         }
 
