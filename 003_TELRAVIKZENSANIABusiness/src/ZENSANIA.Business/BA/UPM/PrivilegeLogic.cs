@@ -46,7 +46,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.UPM
         {
             var iRet = new List<PrivilegeDTO>();
             var privMgr = new PrivilegeManager();
-            var privs = privMgr.GetAll().Where(p => p.ParentPrivPrivilege.Id == _parent).ToList();
+            var privs = privMgr.GetAll().Where(p => p.ParentPrivPrivilege != null && p.ParentPrivPrivilege.Id == _parent).ToList();
             foreach (var priv in privs)
             {
                 iRet.Add(Factory.BA.UPM.PrivilegeFactory.ConvertDomainToDTO(priv));
