@@ -125,3 +125,26 @@ begin
   return query select round(coalesce(price, 0), FormatPlaces(GetItemPrice.PriceFormat));
 end
 $$;
+
+-- The organisation structure of a business group: the group and the entities under it (by parent), each after its
+-- parent, with its level (the group is 1).
+create or replace function GetOrgStructure(BGID integer)
+returns table (EntityID integer, ParentEntityID integer, EntityCode text, EntityName text, EntityType integer, Level integer)
+language sql stable as $$
+  with recursive tree as (
+    select e.EntityID, cast(null as integer) as ParentEntityID, e.EntityCode, e.EntityName, e.EntityType, 1 as Level,
+           array[e.EntityID] as Path
+    from BA_Entity e where e.EntityID = $1
+    union all
+    select e.EntityID, e.ParentID, e.EntityCode, e.EntityName, e.EntityType, t.Level + 1, t.Path || e.EntityID
+    from BA_Entity e join tree t on e.ParentID = t.EntityID
+    where e.BGID = $1 and e.EntityID <> all (t.Path)
+  )
+  select t.EntityID, t.ParentEntityID, t.EntityCode, t.EntityName, t.EntityType, t.Level from tree t order by t.Path
+$$;
+
+-- Fixed rows: BA.OS and BA.DSCM
+-- Payment terms (organisations name one)
+insert into FI_PaymentTerm (PaymentTermCode, PaymentTermName)
+select v.Code, v.Name from (values ('CASH', 'Cash'), ('NET30', '30 days net')) v (Code, Name)
+where not exists (select 1 from FI_PaymentTerm t where t.PaymentTermCode = v.Code);

@@ -23,7 +23,8 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
         {
             IsEntity((type, declared) => IsBusinessObject(type));
             IsRootEntity((type, declared) => IsBusinessObject(type) && !IsBusinessObject(type.BaseType));
-            IsTablePerClass((type, declared) => true);
+            IsTablePerClass((type, declared) => !typeof(BP).IsAssignableFrom(type));
+            IsTablePerClassHierarchy((type, declared) => typeof(BP).IsAssignableFrom(type));
             IsPersistentId((member, declared) => member.Name == "Id" && !IsComposed(member.ReflectedType));
             IsPersistentProperty((member, declared) => declared || (IsPersistent(member) && !string.Equals(member.Name, member.ReflectedType.Name + "ID", StringComparison.OrdinalIgnoreCase)));
             IsOneToMany((member, declared) => ElementType(member) != null && !IsManyToMany(member));
@@ -117,6 +118,40 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             });
             Class<StdItem>(map => map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All)));
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
+
+            // 组织与其实体同主键; 业务伙伴按关系 GlobalPRCode 分客户 (10)、供应商 (20), 同在 BA_BP, 其客户、供应商资料与之同主键
+            Class<Organization>(map =>
+            {
+                map.Id(p => p.Id, id => id.Generator(Generators.Foreign<Organization>(p => p.BAOrgEntity)));
+                map.OneToOne(p => p.BAOrgEntity, o => o.Constrained(true));
+            });
+            JoinedSubclass<OrgEntity>(map => map.OneToOne(p => p.BAOrganization, o => o.Cascade(Cascade.All)));
+            Class<BP>(map =>
+            {
+                map.Discriminator(d => { d.Column("GlobalPRCode"); d.Type(NHibernateUtil.Int32); });
+                map.DiscriminatorValue("not null");
+                map.Property(p => p.GlobalPRCode, p => { p.Insert(false); p.Update(false); p.Generated(PropertyGeneration.Insert); });
+            });
+            Subclass<CustomerBP>(map =>
+            {
+                map.DiscriminatorValue(10);
+                map.OneToOne(p => p.BACustomer, o => o.Cascade(Cascade.All));
+            });
+            Subclass<SupplierBP>(map =>
+            {
+                map.DiscriminatorValue(20);
+                map.OneToOne(p => p.BASupplier, o => o.Cascade(Cascade.All));
+            });
+            Class<Customer>(map =>
+            {
+                map.Id(p => p.Id, id => id.Generator(Generators.Foreign<Customer>(p => p.CustomerBP)));
+                map.OneToOne(p => p.CustomerBP, o => o.Constrained(true));
+            });
+            Class<Supplier>(map =>
+            {
+                map.Id(p => p.Id, id => id.Generator(Generators.Foreign<Supplier>(p => p.SupplierBP)));
+                map.OneToOne(p => p.SupplierBP, o => o.Constrained(true));
+            });
 
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));

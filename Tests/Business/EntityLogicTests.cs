@@ -1,0 +1,112 @@
+using System.Collections.Generic;
+using System.Linq;
+using NUnit.Framework;
+using TELRAVIK.Framework.Common.Collections;
+using TELRAVIK.Framework.Exception.Business;
+using TELRAVIK.ZENSANIA.Business.BA.OS;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
+
+namespace TELRAVIK.ZENSANIA.Tests.Business
+{
+    /// <summary>
+    /// B27: entities and organisations in their business group's tree, their contacts and addresses.
+    /// </summary>
+    [TestFixture]
+    public class EntityLogicTests : OrgFixture
+    {
+        private static OrgEntityDTO NewGroup(string code)
+        {
+            int term = EntityLogic.GetPaymentTermLists().First().PaymentTermID;
+            return EntityLogic.SaveOrCreateOrgEntity(new OrgEntityDTO
+            {
+                EntityCode = code, EntityName = code + " name", ShortName = code, Status = 41, PCCode = 10, SolutionType = 1,
+                BAOrganization = new OrganizationDTO { PaymentTermID = term, Telephone = "555-0100", TaxNo = "T-" + code }
+            });
+        }
+
+        [Test]
+        public void GroupAndItsShopsFormTheTreeAndTheOrgStructure()
+        {
+            OrgEntityDTO group = NewGroup("B27-G");
+            EntityDTO north = NewEntity("B27-N", group.Id, group.Id);
+            EntityDTO outlet = NewEntity("B27-O", group.Id, north.Id);
+            EntityDTO south = NewEntity("B27-S", group.Id, north.Id);
+            OrgEntityDTO spare = NewGroup("B27-X");
+            Reopen();
+
+            OrgEntityDTO read = EntityLogic.GetOrgEntityById(group.Id);
+            Assert.AreEqual(group.Id, read.BGID);
+            Assert.AreEqual("555-0100", read.BAOrganization.Telephone);
+            Assert.AreEqual("B27-N", EntityLogic.GetEntityById(outlet.Id).ParentEntityName);
+            ZENSANIAList<EntityDTO> ofGroup = EntityLogic.GetEntitySummary(PagingOptions.Default, new List<Filter> { Filter.Equal("BGEntity.Id", group.Id) });
+            Assert.AreEqual(4, ofGroup.TotalRecordCount);
+
+            Assert.AreEqual(new[] { "B27-G name", "└B27-N name", " ├B27-O name", " └B27-S name" },
+                EntityLogic.GetEntityTreeList(group.Id, false).Select(p => p.Value).ToArray());
+            Assert.AreEqual(new[] { "B27-G:1:", "B27-N:2:" + group.Id, "B27-O:3:" + north.Id, "B27-S:3:" + north.Id },
+                EntityLogic.GetOrgStruct(group.Id).Items.Select(p => p.EntityCode + ":" + p.Level + ":" + p.ParentEntityID).ToArray());
+
+            // a shop leaves the solution: no longer in the solution tree, nor among the user's entities of the PC code
+            EntityLogic.UpdateEntitySolution(new List<Dictionary<string, string>> { new Dictionary<string, string>
+                { { "ID", south.Id.ToString() }, { "Code", "" }, { "Name", "" }, { "BG", "" }, { "PC", "" }, { "SolutionType", "0" } } });
+            User clerk = new User { UserName = "B27-clerk", Entity = new EntityManager().LoadById(group.Id) };
+            new UserManager().Save(clerk);
+            Reopen();
+            Assert.AreEqual(new[] { "B27-N name", "└B27-O name" }, EntityLogic.GetEntityTreeList(north.Id, true).Select(p => p.Value).ToArray());
+            Assert.AreEqual(new[] { "B27-N", "B27-O" }, EntityLogic.GetEntityByPCCode(10, clerk.Id).Select(p => p.Code).OrderBy(p => p).ToArray());
+
+            Assert.IsFalse(EntityLogic.ValidateEntityCode("B27-S"));
+            south.EntityName = "South";
+            EntityLogic.SaveOrCreateEntity(south);
+            EntityLogic.DeleteEntities(new List<int> { spare.Id });
+            Reopen();
+            Assert.AreEqual("South", EntityLogic.GetEntityById(south.Id).EntityName);
+            Assert.IsTrue(EntityLogic.ValidateEntityCode("B27-X"));
+        }
+
+        [Test]
+        public void ContactsAndAddressesOfAnEntity()
+        {
+            int shop = NewEntity("B27-C").Id;
+            ContactDTO anna = EntityLogic.SaveOrCreateContact(new ContactDTO { EntityID = shop, ContactCode = "ANNA", ContactName = "Anna", ContactRoleType = 10, UserID = 7, Status = 41 });
+            EntityAddressDTO depot = EntityLogic.SaveOrCreateEntityAddress(new EntityAddressDTO { EntityID = shop, AddressCode = "DEPOT", AddressLine1 = "1 Quay", AddressRoleType = 20, IsPrimary = "Y", Status = 41 });
+            ContactAddressDTO home = EntityLogic.SaveOrCreateContactAddress(new ContactAddressDTO { EntityID = shop, ContactID = anna.Id, AddressCode = "HOME", AddressLine1 = "2 Lane", Status = 41 });
+            Reopen();
+
+            List<Filter> ofShop = new List<Filter> { Filter.Equal("Entity.Id", shop) };
+            Assert.AreEqual("Anna", EntityLogic.GetContactSummary(PagingOptions.Default, ofShop).Items.Single().ContactName);
+            Assert.AreEqual("1 Quay", EntityLogic.GetEntityAddressSummary(PagingOptions.Default, ofShop).Items.Single().DisplayAddressStr);
+            Assert.AreEqual(depot.Id, EntityLogic.GetEntityAddressList(ofShop).Single().Id);
+            Assert.AreEqual(anna.Id, EntityLogic.GetContactAddressSummary(PagingOptions.Default, ofShop).Items.Single().ContactID);
+            Assert.IsFalse(EntityLogic.ValidateContactCode("ANNA", shop));
+            Assert.IsFalse(EntityLogic.ValidateEntityAddressCode("DEPOT", shop));
+            Assert.IsFalse(EntityLogic.ValidateContactAddressCode("HOME", shop));
+            Assert.IsTrue(EntityLogic.ValidateContactCode("ANNA", NewEntity("B27-C2").Id));
+
+            // the same user in the same contact role of the entity twice
+            Assert.Throws<ContactTypeUserAllocatedException>(() => EntityLogic.SaveOrCreateContact(new ContactDTO { EntityID = shop, ContactCode = "ANN2", ContactRoleType = 10, UserID = 7 }));
+
+            anna.Mobile = "555-0199";
+            EntityLogic.SaveOrCreateContact(anna);
+            depot.AddressLine2 = " Dock 3";
+            EntityLogic.SaveOrCreateEntityAddress(depot);
+            home.ZipCode = "10115";
+            EntityLogic.SaveOrCreateContactAddress(home);
+            Reopen();
+            Assert.AreEqual("555-0199", EntityLogic.GetContactById(anna.Id).Mobile);
+            Assert.AreEqual("1 Quay Dock 3", EntityLogic.GetEntityAddressById(depot.Id).DisplayAddressStr);
+            Assert.AreEqual("10115", EntityLogic.GetContactAddressById(home.Id).ZipCode);
+
+            EntityLogic.DeleteContactAddressList(new List<int> { home.Id });
+            EntityLogic.DeleteEntityAddressList(new List<int> { depot.Id });
+            EntityLogic.DeleteContacts(new List<int> { anna.Id });
+            Reopen();
+            Assert.AreEqual(0, EntityLogic.GetContactSummary(PagingOptions.Default, ofShop).TotalRecordCount);
+            Assert.AreEqual(0, EntityLogic.GetEntityAddressList(ofShop).Count);
+            Assert.AreEqual(0, EntityLogic.GetContactAddressSummary(PagingOptions.Default, ofShop).TotalRecordCount);
+        }
+    }
+}
