@@ -148,3 +148,10 @@ $$;
 insert into FI_PaymentTerm (PaymentTermCode, PaymentTermName)
 select v.Code, v.Name from (values ('CASH', 'Cash'), ('NET30', '30 days net')) v (Code, Name)
 where not exists (select 1 from FI_PaymentTerm t where t.PaymentTermCode = v.Code);
+-- Statuses of warehouses and storage areas
+insert into BA_Status (StatusCode, StatusName, LanguageCode)
+select v.Code, v.Name, v.Lang from (values (41, 'Active', 'en-US'), (41, '启用', 'zh-CN'), (28, 'Inactive', 'en-US'), (28, '停用', 'zh-CN')) v (Code, Name, Lang)
+where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.LanguageCode = v.Lang);
+insert into BA_StatusMapping (StatusCode, DocTypeCode)
+select v.Code, 101 from (values (41), (28)) v (Code)
+where not exists (select 1 from BA_StatusMapping m where m.StatusCode = v.Code and m.DocTypeCode = 101);

@@ -17,16 +17,6 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     [TestFixture]
     public class EntityLogicTests : OrgFixture
     {
-        private static OrgEntityDTO NewGroup(string code)
-        {
-            int term = EntityLogic.GetPaymentTermLists().First().PaymentTermID;
-            return EntityLogic.SaveOrCreateOrgEntity(new OrgEntityDTO
-            {
-                EntityCode = code, EntityName = code + " name", ShortName = code, Status = 41, PCCode = 10, SolutionType = 1,
-                BAOrganization = new OrganizationDTO { PaymentTermID = term, Telephone = "555-0100", TaxNo = "T-" + code }
-            });
-        }
-
         [Test]
         public void GroupAndItsShopsFormTheTreeAndTheOrgStructure()
         {

@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime.Remoting.Messaging;
 using NUnit.Framework;
 using TELRAVIK.Framework.Configuration;
@@ -7,6 +8,7 @@ using TELRAVIK.ZENSANIA.Business.Configuration.Service;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
@@ -36,6 +38,16 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         protected static void Reopen()
         {
             NHibernateSessionManager.Instance.Session.Close();
+        }
+
+        protected static OrgEntityDTO NewGroup(string code)
+        {
+            int term = EntityLogic.GetPaymentTermLists().First().PaymentTermID;
+            return EntityLogic.SaveOrCreateOrgEntity(new OrgEntityDTO
+            {
+                EntityCode = code, EntityName = code + " name", ShortName = code, Status = 41, PCCode = 10, SolutionType = 1,
+                BAOrganization = new OrganizationDTO { PaymentTermID = term, Telephone = "555-0100", TaxNo = "T-" + code }
+            });
         }
 
         protected static EntityDTO NewEntity(string code, int? bgId = null, int? parentId = null)
