@@ -153,6 +153,9 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.OneToOne(p => p.SupplierBP, o => o.Constrained(true));
             });
 
+            // 工作组的成员随工作组保存 (WorkGroupLogic.AddContact 只加入集合)
+            Class<WorkGroup>(map => map.Bag(p => p.WorkGroupDetails, b => b.Cascade(Cascade.Persist), r => { }));
+
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
 

@@ -82,7 +82,8 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
                 return null;
             else
             {
-                return new WorkGroupDTO();
+                var details = new WorkGroupDetailManager().GetByCriteria(Filter.In("Contact.Id", response.Items.Select(p => p.Id).ToList()));
+                return details.Items.Select(p => ZENSANIA.Business.Factory.BA.WorkGroupFactory.ConvertDomainToDTO(p.WorkGroup)).FirstOrDefault();
             }
         }
         #endregion
@@ -139,6 +140,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
                         Comments = string.Empty
                     });
                 });
+            workgroupManager.CommitChanges();
         }
 
         public static void RemoveContact(int workgroupId, List<int> contactsId)
