@@ -422,17 +422,17 @@ namespace TELRAVIK.ZENSANIA.Business.BA.DSCM
             BPDTO dto = BPFactory.ConvertDomainToDTO(manager.LoadById(BpId));
             if (PartnerType == 10)
             {
-                filters.Add(Filter.Equal("PartnerEntityID", dto.PartnerEntityID));
+                filters.Add(Filter.Equal("PartnerEntity.Id", dto.PartnerEntityID));
                 filters.Add(Filter.Equal("GlobalPRCode", 10));
             }
             if (PartnerType == 20)
             {
-                filters.Add(Filter.Equal("EntityID", dto.EntityID));
+                filters.Add(Filter.Equal("Entity.Id", dto.EntityID));
                 filters.Add(Filter.Equal("GlobalPRCode", 10));
             }
             if (PartnerType == 30)
             {
-                filters.Add(Filter.Equal("PartnerEntityID", dto.PartnerEntityID));
+                filters.Add(Filter.Equal("PartnerEntity.Id", dto.PartnerEntityID));
                 filters.Add(Filter.Equal("GlobalPRCode", 20));
             }
 

@@ -14,7 +14,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.DSCM
             {
                 Id = domain.Id,
                 CustomerCode = domain.CustomerCode,
-                WorkGroupId = domain.WorkGroup.Id,
+                WorkGroupId = domain.WorkGroup != null ? (int?)domain.WorkGroup.Id : null,
                 BPGroupID = domain.BPGroup != null ? (int?)domain.BPGroup.Id : null,
                 CreditLevelCode = domain.CreditLevelCode,
                 ExchangeRateType = domain.ExchangeRateType,
