@@ -20,7 +20,7 @@ namespace TELRAVIK.Framework.DataAccess
         {
             if (_session == null || !_session.IsOpen)
             {
-                _session = _sessionFactory.OpenSession();
+                _session = _sessionFactory.WithOptions().Interceptor(new AuditInterceptor()).OpenSession();
                 _session.FlushMode = FlushMode.Auto;
             }
             return _session;

@@ -115,7 +115,12 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 });
                 map.OneToOne(p => p.StdItem, o => o.Constrained(true));
             });
-            Class<StdItem>(map => map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All)));
+            Class<StdItem>(map =>
+            {
+                map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All));
+                // 新建标准物料时随之保存它的实物
+                map.Bag(p => p.Items, b => b.Cascade(Cascade.All), r => r.OneToMany());
+            });
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
             // 会员账号的键(与主键 UserID 同名不同列)
