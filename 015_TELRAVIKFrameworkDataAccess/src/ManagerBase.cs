@@ -41,12 +41,14 @@ namespace TELRAVIK.Framework.DataAccess
             get { return _session.GetISession().Query<T>(); }
         }
 
+        private Search<T> _search;
+
         /// <summary>
-        /// 本类业务对象的新查询
+        /// 本管理类的查询(首次使用时新建, 此后逐步加上条件, 如 StdItemManager.GetStdItem)
         /// </summary>
         protected Search<T> search
         {
-            get { return new Search<T>(_session); }
+            get { return _search ?? (_search = new Search<T>(_session)); }
         }
 
         /// <summary>

@@ -178,15 +178,19 @@ namespace TELRAVIK.Framework.DataAccess
                     break;
                 }
                 IType type = metadata.GetPropertyType(parts[i]);
-                if (!type.IsEntityType)
+                if (!type.IsEntityType && !type.IsCollectionType)
                 {
                     break;
                 }
-                if (i == parts.Length - 2 && parts[i + 1] == metadata.IdentifierPropertyName)
+                // 集合(如 CatalogGroup.BaEntitys.Id)总要连接其元素; 多对一关联的主键就在本表
+                string entityName = type.IsCollectionType
+                    ? ((CollectionType)type).GetAssociatedEntityName((NHibernate.Engine.ISessionFactoryImplementor)factory)
+                    : ((EntityType)type).GetAssociatedEntityName();
+                if (type.IsEntityType && i == parts.Length - 2 && parts[i + 1] == metadata.IdentifierPropertyName)
                 {
                     break;
                 }
-                if (i == parts.Length - 2 && parts[i + 1] == factory.GetClassMetadata(((EntityType)type).GetAssociatedEntityName()).IdentifierPropertyName)
+                if (type.IsEntityType && i == parts.Length - 2 && parts[i + 1] == factory.GetClassMetadata(entityName).IdentifierPropertyName)
                 {
                     break;
                 }
@@ -199,7 +203,7 @@ namespace TELRAVIK.Framework.DataAccess
                     _aliases[associationPath] = name;
                 }
                 alias = name;
-                metadata = factory.GetClassMetadata(((EntityType)type).GetAssociatedEntityName());
+                metadata = factory.GetClassMetadata(entityName);
                 parts[i] = null;
             }
             if (alias == null)
