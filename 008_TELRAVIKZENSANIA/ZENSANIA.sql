@@ -125,3 +125,20 @@ begin
   return query select round(coalesce(price, 0), FormatPlaces(GetItemPrice.PriceFormat));
 end
 $$;
+
+-- Fixed rows: PDM, WF, HR, FI, APM
+-- Document types (010 Lookups.DocumentTypes), named in each language (DocumentTypeLogic.GetDocumentByCode)
+insert into BA_DocumentType (DocTypeCode, DocTypeName, LanguageCode)
+select v.Code, v.Name, v.Lang from (values
+  (101, 'Warehouse', 'en-US'), (101, '仓库', 'zh-CN'),
+  (102, 'Announcement', 'en-US'), (102, '公告', 'zh-CN'),
+  (200, 'Inventory Adjustment', 'en-US'), (200, '库存调整单', 'zh-CN'),
+  (201, 'Inventory Transfer', 'en-US'), (201, '库存转移单', 'zh-CN'),
+  (202, 'Physical Count Slip', 'en-US'), (202, '盘点单', 'zh-CN'),
+  (203, 'Purchase Requisition', 'en-US'), (203, '申购单', 'zh-CN'),
+  (204, 'Purchase Order', 'en-US'), (204, '采购订单', 'zh-CN'),
+  (205, 'Goods Receipt', 'en-US'), (205, '收货单', 'zh-CN'),
+  (206, 'Purchase Return', 'en-US'), (206, '采购退货单', 'zh-CN'),
+  (207, 'Offer', 'en-US'), (207, '报价单', 'zh-CN'),
+  (208, 'Inspection', 'en-US'), (208, '检验单', 'zh-CN')) v(Code, Name, Lang)
+where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
