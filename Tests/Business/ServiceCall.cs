@@ -1,33 +1,62 @@
 using System;
+using System.Runtime.Remoting.Messaging;
+using TELRAVIK.Framework.Configuration;
 using TELRAVIK.Framework.DataAccess;
+using TELRAVIK.ZENSANIA.Business.Configuration.Service;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// A Logic call as the service layer makes it: on the thread's session, whose changes are written when the call
-    /// ends (many Logic calls change loaded objects and leave the writing to their caller); the next call starts on a
-    /// fresh session.
+    /// Runs Logic calls as the service layer does: a signed-in user in the call context (currentUserId),
+    /// GlobalSettings over the server's service, and each call one unit of work that is committed and closed.
     /// </summary>
     public static class ServiceCall
     {
-        public static void Run(Action call)
+        private static User user;
+
+        public static User SignIn()
         {
-            Run<object>(() => { call(); return null; });
+            if (user == null)
+            {
+                user = new User { UserName = "svc-" + Guid.NewGuid().ToString("N").Substring(0, 8) };
+                new UserManager().Save(user);
+                GlobalSettings.Initialize(new GlobalSettingsService());
+            }
+            CallContext.SetData("currentUserId", user.Id.ToString());
+            return user;
         }
 
         public static T Run<T>(Func<T> call)
         {
-            INHibernateSession session = NHibernateSessionManager.Instance.Session;
+            SignIn();
             try
             {
                 T result = call();
-                session.CommitChanges();
+                NHibernateSessionManager.Instance.Session.CommitChanges();
                 return result;
             }
             finally
             {
-                session.Close();
+                NHibernateSessionManager.Instance.Session.Close();
             }
+        }
+
+        public static void Run(Action call)
+        {
+            Run(() => { call(); return 0; });
+        }
+
+        /// <summary>
+        /// Saves objects that other jobs' calls make (entities, brands, catalogs) straight through their managers.
+        /// </summary>
+        public static T Make<T>(T domain) where T : BusinessBase<int>
+        {
+            SignIn();
+            NHibernateSessionManager.Instance.Session.GetISession().Save(domain);
+            NHibernateSessionManager.Instance.Session.CommitChanges();
+            return domain;
         }
     }
 }

@@ -116,7 +116,12 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 });
                 map.OneToOne(p => p.StdItem, o => o.Constrained(true));
             });
-            Class<StdItem>(map => map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All)));
+            Class<StdItem>(map =>
+            {
+                map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All));
+                // 新建标准物料时随之保存它的实物
+                map.Bag(p => p.Items, b => b.Cascade(Cascade.All), r => r.OneToMany());
+            });
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
             // 字典项、菜单、消息的各语言名称随之保存、删除
