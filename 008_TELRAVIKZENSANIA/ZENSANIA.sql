@@ -155,3 +155,13 @@ where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.La
 insert into BA_StatusMapping (StatusCode, DocTypeCode)
 select v.Code, 101 from (values (41), (28)) v (Code)
 where not exists (select 1 from BA_StatusMapping m where m.StatusCode = v.Code and m.DocTypeCode = 101);
+-- The platform's own entity (1), whose users are the super administrators and whose options are the templates an
+-- entity takes when it is initialised, and the administrators' role (2) that an initialised group is given
+insert into BA_Entity (EntityID, EntityCode, EntityName, ShortName, EntityType, PCCode, Grade, IsBottom, Status, SolutionType, InitFlag, BGID, CreatedDate, UpdatedDate)
+select 1, 'SYSTEM', 'System', 'System', 0, 0, 0, false, 41, 0, '00000000', 1, now(), now()
+where not exists (select 1 from BA_Entity e where e.EntityID = 1);
+select setval(pg_get_serial_sequence('BA_Entity', 'entityid'), (select max(EntityID) from BA_Entity));
+insert into BA_Role (RoleID, RoleCode, RoleName, Status, EntityID, CreatedDate, UpdatedDate)
+select 2, 'ADMIN', 'Administrators', 41, 1, now(), now()
+where not exists (select 1 from BA_Role r where r.RoleID = 2);
+select setval(pg_get_serial_sequence('BA_Role', 'roleid'), (select max(RoleID) from BA_Role));

@@ -1,4 +1,10 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Remoting.Messaging;
+using System.Threading;
 using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
@@ -8,6 +14,8 @@ using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
+using TELRAVIK.ZENSANIA.DataTransferObjects.User;
+using TELRAVIK.ZENSANIA.DataTransferObjects.UserGroup;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
@@ -97,6 +105,85 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(0, EntityLogic.GetContactSummary(PagingOptions.Default, ofShop).TotalRecordCount);
             Assert.AreEqual(0, EntityLogic.GetEntityAddressList(ofShop).Count);
             Assert.AreEqual(0, EntityLogic.GetContactAddressSummary(PagingOptions.Default, ofShop).TotalRecordCount);
+        }
+        [Test]
+        public void InitialisingAGroupGivesItsAdministratorAndTheTemplateOptions()
+        {
+            int group = NewGroup("B27-I").Id;
+            int shop = NewEntity("B27-IS", group, group).Id;
+            OptionManager options = new OptionManager();
+            options.Save(new Option { OptionName = "B27_GROUP", OptionLevel = 2, OptionValue = "G", Entity = new EntityManager().GetById(1) });
+            options.Save(new Option { OptionName = "B27_SHOP", OptionLevel = 3, OptionValue = "S", Entity = new EntityManager().GetById(1) });
+            options.Save(new Option { OptionName = "B27_OLD", OptionLevel = 3, Entity = new EntityManager().GetById(shop) });
+            // the start, run once (with no input it stops at once), on a port of its own
+            string directory = TestContext.CurrentContext.TestDirectory;
+            string config = Path.Combine(directory, "B27.Host.exe.config");
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            File.WriteAllText(config, File.ReadAllText(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe.config")).Replace(":8733/", ":" + ((IPEndPoint)free.LocalEndpoint).Port + "/"));
+            free.Stop();
+            AppDomain start = AppDomain.CreateDomain("start", null, new AppDomainSetup { ApplicationBase = directory, ConfigurationFile = config });
+            try
+            {
+                start.ExecuteAssembly(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe"));
+                Initializer initializer = (Initializer)start.CreateInstanceAndUnwrap(typeof(Initializer).Assembly.FullName, typeof(Initializer).FullName);
+                initializer.Initialize(UserId, group, group, "ann", "11000000");
+                initializer.Initialize(UserId, -1, shop, "bob", "01000000");
+            }
+            finally
+            {
+                AppDomain.Unload(start);
+            }
+            Reopen();
+
+            Assert.AreEqual("11000000", EntityLogic.GetEntityById(group).InitFlag);
+            List<UserGroup> groups = new UserGroupManager().GetByCriteria(Filter.Equal("BGEntity.Id", group)).Items;
+            Assert.AreEqual(new[] { "Administrators", "Everyone" }, groups.Select(p => p.UserGroupName).OrderBy(p => p).ToArray());
+            Assert.AreEqual(new[] { "ann" }, groups.Single(p => p.UserGroupName == "Administrators").BaUsers.Select(p => p.UserName).ToArray());
+            Assert.AreEqual(new[] { "ann", "bob" }, groups.Single(p => p.UserGroupName == "Everyone").BaUsers.Select(p => p.UserName).OrderBy(p => p).ToArray());
+            Authority role = new AuthorityManager().GetByCriteria(Filter.Equal("ObjectID", groups.Single(p => p.UserGroupName == "Administrators").Id)).Items.Single();
+            Assert.AreEqual(new object[] { "G", "R", 2 }, new object[] { role.ObjectType, role.SourceType, role.SourceID });
+            Assert.AreEqual(new[] { "B27_GROUP:G", "B27_SHOP:S" }, OptionsOf(group));
+            Assert.AreEqual(new[] { "B27_SHOP:S" }, OptionsOf(shop));
+        }
+
+        private static string[] OptionsOf(int entityId)
+        {
+            return new OptionManager().GetByCriteria(Filter.Equal("Entity.Id", entityId)).Items.Select(p => p.OptionName + ":" + p.OptionValue).OrderBy(p => p).ToArray();
+        }
+
+        /// <summary>
+        /// InitializeEntity from inside the start's application domain: UserLogic creates the membership account, whose
+        /// provider Mono reads through its web configuration (outside a web server, the config file of the program that runs).
+        /// </summary>
+        public class Initializer : MarshalByRefObject
+        {
+            public void Initialize(int currentUserId, int groupEntityId, int entityId, string userName, string initFlag)
+            {
+                // on a thread of its own: the start's thread is left with a completed ambient transaction scope
+                Exception failure = null;
+                Thread call = new Thread(() =>
+                {
+                    try
+                    {
+                        CallContext.SetData("currentUserId", currentUserId);
+                        EntityLogic.InitializeEntity(
+                            new UserGroupSummaryDTO { EntityId = groupEntityId, Status = 41, CreatedUserID = currentUserId, UpdatedUserID = currentUserId },
+                            new UserSummaryDTO { EntityId = entityId, UserName = userName, Password = "Secret#1", Email = userName + "@example.com", Status = 41, CreatedUserId = currentUserId, UpdatedUserId = currentUserId },
+                            initFlag);
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                    }
+                });
+                call.Start();
+                call.Join();
+                if (failure != null)
+                {
+                    throw new InvalidOperationException(failure.ToString());
+                }
+            }
         }
     }
 }
