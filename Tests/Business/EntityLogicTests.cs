@@ -50,11 +50,18 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             // a shop leaves the solution: no longer in the solution tree, nor among the user's entities of the PC code
             EntityLogic.UpdateEntitySolution(new List<Dictionary<string, string>> { new Dictionary<string, string>
                 { { "ID", south.Id.ToString() }, { "Code", "" }, { "Name", "" }, { "BG", "" }, { "PC", "" }, { "SolutionType", "0" } } });
+            NewEntity("B27-P", group.Id, group.Id, 99);
             User clerk = new User { UserName = "B27-clerk", Entity = new EntityManager().LoadById(group.Id) };
+            User admin = new User { UserName = "B27-admin", Entity = new EntityManager().LoadById(1) };
             new UserManager().Save(clerk);
+            new UserManager().Save(admin);
             Reopen();
             Assert.AreEqual(new[] { "B27-N name", "└B27-O name" }, EntityLogic.GetEntityTreeList(north.Id, true).Select(p => p.Value).ToArray());
-            Assert.AreEqual(new[] { "B27-N", "B27-O" }, EntityLogic.GetEntityByPCCode(10, clerk.Id).Select(p => p.Code).OrderBy(p => p).ToArray());
+            // the group's user: the group's entities in the solution; the platform's: the groups of the PC code's entities
+            Assert.AreEqual(new[] { "B27-N", "B27-O", "B27-P" }, EntityLogic.GetEntityByPCCode(10, clerk.Id).Select(p => p.Code).OrderBy(p => p).ToArray());
+            Assert.AreEqual(1, EntityLogic.GetEntityByPCCode(10, admin.Id).Count(p => p.ID == group.Id));
+            // PC code 99: every entity of the groups of its entities
+            Assert.AreEqual(new[] { "B27-G name", "B27-N name", "B27-O name", "B27-P name", "B27-S name" }, EntityLogic.GetEntityByPCCode(99, clerk.Id).Select(p => p.Name).OrderBy(p => p).ToArray());
 
             Assert.IsFalse(EntityLogic.ValidateEntityCode("B27-S"));
             south.EntityName = "South";
@@ -68,7 +75,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void ContactsAndAddressesOfAnEntity()
         {
-            int shop = NewEntity("B27-C").Id;
+            int shop = NewGroup("B27-C").Id;
             ContactDTO anna = EntityLogic.SaveOrCreateContact(new ContactDTO { EntityID = shop, ContactCode = "ANNA", ContactName = "Anna", ContactRoleType = 10, UserID = 7, Status = 41 });
             EntityAddressDTO depot = EntityLogic.SaveOrCreateEntityAddress(new EntityAddressDTO { EntityID = shop, AddressCode = "DEPOT", AddressLine1 = "1 Quay", AddressRoleType = 20, IsPrimary = "Y", Status = 41 });
             ContactAddressDTO home = EntityLogic.SaveOrCreateContactAddress(new ContactAddressDTO { EntityID = shop, ContactID = anna.Id, AddressCode = "HOME", AddressLine1 = "2 Lane", Status = 41 });
@@ -82,7 +89,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.IsFalse(EntityLogic.ValidateContactCode("ANNA", shop));
             Assert.IsFalse(EntityLogic.ValidateEntityAddressCode("DEPOT", shop));
             Assert.IsFalse(EntityLogic.ValidateContactAddressCode("HOME", shop));
-            Assert.IsTrue(EntityLogic.ValidateContactCode("ANNA", NewEntity("B27-C2").Id));
+            Assert.IsTrue(EntityLogic.ValidateContactCode("ANNA", NewGroup("B27-C2").Id));
 
             // the same user in the same contact role of the entity twice
             Assert.Throws<ContactTypeUserAllocatedException>(() => EntityLogic.SaveOrCreateContact(new ContactDTO { EntityID = shop, ContactCode = "ANN2", ContactRoleType = 10, UserID = 7 }));

@@ -50,9 +50,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             });
         }
 
-        protected static EntityDTO NewEntity(string code, int? bgId = null, int? parentId = null)
+        protected static EntityDTO NewEntity(string code, int bgId, int parentId, int pcCode = 10)
         {
-            return EntityLogic.SaveOrCreateEntity(new EntityDTO { EntityCode = code, EntityName = code + " name", ShortName = code, BGID = bgId, ParentEntityID = parentId, Status = 41, PCCode = 10, SolutionType = 1, InitFlag = "10000000" });
+            return EntityLogic.SaveOrCreateEntity(new EntityDTO { EntityCode = code, EntityName = code + " name", ShortName = code, BGID = bgId, ParentEntityID = parentId, Status = 41, PCCode = pcCode, SolutionType = 1, InitFlag = "10000000" });
         }
     }
 }

@@ -16,7 +16,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void TermIsSavedListedChangedAndDeleted()
         {
-            int entityId = NewEntity("B35").Id;
+            int entityId = NewGroup("B35").Id;
             TradingTermDTO term = TradingTremLogic.SaveOrUpdateTrading(new TradingTermDTO { EntityID = entityId, TermName = "Delivery", TermContent = "FOB" });
             Reopen();
 
