@@ -7,5 +7,13 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.BA
     [Serializable]
     public class ZENSANIATableDesDTO
     {
+        [DataMember]
+        public string Description { get; set; }
+
+        [DataMember]
+        public string TableName { get; set; }
+
+        [DataMember]
+        public int ZENSANIATableID { get; set; }
     }
 }

@@ -40,7 +40,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA
             dto.Id = domain.Id;
             dto.LanguageCode = domain.LanguageCode;
             dto.Description = domain.Description;
-            dto.ZENSANIATableID = domain.ZENSANIATable.Id;
+            dto.ZENSANIATableID = domain.ZENSANIATable == null ? 0 : domain.ZENSANIATable.Id;
 
             OnConvertDomainToDTOCompleted(domain, dto);
         }
