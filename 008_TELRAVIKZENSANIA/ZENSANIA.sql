@@ -126,6 +126,71 @@ begin
 end
 $$;
 
+-- The next code of a document's field (UtilityLogic.GenerateFlexCode): the field's code definition of the entity, else of
+-- its business group, else the global one (entity 1), joins its segments in their order with its separator. A segment's
+-- ValueSource: 10 its SegmentValue; 20 today in the to_char pattern SegmentValue (e.g. YYMMDD); 30 the parameter named
+-- SegmentValue of paramlist (<root><param Name="value" .../></root>); 40 the next number of its sequence, zero-padded to
+-- SegmentWidth. A sequence counts per entity (ScopeType 1; else one count for all) and, with IncludeSegment 1, per text of
+-- the segments before it; past MaxValue (when above 0) it starts again at StartValue if IsCycle is Y.
+-- Answers ErrorCode 0 and the code; 1 when the field has no code definition, 2 when its sequence is used up.
+create or replace function GetFlexCode(DocTypeName text, FieldName text, EntityID integer, languagecode text, paramlist text)
+returns table (ErrorCode integer, FlexCode text) language plpgsql as $$
+#variable_conflict use_column
+declare
+  flex record;
+  segment record;
+  seq record;
+  code text := '';
+  part text;
+  scope integer;
+  prefix text;
+  number bigint;
+  valueId integer;
+begin
+  select f.FlexCodeID, f.Separator into flex from BA_FlexCode f
+  where f.DocTypeName = GetFlexCode.DocTypeName and f.FieldName = GetFlexCode.FieldName
+    and f.EntityID in (GetFlexCode.EntityID, (select e.BGID from BA_Entity e where e.EntityID = GetFlexCode.EntityID), 1)
+  order by f.EntityID = GetFlexCode.EntityID desc, f.EntityID = 1
+  limit 1;
+  if flex.FlexCodeID is null then
+    return query select 1, cast(null as text);
+    return;
+  end if;
+  for segment in select s.* from BA_FlexCodeSegment s where s.FlexCodeID = flex.FlexCodeID order by s.SegmentNo loop
+    if segment.ValueSource = 20 then
+      part := to_char(current_date, segment.SegmentValue);
+    elsif segment.ValueSource = 30 then
+      part := cast((xpath('/root/param/@' || segment.SegmentValue, cast(GetFlexCode.paramlist as xml)))[1] as text);
+    elsif segment.ValueSource = 40 then
+      select q.* into seq from BA_FlexCodeSequence q where q.FlexCodeSegmentID = segment.FlexCodeSegmentID limit 1;
+      scope := case when seq.ScopeType = 1 then GetFlexCode.EntityID end;
+      prefix := case when seq.IncludeSegment = 1 then code else '' end;
+      select v.FlexCodeSequenceValueID, v.NextVal into valueId, number from BA_FlexCodeSequenceValue v
+      where v.FlexCodeSequenceID = seq.FlexCodeSequenceID and v.EntityID is not distinct from scope and v.SegmentStr = prefix
+      for update;
+      if valueId is null then
+        number := seq.StartValue;
+        insert into BA_FlexCodeSequenceValue (SegmentStr, NextVal, EntityID, FlexCodeSequenceID)
+        values (prefix, number, scope, seq.FlexCodeSequenceID) returning FlexCodeSequenceValueID into valueId;
+      end if;
+      if seq.MaxValue > 0 and number > seq.MaxValue then
+        if seq.IsCycle is distinct from 'Y' then
+          return query select 2, cast(null as text);
+          return;
+        end if;
+        number := seq.StartValue;
+      end if;
+      update BA_FlexCodeSequenceValue set NextVal = number + seq.Increments where FlexCodeSequenceValueID = valueId;
+      part := lpad(cast(number as text), greatest(segment.SegmentWidth, length(cast(number as text))), '0');
+    else
+      part := segment.SegmentValue;
+    end if;
+    code := code || case when code = '' then '' else coalesce(flex.Separator, '') end || coalesce(part, '');
+  end loop;
+  return query select 0, code;
+end
+$$;
+
 -- Fixed rows: BA.SCT
 -- Languages (a new unit of measure is kept once per language)
 insert into BA_GlobalLanguageCode (GlobalLanguageCodeID, LanguageName)
