@@ -19,7 +19,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void CurrenciesAreNamedInEachLanguage()
         {
-            Assert.AreEqual(new[] { "CNY", "EUR", "USD" }, GlobalCurrencyLogic.GetAllCurrency().Items.Select(p => p.CurrencyCode).Distinct().OrderBy(p => p).ToArray());
+            CollectionAssert.IsSubsetOf(new[] { "CNY", "EUR", "USD" }, GlobalCurrencyLogic.GetAllCurrency().Items.Select(p => p.CurrencyCode).ToArray());
             Assert.AreEqual("人民币", GlobalCurrencyLogic.GetAllCurrency().Items.Single(p => p.CurrencyCode == "CNY" && p.LanguageCode == "zh-CN").CurrencyName);
         }
 

@@ -19,8 +19,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void ModulesAreAllOrThoseFiltered()
         {
-            Assert.AreEqual("库存管理", ModelLogic.GetModel(null).Items.Single(p => p.ModelCode == "IM").ModelName);
-            Assert.AreEqual(new[] { "PU" }, ModelLogic.GetModel(new List<Filter> { Filter.Equal("ModuleCode", "PU") }).Items.Select(p => p.ModelCode).ToArray());
+            Assert.AreEqual("库存管理", ModelLogic.GetModel(null).Items.Single(p => p.ApplicationCode == "ZENSANIA" && p.ModelCode == "IM").ModelName);
+            Assert.AreEqual(new[] { "PU" }, ModelLogic.GetModel(new List<Filter> { Filter.Equal("ModuleCode", "PU"), Filter.Equal("ApplicationCode", "ZENSANIA") }).Items.Select(p => p.ModelCode).ToArray());
         }
 
         [Test]

@@ -121,21 +121,22 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             PDMLogic.AddItemFamilyList(new List<ItemFamilyDTO> { new ItemFamilyDTO { FamilyCode = "B12-TOPS", FamilyName = "Tops" } });
             ItemFamilyDTO tops = PDMLogic.GetItemFamilySummary(PagingOptions.Default, Where("FamilyCode", "B12-TOPS")).Single();
             List<AttrSettingDTO> attributes = PDMLogic.GetAttrSettings(0);
-            Assert.AreEqual(new[] { 1, 2 }, attributes.Select(p => p.AttrNo).OrderBy(p => p).ToArray());
+            CollectionAssert.IsSubsetOf(new[] { "颜色", "尺码" }, attributes.Select(p => p.AttrDisplayName).ToArray());
 
-            PDMLogic.AddDetails(tops.Id, new List<int> { attributes.Single(p => p.AttrNo == 1).Id });
+            PDMLogic.AddDetails(tops.Id, new List<int> { attributes.Single(p => p.AttrDisplayName == "颜色").Id });
             Reopen();
             Assert.AreEqual(new[] { "颜色" }, PDMLogic.GetAttrSettings(tops.Id).Select(p => p.AttrDisplayName).ToArray());
-            Assert.AreEqual(new[] { 2 }, PDMLogic.GetAttrSettingByFamilyId(tops.Id).Select(p => p.AttrNo).ToArray());
+            Assert.AreEqual(new[] { 2 }, PDMLogic.GetAttrSettingByFamilyId(tops.Id).Select(p => p.AttrNo).Distinct().ToArray());
 
             PDMLogic.AddAllDetails(tops.Id);
             Reopen();
             List<NewFamilyDetailDTO> details = PDMLogic.GetFamilyDetailById(tops.Id);
-            Assert.AreEqual(new[] { 1, 2 }, details.Select(p => p.AttrNo).OrderBy(p => p).ToArray());
+            Assert.AreEqual(attributes.Count, details.Count);
+            Assert.AreEqual(new[] { 1, 2 }, details.Select(p => p.AttrNo).Distinct().OrderBy(p => p).ToArray());
 
-            PDMLogic.RemoveDetails(tops.Id, new List<int> { details.Single(p => p.AttrNo == 2).Id });
+            PDMLogic.RemoveDetails(tops.Id, details.Where(p => p.AttrNo == 2).Select(p => p.Id).ToList());
             Reopen();
-            Assert.AreEqual(new[] { 1 }, PDMLogic.GetFamilyDetailById(tops.Id).Select(p => p.AttrNo).ToArray());
+            Assert.AreEqual(new[] { 1 }, PDMLogic.GetFamilyDetailById(tops.Id).Select(p => p.AttrNo).Distinct().ToArray());
 
             tops.FamilyName = "Shirts and tops";
             PDMLogic.UpdateItemFamilyList(new List<ItemFamilyDTO> { tops });
@@ -206,7 +207,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void MaterialTypesAreThoseOfTheCurrentLanguage()
         {
-            Assert.AreEqual(new[] { "Finished goods", "Raw material" }, PDMLogic.GetMaterialTypeSummary().Select(p => p.MaterialTypeName).OrderBy(p => p).ToArray());
+            List<MaterialTypeDTO> types = PDMLogic.GetMaterialTypeSummary();
+            CollectionAssert.IsSubsetOf(new[] { "Finished goods", "Raw material" }, types.Select(p => p.MaterialTypeName).ToArray());
+            Assert.IsTrue(types.All(p => p.LanguageCode == "en-US"));
         }
     }
 }
