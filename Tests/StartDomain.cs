@@ -46,7 +46,8 @@ namespace TELRAVIK.ZENSANIA.Tests
 
         public void Dispose()
         {
-            AppDomain.Unload(_domain);
+            // the domain stays loaded until the test run ends: Mono's unloading of a domain whose
+            // timers and database threads still run can crash the test host
         }
 
         public class Runner : MarshalByRefObject

@@ -130,17 +130,10 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             File.WriteAllText(config, File.ReadAllText(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe.config")).Replace(":8733/", ":" + ((IPEndPoint)free.LocalEndpoint).Port + "/"));
             free.Stop();
             AppDomain start = AppDomain.CreateDomain("start", null, new AppDomainSetup { ApplicationBase = directory, ConfigurationFile = config });
-            try
-            {
-                start.ExecuteAssembly(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe"));
-                Initializer initializer = (Initializer)start.CreateInstanceAndUnwrap(typeof(Initializer).Assembly.FullName, typeof(Initializer).FullName);
-                initializer.Initialize(UserId, group, group, "ann", "11000000");
-                initializer.Initialize(UserId, -1, shop, "bob", "01000000");
-            }
-            finally
-            {
-                AppDomain.Unload(start);
-            }
+            start.ExecuteAssembly(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe"));
+            Initializer initializer = (Initializer)start.CreateInstanceAndUnwrap(typeof(Initializer).Assembly.FullName, typeof(Initializer).FullName);
+            initializer.Initialize(UserId, group, group, "ann", "11000000");
+            initializer.Initialize(UserId, -1, shop, "bob", "01000000");
             Reopen();
 
             Assert.AreEqual("11000000", EntityLogic.GetEntityById(group).InitFlag);
