@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using NUnit.Framework;
@@ -7,23 +9,35 @@ using NUnit.Framework;
 namespace TELRAVIK.ZENSANIA.Tests
 {
     /// <summary>
-    /// An application domain whose program is the start (run once, with no input, so that it stops at once). Code that
+    /// The application domain whose program is the start (run once, with no input, so that it stops at once). Code that
     /// touches System.Web (Membership, HttpContext) runs here: Mono then reads configuration sections from the start's
-    /// config file, not from the test runner's.
+    /// config file, not from the test runner's. One for the test run, kept to its end: Mono does not survive a second
+    /// start in one process, even after the first one's domain is unloaded. The start serves its service on a free port
+    /// here, not on the one of its config file: Mono's WCF keeps a port bound until the process ends, and the start that
+    /// the service tests run (and other developers' tests) need that one.
     /// </summary>
-    public sealed class StartDomain : IDisposable
+    public sealed class StartDomain
     {
+        private static StartDomain _instance;
         private readonly AppDomain _domain;
 
-        public StartDomain()
+        private StartDomain()
         {
             string directory = TestContext.CurrentContext.TestDirectory;
+            string configurationFile = Path.Combine(directory, "start.config");
+            File.WriteAllText(configurationFile, File.ReadAllText(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe.config"))
+                .Replace("http://127.0.0.1:8733/", "http://127.0.0.1:" + FreePort() + "/"));
             _domain = AppDomain.CreateDomain("start", null, new AppDomainSetup
             {
                 ApplicationBase = directory,
-                ConfigurationFile = Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe.config")
+                ConfigurationFile = configurationFile
             });
             _domain.ExecuteAssembly(Path.Combine(directory, "TELRAVIK.ZENSANIA.Host.exe"));
+        }
+
+        public static StartDomain Instance
+        {
+            get { return _instance ?? (_instance = new StartDomain()); }
         }
 
         /// <summary>
@@ -44,9 +58,13 @@ namespace TELRAVIK.ZENSANIA.Tests
             Create<Runner>().Run(code);
         }
 
-        public void Dispose()
+        private static int FreePort()
         {
-            AppDomain.Unload(_domain);
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
         }
 
         public class Runner : MarshalByRefObject

@@ -20,19 +20,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     [TestFixture]
     public class UPMUserLogicTests
     {
-        private StartDomain _start;
-
-        [OneTimeSetUp]
-        public void Start()
-        {
-            _start = new StartDomain();
-        }
-
-        [OneTimeTearDown]
-        public void Stop()
-        {
-            _start.Dispose();
-        }
+        private readonly StartDomain _start = StartDomain.Instance;
 
         private static UserSummaryDTO Create(User admin, int entityId, string userName, string password, int status = 41)
         {

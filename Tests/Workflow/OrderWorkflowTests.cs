@@ -16,21 +16,18 @@ namespace TELRAVIK.ZENSANIA.Tests.Workflow
     [TestFixture]
     public class OrderWorkflowTests
     {
-        private StartDomain _start;
         private OrderDesk _desk;
 
         [OneTimeSetUp]
         public void StartTheRuntime()
         {
-            _start = new StartDomain();
-            _desk = _start.Create<OrderDesk>();
+            _desk = StartDomain.Instance.Create<OrderDesk>();
         }
 
         [OneTimeTearDown]
         public void StopTheRuntime()
         {
             _desk.Stop();
-            _start.Dispose();
         }
 
         [Test]
