@@ -137,3 +137,5 @@ select v.* from (values
     (103, 'UPM.ROLE', 1, 'Roles and privileges', 101)) v (PrivilegeID, PrivilegeCode, PrivilegeType, PrivilegeName, ParentPrivPrivilegeID)
 where not exists (select 1 from BA_Privilege p where p.PrivilegeID = v.PrivilegeID);
 select setval(pg_get_serial_sequence('ba_privilege', 'privilegeid'), (select max(PrivilegeID) from BA_Privilege));
+-- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
+select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));

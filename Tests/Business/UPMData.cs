@@ -9,10 +9,10 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     /// </summary>
     public static class UPMData
     {
-        public static User Admin(string bgCode)
+        public static User Admin(string bgCode, int pcCode = 7)
         {
             EntityManager entities = new EntityManager();
-            Entity bg = new Entity { EntityCode = bgCode, EntityName = bgCode, PCCode = 7, Status = 41, SolutionType = 1, InitFlag = "1" };
+            Entity bg = new Entity { EntityCode = bgCode, EntityName = bgCode, PCCode = pcCode, Status = 41, SolutionType = 1, InitFlag = "1" };
             entities.Save(bg);
             bg.BGEntity = bg;
             entities.Update(bg);

@@ -121,6 +121,18 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
 
+            // 授权的来源授权(不是来源角色或权限 SourceID)
+            Class<Authority>(map =>
+            {
+                map.ManyToOne(p => p.SourceAuthority, m =>
+                {
+                    m.Column("SourceAuthorityID");
+                    m.Insert(true);
+                    m.Update(true);
+                });
+                map.Bag(p => p.Authoritys, b => b.Key(k => k.Column("SourceAuthorityID")), r => r.OneToMany());
+            });
+
             // 会计年度、期间以自然键(账簿, 年度[, 期间])为主键
             Class<AccountingYear>(map => map.ComposedId(id =>
             {
