@@ -20,8 +20,6 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     [TestFixture]
     public class UPMUserLogicTests
     {
-        private readonly StartDomain _start = StartDomain.Instance;
-
         private static UserSummaryDTO Create(User admin, int entityId, string userName, string password, int status = 41)
         {
             return ServiceCall.Run(() => UserLogic.SaveOrCreate(new UserSummaryDTO
@@ -55,7 +53,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UserIsCreatedWithHisAccountChangedAndDeletedWithIt()
         {
-            _start.Run(CreateChangeAndDelete);
+            StartDomain.Instance.Run(CreateChangeAndDelete);
         }
 
         private static void CreateChangeAndDelete()
@@ -90,7 +88,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void NewUserNeedsHisGroupAndPasswordAndANameNotTakenInHisGroupAndDetailsAnExistingUser()
         {
-            _start.Run(CreationRules);
+            StartDomain.Instance.Run(CreationRules);
         }
 
         private static void CreationRules()
@@ -109,7 +107,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void PasswordIsCheckedChangedResetAndSet()
         {
-            _start.Run(Passwords);
+            StartDomain.Instance.Run(Passwords);
         }
 
         private static void Passwords()
@@ -138,7 +136,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UserHoldsPrivilegesRolesAndGroupsThatOpenHisMenus()
         {
-            _start.Run(Rights);
+            StartDomain.Instance.Run(Rights);
         }
 
         private static void Rights()
@@ -201,7 +199,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UsersOfAnEntityAreFoundOnlyWhileTheyAndTheirEntityAreActive()
         {
-            _start.Run(Lookups);
+            StartDomain.Instance.Run(Lookups);
         }
 
         private static void Lookups()
