@@ -321,3 +321,5 @@ select v.Code, v.Name, v.Lang from (values
   (207, 'Offer', 'en-US'), (207, '报价单', 'zh-CN'),
   (208, 'Inspection', 'en-US'), (208, '检验单', 'zh-CN')) v(Code, Name, Lang)
 where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
+-- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
+select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));

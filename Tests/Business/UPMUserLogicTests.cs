@@ -20,20 +20,6 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     [TestFixture]
     public class UPMUserLogicTests
     {
-        private StartDomain _start;
-
-        [OneTimeSetUp]
-        public void Start()
-        {
-            _start = new StartDomain();
-        }
-
-        [OneTimeTearDown]
-        public void Stop()
-        {
-            _start.Dispose();
-        }
-
         private static UserSummaryDTO Create(User admin, int entityId, string userName, string password, int status = 41)
         {
             return ServiceCall.Run(() => UserLogic.SaveOrCreate(new UserSummaryDTO
@@ -67,7 +53,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UserIsCreatedWithHisAccountChangedAndDeletedWithIt()
         {
-            _start.Run(CreateChangeAndDelete);
+            StartDomain.Instance.Run(CreateChangeAndDelete);
         }
 
         private static void CreateChangeAndDelete()
@@ -102,7 +88,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void NewUserNeedsHisGroupAndPasswordAndANameNotTakenInHisGroupAndDetailsAnExistingUser()
         {
-            _start.Run(CreationRules);
+            StartDomain.Instance.Run(CreationRules);
         }
 
         private static void CreationRules()
@@ -121,7 +107,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void PasswordIsCheckedChangedResetAndSet()
         {
-            _start.Run(Passwords);
+            StartDomain.Instance.Run(Passwords);
         }
 
         private static void Passwords()
@@ -150,7 +136,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UserHoldsPrivilegesRolesAndGroupsThatOpenHisMenus()
         {
-            _start.Run(Rights);
+            StartDomain.Instance.Run(Rights);
         }
 
         private static void Rights()
@@ -213,7 +199,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void UsersOfAnEntityAreFoundOnlyWhileTheyAndTheirEntityAreActive()
         {
-            _start.Run(Lookups);
+            StartDomain.Instance.Run(Lookups);
         }
 
         private static void Lookups()
