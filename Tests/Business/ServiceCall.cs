@@ -51,7 +51,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         /// <summary>
         /// Saves objects that other jobs' calls make (entities, brands, catalogs) straight through their managers.
         /// </summary>
-        public static T Make<T>(T domain) where T : BusinessBase<int>
+        public static T Make<T>(T domain) where T : class
         {
             SignIn();
             NHibernateSessionManager.Instance.Session.GetISession().Save(domain);

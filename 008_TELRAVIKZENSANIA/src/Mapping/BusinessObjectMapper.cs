@@ -123,6 +123,9 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             });
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
+            // 职员没有办公地址时 EmployeeFactory 记为 0: 地址的职员集合不加约束
+            Class<EntityAddress>(map => map.Bag(p => p.HrEmployees, b => b.Key(k => k.ForeignKey("none")), r => r.OneToMany()));
+
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
 
