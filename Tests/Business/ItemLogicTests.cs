@@ -45,6 +45,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             ItemAttrDTO made = ServiceCall.Run(() => ItemLogic.GetItemAttrs(new PagingOptions(), new List<Filter> { Filter.Equal("StdItem.Id", id) })).Items.Single();
             Assert.AreEqual(new[] { "B37-TEE-RS", "B37R", "B37S", "B37-TEE name" }, new[] { made.ItemCode, made.Attr1, made.Attr2, made.ItemName });
 
+            ItemDTO asItem = ServiceCall.Run(() => ProdDataLogic.GetItemForEntity(false, "B37", data.Group.Id, data.Group.Id, new List<Filter> { Filter.Equal("ItemCode", "B37-TEE-RS") }, new PagingOptions())).Items.Single();
+            Assert.AreEqual(new[] { "B37R", "B37S" }, new[] { asItem.Attr1, asItem.Attr2 });
+
             ServiceCall.Run(() => ItemLogic.UpdateItemBarCode(new ItemBasicDTO { ItemBarCode = "690002" }, made.Id));
             ItemBasicDTO basic = ServiceCall.Run(() => ItemLogic.GetItemBasicById(made.Id));
             Assert.AreEqual(new[] { "B37-TEE-RS", "690002", "B37-TEE name" }, new[] { basic.ItemCode, basic.ItemBarCode, basic.StdItemName });
