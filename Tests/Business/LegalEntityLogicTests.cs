@@ -22,9 +22,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void EntityPostsInThePeriodOfItsLegalEntitysBooks()
         {
-            Entity legal = ServiceCall.Make(new Entity { EntityCode = "B44-LE", EntityName = "Legal" });
-            Entity plant = ServiceCall.Make(new Entity { EntityCode = "B44-PL", EntityName = "Plant", LegalEntity = legal });
-            Entity alone = ServiceCall.Make(new Entity { EntityCode = "B44-NO", EntityName = "No books" });
+            Entity legal = ServiceCall.MakeGroup("B44-LE");
+            Entity plant = ServiceCall.Make(new Entity { EntityCode = "B44-PL", EntityName = "Plant", LegalEntity = legal, BGEntity = legal });
+            Entity alone = ServiceCall.MakeGroup("B44-NO");
             SetOfBook books = ServiceCall.Make(new SetOfBook { BookSetCode = "B44", BookSetName = "Books", CurrencyCode = "CNY" });
             ServiceCall.Make(new LegalEntity { Id = legal.Id, SetOfBook = books });
             ServiceCall.Make(new AccountingPeriod { SOBID = books.Id, AccYear = 2024, AccPeriod = 1, BeginDate = new DateTime(2024, 1, 1), EndDate = new DateTime(2024, 1, 31, 23, 59, 59) });
@@ -43,8 +43,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             PdmData data = new PdmData("B44");
             int std = data.SaveStdItem("B44-TEE", "PCS");
             int item = new ItemManager().GetByCriteria(Filter.Equal("ItemCode", "B44-TEE")).Items.Single().Id;
-            Entity buyer = ServiceCall.Make(new Entity { EntityCode = "B44-BUY", EntityName = "Buyer" });
-            Entity seller = ServiceCall.Make(new Entity { EntityCode = "B44-SELL", EntityName = "Seller" });
+            Entity buyer = ServiceCall.MakeGroup("B44-BUY");
+            Entity seller = ServiceCall.MakeGroup("B44-SELL");
             Func<decimal> rate = () => ServiceCall.Run(() => LegalEntityLogic.GetItemTaxRateValue(std, item, buyer.Id, seller.Id, data.Plant.Id, data.Group.Id));
 
             Assert.Throws<TaxGroupException>(() => rate());

@@ -18,8 +18,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
         public PdmData(string code)
         {
-            Group = ServiceCall.Make(new Entity { EntityCode = code + "-BG", EntityName = code });
-            Group.BGEntity = Group;
+            Group = ServiceCall.MakeGroup(code + "-BG");
             Plant = ServiceCall.Make(new Entity { EntityCode = code + "-PL", EntityName = code + " plant", BGEntity = Group });
             Brand = ServiceCall.Make(new Brand { BrandCode = code, BrandName = code, BGEntity = Group });
             Catalog = ServiceCall.Make(new CatalogGroup { CatalogGroupCode = code, CatalogGroupName = code + " catalog" });

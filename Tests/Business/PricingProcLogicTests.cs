@@ -24,7 +24,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void PricingProcedureIsSavedWithItsStepsChangedAndRemoved()
         {
-            Entity group = ServiceCall.Make(new Entity { EntityCode = "B45-BG", EntityName = "B45" });
+            Entity group = ServiceCall.MakeGroup("B45-BG");
             CalcType list = ServiceCall.Make(new CalcType { CalcTypeCode = "B45-LIST", CalcTypeName = "List price", BGEntity = group });
             CalcType discount = ServiceCall.Make(new CalcType { CalcTypeCode = "B45-DISC", CalcTypeName = "Discount", IsNegative = "Y", BGEntity = group });
             Assert.AreEqual("Discount", ServiceCall.Run(() => PricingProcLogic.GetCalcTypeByFilter(new List<Filter> { Filter.Equal("CalcTypeCode", "B45-DISC") })).Single().CalcTypeName);

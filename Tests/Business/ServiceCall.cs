@@ -49,6 +49,17 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         /// <summary>
+        /// A business group: an entity that is its own group.
+        /// </summary>
+        public static Entity MakeGroup(string code)
+        {
+            Entity group = Make(new Entity { EntityCode = code, EntityName = code, ShortName = code });
+            group.BGEntity = group;
+            NHibernateSessionManager.Instance.Session.CommitChanges();
+            return group;
+        }
+
+        /// <summary>
         /// Saves objects that other jobs' calls make (entities, brands, catalogs) straight through their managers.
         /// </summary>
         public static T Make<T>(T domain) where T : class

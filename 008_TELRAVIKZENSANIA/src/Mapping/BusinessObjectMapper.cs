@@ -123,14 +123,14 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             });
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
+            // 会员账号的键(与主键 UserID 同名不同列)
+            Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
+
             // 职员没有办公地址时 EmployeeFactory 记为 0: 地址的职员集合不加约束
             Class<EntityAddress>(map => map.Bag(p => p.HrEmployees, b => b.Key(k => k.ForeignKey("none")), r => r.OneToMany()));
 
             // 法人的财务信息以其主体的标识为主键(LegalEntityLogic 以 Entity.LegalEntity.Id 取)
             Class<LegalEntity>(map => map.Id(p => p.Id, id => id.Generator(Generators.Assigned)));
-
-            // 会员账号的键(与主键 UserID 同名不同列)
-            Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
 
             // 会计年度、期间以自然键(账簿, 年度[, 期间])为主键
             Class<AccountingYear>(map => map.ComposedId(id =>
