@@ -235,6 +235,14 @@ where not exists (select 1 from BA_Module m where m.ApplicationCode = 'ZENSANIA'
 insert into BA_MsgCenterChannel (MsgCenterChannelType, MsgCenterChannelName)
 select v.type, v.name from (values (1, '公告'), (2, '待办'), (3, '消息')) v(type, name)
 where not exists (select 1 from BA_MsgCenterChannel c where c.MsgCenterChannelType = v.type);
+-- The default user (0, left out of the user lists by their Id > 0 filters) and its home settings, which a user
+-- without settings of his own is given (MyHomeSettingLogic.GetMyHomeSettings)
+insert into BA_User (UserID, UserName, FullName, Status, CreatedDate, UpdatedDate)
+select 0, 'default', 'Default', 28, now(), now() where not exists (select 1 from BA_User u where u.UserID = 0);
+insert into BA_MyHomeSetting (UUserID, MsgCenterChannelID, IsOn, ColNum, RowNum)
+select 0, c.MsgCenterChannelID, 'Y', 1, c.MsgCenterChannelType from BA_MsgCenterChannel c
+where c.MsgCenterChannelType in (1, 2, 3)
+  and not exists (select 1 from BA_MyHomeSetting h where h.UUserID = 0 and h.MsgCenterChannelID = c.MsgCenterChannelID);
 
 -- Material types
 insert into BA_MaterialType (MaterialTypeCode, LanguageCode, MaterialTypeName, InvAttrType, ItemRoleType, IsLotControl, IsSerialControl)

@@ -39,5 +39,14 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             NHibernateSessionManager.Instance.Session.Close();
             Assert.IsFalse(MyHomeSettingLogic.GetMyHomeSettings(userId).Single().isShow);
         }
+
+        [Test]
+        public void UserWithoutSettingsGetsTheDefaultOnes()
+        {
+            User newcomer = new User { UserName = "b9-new" };
+            new UserManager().Save(newcomer);
+
+            Assert.AreEqual(new[] { 1, 2, 3 }, MyHomeSettingLogic.GetMyHomeSettings(newcomer.Id).Select(p => p.RowNum).OrderBy(p => p).ToArray());
+        }
     }
 }

@@ -181,6 +181,12 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.Bag(p => p.Authoritys, b => b.Key(k => k.Column("SourceAuthorityID")), r => r.OneToMany());
             });
 
+            // 职员没有办公地址时 EmployeeFactory 记为 0: 地址的职员集合不加约束
+            Class<EntityAddress>(map => map.Bag(p => p.HrEmployees, b => b.Key(k => k.ForeignKey("none")), r => r.OneToMany()));
+
+            // 法人的财务信息以其主体的标识为主键(LegalEntityLogic 以 Entity.LegalEntity.Id 取)
+            Class<LegalEntity>(map => map.Id(p => p.Id, id => id.Generator(Generators.Assigned)));
+
             // 会计年度、期间以自然键(账簿, 年度[, 期间])为主键
             Class<AccountingYear>(map => map.ComposedId(id =>
             {
