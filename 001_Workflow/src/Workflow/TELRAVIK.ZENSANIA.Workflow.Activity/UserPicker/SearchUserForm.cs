@@ -42,6 +42,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Activity
                     {
                         _users = GetUsersByBgId(this.BgId);
                     }
+                    listBox1.DisplayMember = "FullName";
                     listBox1.DataSource = _users.Items;
                     break;
                 case 1:                    
@@ -51,6 +52,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Activity
                     {
                         _groups = GetGroupsByBgId(this.BgId);
                     }
+                    listBox1.DisplayMember = "UserGroupName";
                     listBox1.DataSource = _groups.Items;
                     
                     break;
@@ -59,6 +61,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Activity
                     Type t = typeof(DynamicSearchUser);
                     var list = t.GetMethods(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public);
 
+                    listBox1.DisplayMember = "";
                     listBox1.DataSource = (from item in list
                                            select item.Name).ToList();
                     break;
