@@ -12,7 +12,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Workflow
     [TestFixture]
     public class ApproveWorkflowTests
     {
-        private const string Content = @"<ns0:ApproveStateMachineWorkflowActivity x:Name=""OrderApprove""
+        internal const string Content = @"<ns0:ApproveStateMachineWorkflowActivity x:Name=""OrderApprove""
     InitialStateName=""Begin"" CompletedStateName=""Complete""
     xmlns=""http://schemas.microsoft.com/winfx/2006/xaml/workflow"" xmlns:x=""http://schemas.microsoft.com/winfx/2006/xaml""
     xmlns:ns0=""clr-namespace:TELRAVIK.ZENSANIA.Workflow.Activity;Assembly=TELRAVIK.ZENSANIA.Workflow.Activity""

@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using NUnit.Framework;
+using TELRAVIK.Framework.Common.Lookups;
+using TELRAVIK.ZENSANIA.Business.BA.SCT;
+using TELRAVIK.ZENSANIA.Business.BA.WF;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.Tests.Workflow;
+
+namespace TELRAVIK.ZENSANIA.Tests.Business
+{
+    /// <summary>
+    /// A4: an announcement sent to approval by the template stored for its entity and message type, approved or
+    /// rejected by the user the template names; messages, history, instance status and the announcement's status.
+    /// </summary>
+    [TestFixture]
+    [SetUICulture("en-US")]
+    public class WorkFlowLogicTests
+    {
+        private const int EntityId = 1504, MsgTypeCode = 15;
+        private int _approverId, _requesterId;
+
+        [OneTimeSetUp]
+        public void SaveTemplate()
+        {
+            _approverId = ServiceCall.SignIn().Id;
+            _requesterId = ServiceCall.Make(new User { UserName = "A4-requester" }).Id;
+            ServiceCall.Make(new BizMsgType { MsgTypeCode = MsgTypeCode, LanguageCode = "en-US", MsgTypeName = "Notice", BizMsgMainType = ServiceCall.Make(new BizMsgMainType { BizMsgMainTypeName = "A4" }) });
+            ServiceCall.Run(() => WFTemplateLogic.SaveWFTemplate(new WFTemplateDTO { EntityID = EntityId, MsgTypeCode = MsgTypeCode, TemplateName = "A4", Status = 41, CreatedUserID = _approverId, UpdatedUserID = _approverId, CreatedDate = DateTime.Now, UpdatedDate = DateTime.Now,
+                TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificUserId=\"" + _approverId + "\"") }));
+        }
+
+        private WFInstanceDetailDTO Submit(string code)
+        {
+            BizMsgDTO announcement = ServiceCall.Run(() => AnnouncementLogic.SaveOrCreate(new BizMsgDTO { BizMsgMainTypeID = 3, BeginDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7), DocumentCode = code, Status = (int)StatusValues.Opened,
+                Langs = new List<BizMsgLangDTO> { new BizMsgLangDTO { LanguageCode = "en-US", BizMsgTitle = code } } }));
+            WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.Announcement, DocumentID = announcement.Id, DocumentCode = code, MsgTypeCode = MsgTypeCode, RequesterID = _requesterId };
+            ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode, detail));
+            return detail;
+        }
+
+        private static int Status(WFInstanceDetailDTO detail)
+        {
+            return ServiceCall.Run(() => AnnouncementLogic.GetBizMsgById(detail.DocumentID)).Status;
+        }
+
+        [Test]
+        public void SubmittedAnnouncementIsApprovedByItsApproverToTheEnd()
+        {
+            WFInstanceDetailDTO detail = Submit("A4-1");
+            Assert.AreEqual(WFInstanceStatusType.InProcess, ServiceCall.Run(() => WorkFlowLogic.GetInstanceStatus(detail.InstanceId)));
+            Assert.AreEqual((int)StatusValues.Committed, Status(detail));
+            Assert.IsTrue(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.InstanceId, _approverId)));
+            Assert.IsFalse(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.DocTypeCode, detail.DocumentID, MsgTypeCode, _requesterId)));
+            CollectionAssert.Contains(ServiceCall.Run(() => WorkFlowLogic.GetPriviledgedInstancesByUserId(_approverId)).Select(p => p.DocumentCode).ToList(), "A4-1");
+
+            Assert.AreEqual(WFInstanceStatusType.Success, ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "fine")));
+
+            Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
+            Assert.IsFalse(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.InstanceId, _approverId)));
+            Assert.AreEqual(new[] { "Notice:A4-1 has been approved by " + ServiceCall.SignIn().UserName, "Notice:A4-1 has been approved finally", "Notice:A4-1 is submited by " + ServiceCall.SignIn().UserName }, ServiceCall.Run(() => WorkFlowLogic.GetApproveHistory(MsgTypeCode, "A4-1", detail.DocumentID)).Select(p => p.Title).OrderBy(p => p).ToArray());
+        }
+
+        [Test]
+        public void RejectedAnnouncementFailsAndCannotBeApprovedAgain()
+        {
+            WFInstanceDetailDTO detail = Submit("A4-2");
+
+            Assert.AreEqual(WFInstanceStatusType.Failed, ServiceCall.Run(() => WorkFlowLogic.DoReject(detail, "no")));
+
+            Assert.AreEqual((int)StatusValues.Rejected, Status(detail));
+            Assert.Throws<ArgumentException>(() => ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "late")));
+        }
+    }
+}
