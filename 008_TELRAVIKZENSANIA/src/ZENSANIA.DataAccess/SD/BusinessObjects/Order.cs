@@ -85,6 +85,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects
 		private DateTime _createdDate = new DateTime();
 		private DateTime _updatedDate = new DateTime();
 		private int? _tFID = null;
+		private Guid? _workflowInstanceId = null;
 		private IList<OrderAddress> _orderAddresses = new List<OrderAddress>();
 		private IList<OrderDetail> _orderDetails = new List<OrderDetail>();
 		private IList<OrderTerm> _orderTerms = new List<OrderTerm>();
@@ -767,6 +768,14 @@ namespace TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects
 		{
 			get { return _tFID; }
 			set { _tFID = value; }
+		}
+		/// <summary>
+		/// 审批工作流实例ID
+		/// </summary>
+		public virtual Guid? WorkflowInstanceId
+		{
+			get { return _workflowInstanceId; }
+			set { _workflowInstanceId = value; }
 		}
 	}
 }

@@ -24,6 +24,7 @@ namespace TELRAVIK.ZENSANIA.Business.SD
             Order order = manager.LoadById(orderId);
 
             Guid instanceId = WorkflowHelper.StartOrderWorkflow(order.Id, order.TotalAmount);
+            order.WorkflowInstanceId = instanceId;
             manager.Update(order);
             manager.CommitChanges();
 
