@@ -6,6 +6,8 @@ using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
 using TELRAVIK.ZENSANIA.Business.BA.WF;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.Tests.Workflow;
 
@@ -61,6 +63,23 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
             Assert.IsFalse(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.InstanceId, _approverId)));
             Assert.AreEqual(new[] { "Notice:A4-1 has been approved by " + ServiceCall.SignIn().UserName, "Notice:A4-1 has been approved finally", "Notice:A4-1 is submited by " + ServiceCall.SignIn().UserName }, ServiceCall.Run(() => WorkFlowLogic.GetApproveHistory(MsgTypeCode, "A4-1", detail.DocumentID)).Select(p => p.Title).OrderBy(p => p).ToArray());
+        }
+
+        [Test]
+        public void StockCountSlipIsCommittedAndAcceptedAndASearchMethodNamesItsApprover()
+        {
+            PHCSlip slip = ServiceCall.Make(new PHCSlip { PHCSlipCode = "A4-3", Status = (int)StatusValues.Opened });
+            WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, DocumentCode = "A4-3", MsgTypeCode = MsgTypeCode, RequesterID = _requesterId };
+            ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode, detail));
+            Func<int> status = () => ServiceCall.Run(() => new PHCSlipManager().LoadById(slip.Id).Status);
+            Assert.AreEqual((int)StatusValues.Committed, status());
+            ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, ""));
+            Assert.AreEqual((int)StatusValues.Accepted, status());
+
+            ServiceCall.Run(() => WFTemplateLogic.SaveWFTemplate(new WFTemplateDTO { EntityID = EntityId, MsgTypeCode = MsgTypeCode + 1, TemplateName = "A4", Status = 41, CreatedUserID = _approverId, UpdatedUserID = _approverId, CreatedDate = DateTime.Now, UpdatedDate = DateTime.Now,
+                TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificGetMethod=\"GetRequestUserManager\"") }));
+            Guid byMethod = ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode + 1, new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, DocumentCode = "A4-4", MsgTypeCode = MsgTypeCode + 1, RequesterID = _requesterId }));
+            Assert.AreEqual(new[] { true, false }, new[] { 1, _requesterId }.Select(p => ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(byMethod, p))).ToArray());
         }
 
         [Test]
