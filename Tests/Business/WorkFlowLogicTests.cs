@@ -83,6 +83,20 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void ApproveMessageIsSavedAndADocumentWithoutTemplateIsAcceptedAtOnce()
+        {
+            ServiceCall.Run(() => WorkFlowLogic.SaveApproveMsg(new BizMsgDTO { MsgTypeCode = MsgTypeCode, DocumentID = 99, DocumentCode = "A4-5", BizMsgMainTypeID = 2, FromUserID = _requesterId, BeginDate = DateTime.Today, EndDate = DateTime.Today, Status = 40 },
+                new List<BizMsgLangDTO> { new BizMsgLangDTO { LanguageCode = "en-US", BizMsgTitle = "Please hurry" } }));
+            Assert.AreEqual("Please hurry", ServiceCall.Run(() => WorkFlowLogic.GetApproveHistory(MsgTypeCode, "A4-5", 99)).Single().Title);
+            Assert.Throws<ArgumentException>(() => WorkFlowLogic.SaveApproveMsg(new BizMsgDTO(), new List<BizMsgLangDTO>()));
+            Assert.Throws<ArgumentException>(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode, new WFInstanceDetailDTO()));
+
+            PHCSlip slip = ServiceCall.Make(new PHCSlip { PHCSlipCode = "A4-6", Status = (int)StatusValues.Opened });
+            Assert.AreEqual(Guid.Empty, ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, 99, new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, RequesterID = _requesterId })));
+            Assert.AreEqual((int)StatusValues.Accepted, ServiceCall.Run(() => new PHCSlipManager().LoadById(slip.Id).Status));
+        }
+
+        [Test]
         public void RejectedAnnouncementFailsAndCannotBeApprovedAgain()
         {
             WFInstanceDetailDTO detail = Submit("A4-2");
