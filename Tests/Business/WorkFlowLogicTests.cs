@@ -5,9 +5,12 @@ using NUnit.Framework;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
 using TELRAVIK.ZENSANIA.Business.BA.WF;
+using TELRAVIK.ZENSANIA.Business.QM;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataAccess.QM.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.Tests.Workflow;
 
@@ -105,6 +108,21 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             Assert.AreEqual((int)StatusValues.Rejected, Status(detail));
             Assert.Throws<ArgumentException>(() => ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "late")));
+        }
+
+        [Test]
+        public void InspectionSentToApprovalAndRejectedGoesBackToAcceptedReceiptAndIsSubmittedAgain()
+        {
+            Inspection inspection = ServiceCall.Make(new Inspection { InspectionCode = "A4-7", Status = (int)StatusValues.Opened });
+            Func<int> status = () => ServiceCall.Run(() => new InspectionManager().LoadById(inspection.Id).Status);
+            WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PU_Inspection, DocumentID = inspection.Id, DocumentCode = "A4-7", MsgTypeCode = MsgTypeCode, RequesterID = _requesterId };
+            ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode, detail));
+            Assert.AreEqual((int)StatusValues.ReceiptRejected, status());
+
+            ServiceCall.Run(() => WorkFlowLogic.DoReject(detail, ""));
+            Assert.AreEqual((int)StatusValues.ReceiptAccepted, status());
+            ServiceCall.Run(() => InspectionLogic.SubmitInspectionByWorkflow(inspection.Id, StatusValues.Submit));
+            Assert.AreEqual((int)StatusValues.Submit, status());
         }
     }
 }
