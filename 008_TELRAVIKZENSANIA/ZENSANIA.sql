@@ -331,3 +331,8 @@ select v.Code, v.Name, v.Lang from (values
 where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
 -- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
 select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));
+-- Fixed rows: SD and QM
+-- Dictionary type of the inspection groups (DictionaryType.InspectionGroupCode) that solutions are assigned to
+insert into BA_DictionaryType (DictionaryTypeID, DictionaryTypeName, IsSystem)
+select v.id, v.name, 'N' from (values ('108', '检验组')) v(id, name)
+where not exists (select 1 from BA_DictionaryType t where t.DictionaryTypeID = v.id);
