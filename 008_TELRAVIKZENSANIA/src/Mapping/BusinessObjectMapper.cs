@@ -199,6 +199,14 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 id.Property(p => p.AccYear);
                 id.Property(p => p.AccPeriod);
             }));
+
+            // 订单的地址(保存订单时生成)、明细、条款随订单删除 (SalesOrderLogic.DeleteSalesOrder)
+            Class<SD.BusinessObjects.Order>(map =>
+            {
+                map.Bag(p => p.OrderAddresses, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+                map.Bag(p => p.OrderDetails, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+                map.Bag(p => p.OrderTerms, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+            });
         }
 
         private static bool IsBusinessObject(Type type)
