@@ -4,11 +4,17 @@ using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
+using TELRAVIK.Framework.Exception.Business;
+using TELRAVIK.ZENSANIA.Business.BA.OS;
 using TELRAVIK.ZENSANIA.Business.SD;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.HR.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA.DSCM;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
@@ -84,6 +90,23 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.IsEmpty(ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderDetailsById(id)));
             ServiceCall.Run(() => SalesOrderLogic.DeleteSalesOrder(new List<int> { id }));
             Assert.AreEqual(0, ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("Id", id) })).TotalRecordCount);
+        }
+
+        [Test]
+        public void NewOrderIsPreparedWithTheSellersWorkGroups()
+        {
+            int term = ServiceCall.Run(() => EntityLogic.GetPaymentTermLists()).First().PaymentTermID;
+            int org = ServiceCall.Run(() => EntityLogic.SaveOrCreateOrgEntity(new OrgEntityDTO
+            {
+                EntityCode = "B60-ORG", EntityName = "Sales org", ShortName = "B60-ORG", Status = 41, PCCode = 10, SolutionType = 1,
+                BAOrganization = new OrganizationDTO { PaymentTermID = term, TaxNo = "T-B60" }
+            })).Id;
+            Assert.Throws<WorkGroupException>(() => ServiceCall.Run(() => SalesOrderLogic.PrepareSDData(buyer.Id, org)));
+
+            ServiceCall.Make(new WorkGroup { WorkGroupCode = "B60-WG", WorkGroupName = "Sales team", WorkGroupType = (int)ContactRoleTypeEnum.SellerContactRole, Entity = new EntityManager().LoadById(org),
+                Department = ServiceCall.Make(new Department { DeptCode = "B60-SALES", DeptName = "Sales" }) });
+            OrderPartnerListDTO prepared = ServiceCall.Run(() => SalesOrderLogic.PrepareSDData(buyer.Id, org));
+            Assert.AreEqual(new object[] { "Sales team", "B60-ORG" }, new object[] { prepared.WorkGroup.Single().WorkGroupName, prepared.Customer.EntityCode });
         }
     }
 }
