@@ -163,7 +163,7 @@ namespace TELRAVIK.Framework.DataAccess
         public string ResolvePath(string path)
         {
             string[] parts = path.Split('.');
-            if (parts.Length == 1 || _aliases.ContainsValue(parts[0]))
+            if (parts.Length == 1 || (parts.Length == 2 && _aliases.ContainsValue(parts[0])))
             {
                 return path;
             }

@@ -207,6 +207,13 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.Bag(p => p.OrderDetails, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
                 map.Bag(p => p.OrderTerms, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
             });
+
+            // 检验单的部门、检验员记在 DeptID、EmpID (InspectionFactory 写, InspectionLogic.GetInspectionSimpleSummary 经关联读)
+            Class<QM.BusinessObjects.Inspection>(map =>
+            {
+                map.ManyToOne(p => p.Department, m => { m.Column("DeptID"); m.Insert(false); m.Update(false); m.ForeignKey("none"); });
+                map.ManyToOne(p => p.Employee, m => { m.Column("EmpID"); m.Insert(false); m.Update(false); m.ForeignKey("none"); });
+            });
         }
 
         private static bool IsBusinessObject(Type type)
