@@ -332,7 +332,8 @@ where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code a
 -- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
 select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));
 -- Fixed rows: SD and QM
--- Dictionary type of the inspection groups (DictionaryType.InspectionGroupCode) that solutions are assigned to
+-- Dictionary types of the inspection groups that solutions are assigned to (DictionaryType.InspectionGroupCode) and of the
+-- inspections' types and methods, whose default entries a generated inspection takes (QM_Inspection_Type, QM_Inspection_Method)
 insert into BA_DictionaryType (DictionaryTypeID, DictionaryTypeName, IsSystem)
-select v.id, v.name, 'N' from (values ('108', '检验组')) v(id, name)
+select v.id, v.name, 'N' from (values ('108', '检验组'), ('109', '检验类型'), ('110', '检验方式')) v(id, name)
 where not exists (select 1 from BA_DictionaryType t where t.DictionaryTypeID = v.id);
