@@ -7,6 +7,8 @@ using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
 using TELRAVIK.ZENSANIA.Business.Configuration.Service;
 using TELRAVIK.ZENSANIA.Business.QM;
+using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.QM;
 
@@ -98,12 +100,31 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             InspectionGroupAssignDTO assign = InspectionGroupAssignLogic.GetInsGAssign(PagingOptions.Default, new List<Filter> { Filter.Equal("InspectionSolution.Id", id) }).Items.Single();
             Assert.AreEqual(new object[] { 62, "all fabric" }, new object[] { assign.InspectionGroupCode, assign.Comments });
             Assert.IsNotEmpty(assign.InspectionGroupName);
+            assign.Comments = "woven fabric";
+            records = new ZENSANIARecords<InspectionGroupAssignDTO>();
+            records.Updated.Add(assign);
+            InspectionGroupAssignLogic.SaveInsGAssign(records);
+            NHibernateSessionManager.Instance.Session.CommitChanges();
+            NHibernateSessionManager.Instance.Session.Close();
+            assign = InspectionGroupAssignLogic.GetInsGAssign(PagingOptions.Default, new List<Filter> { Filter.Equal("InspectionSolution.Id", id) }).Items.Single();
+            Assert.AreEqual("woven fabric", assign.Comments);
 
             records = new ZENSANIARecords<InspectionGroupAssignDTO>();
             records.Deleted.Add(assign);
             InspectionGroupAssignLogic.SaveInsGAssign(records);
             NHibernateSessionManager.Instance.Session.Close();
             Assert.AreEqual(0, InspectionGroupAssignLogic.GetInsGAssign(PagingOptions.Default, new List<Filter> { Filter.Equal("InspectionSolution.Id", id) }).TotalRecordCount);
+        }
+
+        [Test]
+        public void NewSolutionIsNumberedByItsGroupsCodeRule()
+        {
+            FlexCode code = ServiceCall.Make(new FlexCode { DocTypeName = "QM_InspectionSolution", FieldName = "InspectionSolutionCode", Separator = "", IsAutomation = "Y", Entity = new EntityManager().GetById(group) });
+            ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 1, ValueSource = 10, SegmentValue = "IS" });
+            FlexCodeSegment counter = ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 2, ValueSource = 40, SegmentWidth = 2 });
+            ServiceCall.Make(new FlexCodeSequence { FlexCodeSegment = counter, StartValue = 1, Increments = 1 });
+            int id = ServiceCall.Run(() => InspectionSolutionLogic.SaveInsSolution(new InspectionSolutionDTO { InspectionSolutionName = "Auto", BGID = group, Status = 41, isAuto = "Y" }, null));
+            Assert.AreEqual("IS01", ServiceCall.Run(() => InspectionSolutionLogic.GetInsSolutionById(id)).InspectionSolutionCode);
         }
     }
 }
