@@ -108,5 +108,18 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             OrderPartnerListDTO prepared = ServiceCall.Run(() => SalesOrderLogic.PrepareSDData(buyer.Id, org));
             Assert.AreEqual(new object[] { "Sales team", "B60-ORG" }, new object[] { prepared.WorkGroup.Single().WorkGroupName, prepared.Customer.EntityCode });
         }
+
+        [Test]
+        public void NewOrderIsNumberedByTheSellersCodeRuleForItsBuyer()
+        {
+            FlexCode code = ServiceCall.Make(new FlexCode { DocTypeName = "SD_Order", FieldName = "OrderCode", Separator = "-", IsAutomation = "Y", Entity = seller });
+            ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 1, ValueSource = 30, SegmentValue = "BuyerID" });
+            FlexCodeSegment counter = ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 2, ValueSource = 40, SegmentWidth = 3 });
+            ServiceCall.Make(new FlexCodeSequence { FlexCodeSegment = counter, StartValue = 1, Increments = 1 });
+            OrderDTO order = NewOrder(null);
+            order.isAuto = "Y";
+            int id = ServiceCall.Run(() => SalesOrderLogic.SaveOrUpdateSalesOrder(order)).Id;
+            Assert.AreEqual(buyer.Id + "-001", ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderById(id)).OrderCode);
+        }
     }
 }
