@@ -199,6 +199,21 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 id.Property(p => p.AccYear);
                 id.Property(p => p.AccPeriod);
             }));
+
+            // 订单的地址(保存订单时生成)、明细、条款随订单删除 (SalesOrderLogic.DeleteSalesOrder)
+            Class<SD.BusinessObjects.Order>(map =>
+            {
+                map.Bag(p => p.OrderAddresses, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+                map.Bag(p => p.OrderDetails, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+                map.Bag(p => p.OrderTerms, b => b.Cascade(Cascade.Remove), r => r.OneToMany());
+            });
+
+            // 检验单的部门、检验员记在 DeptID、EmpID (InspectionFactory 写, InspectionLogic.GetInspectionSimpleSummary 经关联读)
+            Class<QM.BusinessObjects.Inspection>(map =>
+            {
+                map.ManyToOne(p => p.Department, m => { m.Column("DeptID"); m.Insert(false); m.Update(false); m.ForeignKey("none"); });
+                map.ManyToOne(p => p.Employee, m => { m.Column("EmpID"); m.Insert(false); m.Update(false); m.ForeignKey("none"); });
+            });
         }
 
         private static bool IsBusinessObject(Type type)
