@@ -8,6 +8,7 @@ using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
 {
@@ -165,6 +166,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
 
             // 工作组的成员随工作组保存 (WorkGroupLogic.AddContact 只加入集合)
             Class<WorkGroup>(map => map.Bag(p => p.WorkGroupDetails, b => b.Cascade(Cascade.Persist), r => { }));
+
+            // 库存调整单删除时连同其明细、明细的分配一起删除
+            Class<InvAdjustment>(map => map.Bag(p => p.InvAdjustmentDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            Class<InvAdjustmentDetail>(map => map.Bag(p => p.InvAdjustmentAllocDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
 
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
