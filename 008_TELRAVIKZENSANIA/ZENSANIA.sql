@@ -331,3 +331,10 @@ select v.Code, v.Name, v.Lang from (values
 where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
 -- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
 select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));
+
+-- Fixed rows: IM
+-- Statuses of the document lines that hold stock (open, allocated, partly allocated), which the occupied detail names
+insert into BA_Status (StatusCode, StatusName, LanguageCode)
+select v.Code, v.Name, v.Lang from (values (10, 'Open', 'en-US'), (10, '打开', 'zh-CN'), (51, 'Allocated', 'en-US'), (51, '已分配', 'zh-CN'),
+  (52, 'Partly allocated', 'en-US'), (52, '部分分配', 'zh-CN')) v (Code, Name, Lang)
+where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.LanguageCode = v.Lang);

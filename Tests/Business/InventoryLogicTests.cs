@@ -29,7 +29,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             PdmData pdm = new PdmData("B50");
             shop = pdm.Group;
-            area = ServiceCall.Make(new StorageArea { StorageAreaCode = "B50-A", StorageAreaName = "B50 shelf", Entity = shop });
+            area = ServiceCall.Make(new StorageArea { StorageAreaCode = "B50-A", StorageAreaName = "B50 shelf", Entity = shop, BGEntity = shop });
             std = new StdItemManager().GetById(pdm.SaveStdItem("B50-S", "PCS"));
             item = ServiceCall.Make(new Item { ItemCode = "B50-I", StdItem = std });
             ServiceCall.Make(new StdItemUM { StdItemID = std.Id, UMCode = "BOX", Factor1 = 10, Factor2 = 1 });
@@ -42,6 +42,12 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             ZENSANIARecords<InvAdjustmentDetailDTO> lines = new ZENSANIARecords<InvAdjustmentDetailDTO>();
             lines.Created.Add(new InvAdjustmentDetailDTO { LineNumber = 1, ItemID = item.Id, StdItemID = std.Id, StorageAreaID = area.Id, UMCode = "BOX", Qty = qty, LineStatus = 10 });
             return ServiceCall.Run(() => InvAdjustmentLogic.SaveInvAdjustment(new InvAdjustmentDTO { InvAdjustmentCode = code, isAuto = "N", MMTypeCode = mmType, EntityID = shop.Id, StorageAreaID = area.Id, DocumentDate = DateTime.Today, Status = 10, AdjustReason = 3 }, lines));
+        }
+
+        [SetUp]
+        public void SpeakEnglish()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
         }
 
         [Test]
@@ -65,6 +71,36 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.Throws<InsufficientInventoryException>(() => ServiceCall.Run(() => InvAdjustmentLogic.AutoAllocate(second)));
             ServiceCall.Run(() => InvAdjustmentLogic.DeleteInvAdjustment(new List<int> { second }));
             Assert.AreEqual(0, ServiceCall.Run(() => InvAdjustmentLogic.GetInvAdjustmentSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("InvAdjustmentCode", "B50-IA2") })).Items.Count);
+        }
+
+        [Test]
+        public void BalanceAndSummaryShowWhatAnAdjustmentHolds()
+        {
+            ServiceCall.Make(new GlobalUMCode { UMCode = "B46-PC", LanguageCode = "en-US", UMName = "Piece" });
+            StdItem tea = new StdItemManager().GetById(new PdmData("B46").SaveStdItem("B46-S", "B46-PC"));
+            Item cup = ServiceCall.Make(new Item { ItemCode = "B46-I", StdItem = tea });
+            InvSummary lot = ServiceCall.Make(new InvSummary { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, LotNo = "L7", CheckInDate = DateTime.Today, InQty = 30, BalanceQty = 30 });
+            ServiceCall.Make(new InvBalance { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InQty = 30, BalanceQty = 30 });
+            ServiceCall.Make(new InvJournal { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InvSummary = lot, LotNo = "L7", InQty = 30, MMTypeCode = 10 });
+            ZENSANIARecords<InvAdjustmentDetailDTO> lines = new ZENSANIARecords<InvAdjustmentDetailDTO>();
+            lines.Created.Add(new InvAdjustmentDetailDTO { LineNumber = 1, ItemID = cup.Id, StdItemID = tea.Id, StorageAreaID = area.Id, UMCode = "B46-PC", Qty = 4, LineStatus = 10 });
+            int id = ServiceCall.Run(() => InvAdjustmentLogic.SaveInvAdjustment(new InvAdjustmentDTO { InvAdjustmentCode = "B46-IA", isAuto = "N", MMTypeCode = 20, EntityID = shop.Id, StorageAreaID = area.Id, DocumentDate = DateTime.Today, Status = 10 }, lines));
+            ServiceCall.Run(() => InvAdjustmentLogic.AutoAllocate(id));
+
+            InvBalanceQueryDTO balance = ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", tea.Id, cup.Id, area.Id, PagingOptions.Default)).Items.Single();
+            Assert.AreEqual(new object[] { 30m, 4m, "Piece", "B50-A" }, new object[] { balance.BalanceQty, balance.TotalOccupiedQty, balance.UMName, balance.StorageAreaCode });
+            InvBalanceOccupyDetailDTO held = ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceOccupyDetail("en-US", tea.Id, cup.Id, area.Id, PagingOptions.Default)).Items.Single();
+            Assert.AreEqual(new object[] { "B46-IA", 4m, "Loss", "Open" }, new object[] { held.DocumentNo, held.OccupiedQty, held.MMTypeName, held.StatusName });
+            Assert.AreEqual(new[] { "B50-A" }, ServiceCall.Run(() => InvBalanceLogic.GetAllStorageAreaByEntityId(shop.Id)).Select(p => p.StorageAreaCode).ToArray());
+
+            TransformInvSummaryDetailDTO summary = ServiceCall.Run(() => InvSummaryLogic.GetInvSummaryDetail(shop.Id, area.Id, "B46-I", 0, 0, null, PagingOptions.Default)).Items.Single();
+            Assert.AreEqual(new object[] { lot.Id, 30m, 4, "L7" }, new object[] { summary.InvSummaryID, summary.BalanceQty, summary.TieUp, summary.LotNo });
+            TieUpDetailDTO tie = ServiceCall.Run(() => InvSummaryLogic.GetTipUpDetail(lot.Id, PagingOptions.Default)).Items.Single();
+            Assert.AreEqual(new object[] { "B46-IA", 4m, "Loss" }, new object[] { tie.DocType, tie.Qty, tie.MMTypeName });
+            Assert.AreEqual(new[] { "B50-A" }, ServiceCall.Run(() => InvSummaryLogic.GetStorageAreaByEntityId(shop.Id)).Select(p => p.StorageAreaCode).ToArray());
+
+            InvJournalDTO journal = ServiceCall.Run(() => InvJournalLogic.GetInvJournal(PagingOptions.Default, new List<Filter> { Filter.Equal("Item.Id", cup.Id) })).Items.Single();
+            Assert.AreEqual(new object[] { "L7", 30m }, new object[] { journal.LotNo, journal.InQty });
         }
 
         [Test]

@@ -122,7 +122,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All));
                 // 新建标准物料时随之保存它的实物
                 map.Bag(p => p.Items, b => b.Cascade(Cascade.All), r => r.OneToMany());
+                // 库存余额查询 (InvBalanceLogic) 以 ProdLineID 关联产品线
+                map.ManyToOne(p => p.ProductLine, m => m.Column("ProdLineID"));
             });
+            Class<ProductLine>(map => map.Id(p => p.Id, id => id.Column("ProdLineID")));
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
             // 字典项、菜单、消息的各语言名称随之保存、删除

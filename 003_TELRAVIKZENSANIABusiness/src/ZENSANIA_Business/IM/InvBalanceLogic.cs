@@ -57,16 +57,14 @@ g.ProdLineName AS ProdLineName,
 c.CatalogGroupID AS CatalogGroupID,
 h.CatalogGroupName AS CatalogGroupName,
 c.ItemFamilyID AS ItemFamilyID,
-'ItemFamilyName' = 
-      CASE 
+CASE 
          WHEN c.ItemFamilyID IS NULL THEN NULL         
          ELSE i.FamilyName
-      END,
-'FamilyCode'=
-	CASE 
+      END AS ItemFamilyName,
+CASE 
          WHEN c.ItemFamilyID IS NULL THEN NULL         
          ELSE i.FamilyCode
-      END,
+      END AS FamilyCode,
 a.ItemID AS ItemID,
 j.ItemCode AS ItemCode,
 j.ItemBarCode AS ItemBarCode,
@@ -194,16 +192,14 @@ OccupyDetail.FromStorageAreaID,
 sto1.StorageAreaCode AS FromStorageAreaCode,
 sto1.StorageAreaName AS FromStorageAreaName,
 OccupyDetail.ToStorageAreaID,
-'ToStorageAreaCode' = 
-      CASE 
+CASE 
          WHEN OccupyDetail.ToStorageAreaID IS NULL THEN NULL         
          ELSE sto2.StorageAreaCode
-      END,
-'ToStorageAreaName' = 
-      CASE 
+      END AS ToStorageAreaCode,
+CASE 
          WHEN OccupyDetail.ToStorageAreaID IS NULL THEN NULL         
          ELSE sto2.StorageAreaName
-      END,
+      END AS ToStorageAreaName,
 OccupyDetail.DocumentType AS DocumentType,
 OccupyDetail.DocumentNo AS DocumentNo,
 OccupyDetail.LineNumber AS LineNumber,

@@ -53,7 +53,7 @@ namespace TELRAVIK.ZENSANIA.Business.IM
             }
             if (year > 0)
             {
-                sqlFrom.Append(" and year(std.ListingYear)=" + year);
+                sqlFrom.Append(" and std.ListingYear=" + year);
             }
             if (!string.IsNullOrEmpty(waveCode))
             {
