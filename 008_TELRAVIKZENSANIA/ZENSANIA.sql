@@ -96,6 +96,58 @@ begin
 end
 $$;
 
+-- Allocates an inventory transfer's open lines (InvTransferLogic.AllocateTransferOut): each takes its base quantity from the
+-- item's stock summaries in the storage area it leaves (lot when given), first in first out, net of what open adjustment
+-- and transfer lines already hold, and is then allocated (51). A shortfall raises an error and allocates nothing.
+create or replace function AllocateTransferItem(InvTransferID integer, QtyFormat text, UserID integer)
+returns integer language plpgsql as $$
+#variable_conflict use_column
+declare
+  tr IM_InvTransfer%rowtype;
+  line IM_InvTransferDetail%rowtype;
+  summary record;
+  need numeric;
+  take numeric;
+  ratio numeric;
+begin
+  select * into tr from IM_InvTransfer t where t.InvTransferID = AllocateTransferItem.InvTransferID;
+  for line in select * from IM_InvTransferDetail d where d.InvTransferID = tr.InvTransferID and d.LineStatus = 10 order by d.LineNumber loop
+    delete from IM_InvTransferOutAllocDetail a where a.InvTransferDetailID = line.InvTransferDetailID;
+    ratio := case when coalesce(line.BaseQty, 0) = 0 then 1 else line.Qty / line.BaseQty end;
+    need := line.BaseQty;
+    for summary in
+      select s.InvSummaryID, s.LotNo, s.LocationCode, s.BalanceQty
+             - coalesce((select sum(o.BaseQty) from IM_InvAdjustmentAllocDetail o
+                         join IM_InvAdjustmentDetail od on od.InvAdjustmentDetailID = o.InvAdjustmentDetailID
+                         where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)), 0)
+             - coalesce((select sum(o.BaseQty) from IM_InvTransferOutAllocDetail o
+                         join IM_InvTransferDetail od on od.InvTransferDetailID = o.InvTransferDetailID
+                         where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)), 0) as Available
+      from IM_InvSummary s
+      where s.EntityID = coalesce(tr.FromID, tr.EntityID) and s.ItemID = line.ItemID and s.StorageAreaID = tr.FromStorageAreaID
+        and (coalesce(line.LotNo, '') = '' or s.LotNo = line.LotNo)
+      order by s.CheckInDate, s.InvSummaryID
+    loop
+      exit when need <= 0;
+      continue when summary.Available <= 0;
+      take := least(need, summary.Available);
+      insert into IM_InvTransferOutAllocDetail (InvTransferID, InvTransferDetailID, InvSummaryID, ItemID, StdItemID, StorageAreaID,
+        LocationCode, LotNo, Qty, BaseQty, UMCode, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+      values (tr.InvTransferID, line.InvTransferDetailID, summary.InvSummaryID, line.ItemID, line.StdItemID, tr.FromStorageAreaID,
+        summary.LocationCode, summary.LotNo, take * ratio, take, line.UMCode,
+        AllocateTransferItem.UserID, AllocateTransferItem.UserID, now(), now());
+      need := need - take;
+    end loop;
+    if need > 0 then
+      raise exception 'Line %: % short of %', line.LineNumber,
+        round(need * ratio, FormatPlaces(AllocateTransferItem.QtyFormat)), round(line.Qty, FormatPlaces(AllocateTransferItem.QtyFormat));
+    end if;
+    update IM_InvTransferDetail d set LineStatus = 51 where d.InvTransferDetailID = line.InvTransferDetailID;
+  end loop;
+  return 0;
+end
+$$;
+
 -- The unit price at which a seller sells an item to a buyer: the price list of the seller in that currency that
 -- applies today (the buyer's own before the general ones, then by priority), its line for the item (before the
 -- standard item's) and unit with the highest minimum quantity not above the quantity; else the seller's list price.

@@ -20,6 +20,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     public class InventoryLogicTests
     {
         private Entity shop;
+        private Warehouse hall;
         private StorageArea area;
         private StdItem std;
         private Item item;
@@ -29,7 +30,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             PdmData pdm = new PdmData("B50");
             shop = pdm.Group;
-            area = ServiceCall.Make(new StorageArea { StorageAreaCode = "B50-A", StorageAreaName = "B50 shelf", Entity = shop, BGEntity = shop });
+            hall = ServiceCall.Make(new Warehouse { WarehouseCode = "B50-W", WarehouseName = "B50 hall", Entity = shop });
+            area = ServiceCall.Make(new StorageArea { StorageAreaCode = "B50-A", StorageAreaName = "B50 shelf", Entity = shop, BGEntity = shop, Warehouse = hall });
             std = new StdItemManager().GetById(pdm.SaveStdItem("B50-S", "PCS"));
             item = ServiceCall.Make(new Item { ItemCode = "B50-I", StdItem = std });
             ServiceCall.Make(new StdItemUM { StdItemID = std.Id, UMCode = "BOX", Factor1 = 10, Factor2 = 1 });
@@ -48,6 +50,61 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         public void SpeakEnglish()
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+        }
+
+        /// <summary>
+        /// An item of its own (unit {code}-PC) with 30 in stock in the shelf, lot L7.
+        /// </summary>
+        private InvSummary Stock(string code)
+        {
+            ServiceCall.Make(new GlobalUMCode { UMCode = code + "-PC", LanguageCode = "en-US", UMName = "Piece" });
+            StdItem tea = new StdItemManager().GetById(new PdmData(code).SaveStdItem(code + "-S", code + "-PC"));
+            Item cup = ServiceCall.Make(new Item { ItemCode = code + "-I", StdItem = tea });
+            ServiceCall.Make(new InvBalance { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InQty = 30, BalanceQty = 30 });
+            return ServiceCall.Make(new InvSummary { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, LotNo = "L7", CheckInDate = DateTime.Today, InQty = 30, BalanceQty = 30 });
+        }
+
+        [Test]
+        public void TransferIsSavedAllocatedOutOfTheBalanceAndRemoved()
+        {
+            InvSummary lot = Stock("B49");
+            StorageArea dock = ServiceCall.Make(new StorageArea { StorageAreaCode = "B49-A", StorageAreaName = "B49 dock", Entity = shop, BGEntity = shop, Warehouse = hall });
+            InvTransferDTO transfer = new InvTransferDTO { InvTransferCode = "B49-IT", isAuto = "N", MMTypeCode = 50, EntityID = shop.Id, FromEntityID = shop.Id, ToEntityID = shop.Id, FromStorageAreaID = area.Id, ToStorageAreaID = dock.Id, DocumentDate = DateTime.Today, Status = 10, InvTransferDetail = new ZENSANIARecords<InvTransferDetailDTO>() };
+            transfer.InvTransferDetail.Created.Add(new InvTransferDetailDTO { LineNumber = 1, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, UMCode = "B49-PC", Qty = 12, LineStatus = 10 });
+            int id = ServiceCall.Run(() => InvTransferLogic.SaveInvTransfer(transfer));
+            Assert.AreEqual(new object[] { dock.Id, 1, 12m }, ServiceCall.Run(() => { InvTransferDTO t = InvTransferLogic.GetInvTransferById(id); return new object[] { t.ToStorageAreaID, t.MaxLineNo, t.Items.Single().Qty }; }));
+            Assert.AreEqual("B49-IT", ServiceCall.Run(() => InvTransferLogic.GetInvTransferSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("ToStorageArea.Id", dock.Id) })).Items.Single().InvTransferCode);
+
+            ServiceCall.Run(() => InvTransferLogic.AllocateTransferOut(id));
+            InvTransferDetailDTO line = ServiceCall.Run(() => InvTransferLogic.GetInvTransferDetailSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("InvTransfer.Id", id) })).Items.Single();
+            Assert.AreEqual(new object[] { 12m, 51 }, new object[] { line.BaseQty, line.LineStatus });
+            Assert.AreEqual(12m, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", lot.StdItem.Id, lot.Item.Id, area.Id, PagingOptions.Default)).Items.Single().TotalOccupiedQty);
+            Assert.AreEqual(12, ServiceCall.Run(() => InvSummaryLogic.GetInvSummaryDetail(shop.Id, area.Id, "B49-I", 0, 0, null, PagingOptions.Default)).Items.Single().TieUp);
+
+            // 18 are left: a second transfer of 20 falls short
+            transfer.InvTransferCode = "B49-IT2";
+            transfer.InvTransferDetail.Created[0].Qty = 20;
+            int second = ServiceCall.Run(() => InvTransferLogic.SaveInvTransfer(transfer));
+            Assert.Throws<InsufficientInventoryException>(() => ServiceCall.Run(() => InvTransferLogic.AllocateTransferOut(second)));
+
+            ServiceCall.Run(() => InvTransferLogic.UpdateTransferStatus(id, StatusValues.Approved));
+            Assert.AreEqual((int)StatusValues.Approved, ServiceCall.Run(() => InvTransferLogic.GetInvTransferById(id)).Status);
+            ServiceCall.Run(() => InvTransferLogic.RemoveInvTransferAllocDetail(line.Id));
+            ServiceCall.Run(() => InvTransferLogic.RemoveInvTransfer(new List<int> { id, second }));
+            Assert.AreEqual(0, ServiceCall.Run(() => InvTransferLogic.GetInvTransferSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("ToStorageArea.Id", dock.Id) })).Items.Count);
+        }
+
+        [Test]
+        public void AllocationPrioritiesOfAnEntityAreAddedChangedAndRemoved()
+        {
+            ServiceCall.Run(() => InvTransferLogic.AddInvAllocPrioritys(new List<InvAllocPriorityDTO> { new InvAllocPriorityDTO { EntityID = shop.Id, ColumnName = "LotNo", SortNo = 1 }, new InvAllocPriorityDTO { EntityID = shop.Id, ColumnName = "CheckInDate", SortNo = 2 } }));
+            List<InvAllocPriorityDTO> read = ServiceCall.Run(() => InvTransferLogic.GetInvAllocPrioritys(shop.Id));
+            InvAllocPriorityDTO lotFirst = read.Single(p => p.ColumnName == "LotNo");
+            lotFirst.IsDescend = true;
+            ServiceCall.Run(() => InvTransferLogic.UpdateInvAllocPrioritys(new List<InvAllocPriorityDTO> { lotFirst }));
+            Assert.IsTrue(ServiceCall.Run(() => InvTransferLogic.GetInvAllocPrioritys(new List<Filter> { Filter.Equal("ColumnName", "LotNo"), Filter.Equal("Entity.Id", shop.Id) })).Single().IsDescend);
+            ServiceCall.Run(() => InvTransferLogic.RemoveInvAllocPrioritys(read.Where(p => p.ColumnName == "CheckInDate").ToList()));
+            Assert.AreEqual(new[] { "LotNo" }, ServiceCall.Run(() => InvTransferLogic.GetInvAllocPrioritys(shop.Id)).Select(p => p.ColumnName).ToArray());
         }
 
         [Test]
@@ -76,11 +133,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         [Test]
         public void BalanceAndSummaryShowWhatAnAdjustmentHolds()
         {
-            ServiceCall.Make(new GlobalUMCode { UMCode = "B46-PC", LanguageCode = "en-US", UMName = "Piece" });
-            StdItem tea = new StdItemManager().GetById(new PdmData("B46").SaveStdItem("B46-S", "B46-PC"));
-            Item cup = ServiceCall.Make(new Item { ItemCode = "B46-I", StdItem = tea });
-            InvSummary lot = ServiceCall.Make(new InvSummary { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, LotNo = "L7", CheckInDate = DateTime.Today, InQty = 30, BalanceQty = 30 });
-            ServiceCall.Make(new InvBalance { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InQty = 30, BalanceQty = 30 });
+            InvSummary lot = Stock("B46");
+            StdItem tea = lot.StdItem;
+            Item cup = lot.Item;
             ServiceCall.Make(new InvJournal { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InvSummary = lot, LotNo = "L7", InQty = 30, MMTypeCode = 10 });
             ZENSANIARecords<InvAdjustmentDetailDTO> lines = new ZENSANIARecords<InvAdjustmentDetailDTO>();
             lines.Created.Add(new InvAdjustmentDetailDTO { LineNumber = 1, ItemID = cup.Id, StdItemID = tea.Id, StorageAreaID = area.Id, UMCode = "B46-PC", Qty = 4, LineStatus = 10 });
