@@ -148,6 +148,98 @@ begin
 end
 $$;
 
+-- What a document line may still take from each stock summary of an item in a storage area (lot and location when given),
+-- in base units, net of what open adjustment and transfer lines hold, the line's own allocation (TypeID, of a document of
+-- type Type: 200 adjustment, 201 transfer) left out (InvItemAllocLogic.GetAvailableQty)
+-- (its rows a type of their own: the columns are named like the parameters)
+do $$ begin
+  if not exists (select 1 from pg_type where typname = 'availableinventory') then
+    create type AvailableInventory as (InvSummaryID integer, ItemID integer, StorageAreaID integer, LocationCode text, LotNo text, AvailableQty numeric);
+  end if;
+end $$;
+create or replace function GetAvailableInventory(EntityID integer, ItemID integer, StorageAreaID integer, LocationCode text,
+  LotNo text, QtyFormat text, Type integer, TypeID integer)
+returns setof AvailableInventory language sql stable as $$
+  select s.InvSummaryID, s.ItemID, s.StorageAreaID, cast(s.LocationCode as text), cast(s.LotNo as text), round(s.BalanceQty
+         - coalesce((select sum(o.BaseQty) from IM_InvAdjustmentAllocDetail o
+                     join IM_InvAdjustmentDetail od on od.InvAdjustmentDetailID = o.InvAdjustmentDetailID
+                     where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)
+                       and not ($7 = 200 and od.InvAdjustmentDetailID = $8)), 0)
+         - coalesce((select sum(o.BaseQty) from IM_InvTransferOutAllocDetail o
+                     join IM_InvTransferDetail od on od.InvTransferDetailID = o.InvTransferDetailID
+                     where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)
+                       and not ($7 = 201 and od.InvTransferDetailID = $8)), 0), FormatPlaces($6))
+  from IM_InvSummary s
+  where s.EntityID = $1 and s.ItemID = $2 and s.StorageAreaID = $3
+    and (coalesce($4, '') = '' or s.LocationCode = $4) and (coalesce($5, '') = '' or s.LotNo = $5)
+  order by s.CheckInDate, s.InvSummaryID
+$$;
+
+-- Books one allocation into the stock: a receipt (InvSummaryID 0 or none) opens a stock summary, an issue (Qty below 0)
+-- takes from its summary; the item's balance in the storage area and the journal follow.
+create or replace function PostInventory(EntityID integer, ItemID integer, StdItemID integer, StorageAreaID integer, LotNo text,
+  LocationCode text, SummaryID integer, Qty numeric, DocTypeCode integer, DocumentCode text, DocumentID integer,
+  DocumentDetailID integer, MMTypeCode integer, UserID integer)
+returns void language plpgsql as $$
+declare
+  summary integer := nullif(SummaryID, 0);
+begin
+  if Qty > 0 then
+    insert into IM_InvSummary (EntityID, ItemID, StdItemID, StorageAreaID, LotNo, LocationCode, CheckInDate, InQty, OutQty, BalanceQty,
+      DocTypeCode, DocumentCode, DocumentID, DocumentDetailID, MMTypeCode, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+    values ($1, $2, $3, $4, $5, $6, now(), Qty, 0, Qty, $9, $10, $11, $12, $13, UserID, UserID, now(), now())
+    returning InvSummaryID into summary;
+  else
+    update IM_InvSummary s set OutQty = s.OutQty - Qty, BalanceQty = s.BalanceQty + Qty, UpdatedDate = now() where s.InvSummaryID = summary;
+  end if;
+  update IM_InvBalance b set InQty = b.InQty + greatest(Qty, 0), OutQty = b.OutQty + greatest(-Qty, 0), BalanceQty = b.BalanceQty + Qty,
+    UpdatedDate = now() where b.EntityID = $1 and b.ItemID = $2 and b.StorageAreaID = $4;
+  if not found then
+    insert into IM_InvBalance (EntityID, ItemID, StdItemID, StorageAreaID, InQty, OutQty, BalanceQty, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+    values ($1, $2, $3, $4, greatest(Qty, 0), greatest(-Qty, 0), Qty, UserID, UserID, now(), now());
+  end if;
+  insert into IM_InvJournal (InvSummaryID, EntityID, ItemID, StdItemID, StorageAreaID, LotNo, LocationCode, DocumentDate, PostDate,
+    DocTypeCode, DocumentCode, DocumentID, DocumentDetailID, MMTypeCode, InQty, OutQty, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+  values (summary, $1, $2, $3, $4, $5, $6, now(), now(), $9, $10, $11, $12, $13, greatest(Qty, 0), greatest(-Qty, 0), UserID, UserID, now(), now());
+end
+$$;
+
+-- Posts a document into the stock (InvItemAllocLogic.UpdateInventory): an adjustment (Type 200) books its allocations in
+-- (surplus, MMTypeCode 10) or out; a transfer (201) books its out allocations out of the storage area it leaves and its in
+-- allocations into the one it enters. Its lines and the document are then complete (80).
+create or replace function UpdateInventory(Type integer, TypeID integer, UserID integer)
+returns integer language plpgsql as $$
+declare
+  doc record;
+  a record;
+begin
+  if Type = 200 then
+    select * into doc from IM_InvAdjustment d where d.InvAdjustmentID = TypeID;
+    for a in select * from IM_InvAdjustmentAllocDetail x where x.InvAdjustmentID = TypeID loop
+      perform PostInventory(doc.EntityID, a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, a.InvSummaryID,
+        case when doc.MMTypeCode = 10 then a.BaseQty else -a.BaseQty end, 200, doc.InvAdjustmentCode, TypeID, a.InvAdjustmentDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    update IM_InvAdjustmentDetail d set LineStatus = 80 where d.InvAdjustmentID = TypeID;
+    update IM_InvAdjustment d set Status = 80, PostDate = now() where d.InvAdjustmentID = TypeID;
+  elsif Type = 201 then
+    select * into doc from IM_InvTransfer d where d.InvTransferID = TypeID;
+    for a in select * from IM_InvTransferOutAllocDetail x where x.InvTransferID = TypeID loop
+      perform PostInventory(coalesce(doc.FromID, doc.EntityID), a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, a.InvSummaryID,
+        -a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    for a in select * from IM_InvTransferInAllocDetail x where x.InvTransferID = TypeID loop
+      perform PostInventory(coalesce(doc.ToID, doc.EntityID), a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, 0,
+        a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    update IM_InvTransferDetail d set LineStatus = 80 where d.InvTransferID = TypeID;
+    update IM_InvTransfer d set Status = 80, PostDate = now() where d.InvTransferID = TypeID;
+  else
+    raise exception 'Document type % is not posted here', Type;
+  end if;
+  return 0;
+end
+$$;
+
 -- The unit price at which a seller sells an item to a buyer: the price list of the seller in that currency that
 -- applies today (the buyer's own before the general ones, then by priority), its line for the item (before the
 -- standard item's) and unit with the highest minimum quantity not above the quantity; else the seller's list price.

@@ -108,6 +108,28 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void AdjustmentLineSeesWhatIsAvailableAndIsPostedIntoTheStock()
+        {
+            InvSummary lot = Stock("B51");
+            ZENSANIARecords<InvAdjustmentDetailDTO> lines = new ZENSANIARecords<InvAdjustmentDetailDTO>();
+            lines.Created.Add(new InvAdjustmentDetailDTO { LineNumber = 1, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, StorageAreaID = area.Id, UMCode = "B51-PC", Qty = 5, LineStatus = 10 });
+            int id = ServiceCall.Run(() => InvAdjustmentLogic.SaveInvAdjustment(new InvAdjustmentDTO { InvAdjustmentCode = "B51-IA", isAuto = "N", MMTypeCode = 20, EntityID = shop.Id, StorageAreaID = area.Id, DocumentDate = DateTime.Today, Status = 10 }, lines));
+            ServiceCall.Run(() => InvAdjustmentLogic.AutoAllocate(id));
+            int line = ServiceCall.Run(() => InvAdjustmentLogic.GetInvAjustmentDetailsById(id, PagingOptions.Default)).Items.Single().Id;
+
+            // the line's own 5 stay available to it
+            ItemAvailableQtyDTO available = ServiceCall.Run(() => InvItemAllocLogic.GetAvailableQty(shop.Id, lot.StdItem.Id, lot.Item.Id, area.Id, null, null, "#.##", "B51-PC", 200, line)).Single();
+            Assert.AreEqual(new object[] { lot.Id, "L7", 30m, 5m }, new object[] { available.InvSummaryID, available.LotNo, available.AvailableQty, available.AllocatedQty });
+
+            Assert.IsTrue(ServiceCall.Run(() => InvItemAllocLogic.UpdateInventory(200, id, ServiceCall.SignIn().Id)));
+            InvBalanceQueryDTO balance = ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", lot.StdItem.Id, lot.Item.Id, area.Id, PagingOptions.Default)).Items.Single();
+            Assert.AreEqual(new object[] { 25m, null }, new object[] { balance.BalanceQty, balance.TotalOccupiedQty });
+            Assert.AreEqual(25m, ServiceCall.Run(() => InvSummaryLogic.GetInvSummaryDetail(shop.Id, area.Id, "B51-I", 0, 0, null, PagingOptions.Default)).Items.Single().BalanceQty);
+            Assert.AreEqual(5m, ServiceCall.Run(() => InvJournalLogic.GetInvJournal(PagingOptions.Default, new List<Filter> { Filter.Equal("Item.Id", lot.Item.Id) })).Items.Single().OutQty);
+            Assert.IsFalse(ServiceCall.Run(() => InvItemAllocLogic.UpdateInventory(206, id, 0)));
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);
