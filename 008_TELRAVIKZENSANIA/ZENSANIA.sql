@@ -206,7 +206,7 @@ $$;
 
 -- Posts a document into the stock (InvItemAllocLogic.UpdateInventory): an adjustment (Type 200) books its allocations in
 -- (surplus, MMTypeCode 10) or out; a transfer (201) books its out allocations out of the storage area it leaves and its in
--- allocations into the one it enters. Its lines and the document are then complete (80).
+-- allocations into the storage area it enters. Its lines and the document are then complete (80).
 create or replace function UpdateInventory(Type integer, TypeID integer, UserID integer)
 returns integer language plpgsql as $$
 declare
@@ -228,7 +228,7 @@ begin
         -a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
     end loop;
     for a in select * from IM_InvTransferInAllocDetail x where x.InvTransferID = TypeID loop
-      perform PostInventory(coalesce(doc.ToID, doc.EntityID), a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, 0,
+      perform PostInventory(coalesce(doc.ToID, doc.EntityID), a.ItemID, a.StdItemID, coalesce(doc.ToStorageAreaID, a.StorageAreaID), a.LotNo, a.LocationCode, 0,
         a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
     end loop;
     update IM_InvTransferDetail d set LineStatus = 80 where d.InvTransferID = TypeID;

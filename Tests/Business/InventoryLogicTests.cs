@@ -130,6 +130,27 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void TransferLineAllocatedByHandIsPostedOutOfItsStorageArea()
+        {
+            InvSummary lot = Stock("B51T");
+            StorageArea dock = ServiceCall.Make(new StorageArea { StorageAreaCode = "B51-D", StorageAreaName = "B51 dock", Entity = shop, BGEntity = shop, Warehouse = hall });
+            InvTransferDTO transfer = new InvTransferDTO { InvTransferCode = "B51-IT", isAuto = "N", MMTypeCode = 50, EntityID = shop.Id, FromEntityID = shop.Id, ToEntityID = shop.Id, FromStorageAreaID = area.Id, ToStorageAreaID = dock.Id, DocumentDate = DateTime.Today, Status = 10, InvTransferDetail = new ZENSANIARecords<InvTransferDetailDTO>() };
+            transfer.InvTransferDetail.Created.Add(new InvTransferDetailDTO { LineNumber = 1, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, UMCode = "B51T-PC", Qty = 6, LineStatus = 10 });
+            int id = ServiceCall.Run(() => InvTransferLogic.SaveInvTransfer(transfer));
+            int line = ServiceCall.Run(() => InvTransferLogic.GetInvTransferById(id)).Items.Single().Id;
+
+            ItemAvailableQtyDTO available = ServiceCall.Run(() => InvItemAllocLogic.GetAvailableQty(shop.Id, lot.StdItem.Id, lot.Item.Id, area.Id, null, "L7", "#.##", "B51T-PC", 201, line)).Single();
+            Assert.AreEqual(new object[] { 30m, 0m }, new object[] { available.AvailableQty, available.AllocatedQty });
+            available.AllocatedQty = 6;
+            ServiceCall.Run(() => InvItemAllocLogic.SaveAllocQty(201, line, new List<ItemAvailableQtyDTO> { available }));
+            Assert.AreEqual(6m, ServiceCall.Run(() => InvItemAllocLogic.GetAvailableQty(shop.Id, lot.StdItem.Id, lot.Item.Id, area.Id, null, null, "#.##", "B51T-PC", 201, line)).Single().AllocatedQty);
+
+            Assert.IsTrue(ServiceCall.Run(() => InvItemAllocLogic.UpdateInventory(201, id, ServiceCall.SignIn().Id)));
+            // nothing is taken in before the line is allocated in (AllocateTransferIn)
+            Assert.AreEqual(new[] { 24m }, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", lot.StdItem.Id, lot.Item.Id, 0, PagingOptions.Default)).Items.Select(p => p.BalanceQty).ToArray());
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);
