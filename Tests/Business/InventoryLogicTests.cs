@@ -151,6 +151,41 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void CountSlipIsCountedEndedAndCompletedIntoAnAdjustment()
+        {
+            InvSummary lot = Stock("B53");
+            PHCSlipDTO slip = ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlip(new PHCSlipDTO { PHCSlipCode = "B53-PC", isAuto = "N", EntityID = shop.Id, DocumentDate = DateTime.Today, Status = 10, Comments = "year end" }));
+            ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlipCriteria(new PHCSlipCriteriaDTO { PHCSlipID = slip.Id, EntityID = shop.Id, StorageAreaID = area.Id, ABCCode = "" }));
+            Assert.AreEqual(area.Id, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipCriterialById(slip.Id)).StorageAreaID);
+            ServiceCall.Run(() => PHCSlipLogic.AddPHCSlipDetailList(new List<PHCSlipDetailDTO> { new PHCSlipDetailDTO { PHCSlipID = slip.Id, LineNumber = 10, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, StorageAreaID = area.Id, UMCode = "B53-PC", InvSummaryID = lot.Id, LotNo = "L7", LedgerQty = 30, ActualQty = 30, NeedAdjusted = "N", IsLotControl = "N" } }));
+            PHCSlipDetailDTO counted = ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipDetailListById(slip.Id)).Single();
+            counted.ActualQty = 27;
+            counted.DiffQty = 3;
+            counted.NeedAdjusted = "Y";
+            ServiceCall.Run(() => PHCSlipLogic.UpdatePHCSlipDetailList(new List<PHCSlipDetailDTO> { counted }));
+            Assert.AreEqual(27m, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipDetailSummaryById(PagingOptions.Default, new List<Filter>(), slip.Id)).Items.Single().ActualQty);
+            Assert.AreEqual(new object[] { "B53-PC", 10 }, ServiceCall.Run(() => { PHCSlipDTO s = PHCSlipLogic.GetPHCSlipById(slip.Id); return new object[] { s.PHCSlipCode, s.MaxLineNo }; }));
+
+            ServiceCall.Run(() => PHCSlipLogic.StocktakeStartPHCSlip(slip));
+            Assert.IsNotNull(ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipById(slip.Id)).StartDate);
+            ServiceCall.Run(() => PHCSlipLogic.StocktakeEndPHCSlip(slip));
+            ServiceCall.Run(() => PHCSlipLogic.SubmitPHCSlip(slip));
+            Assert.AreEqual((int)StatusValues.PendingReview, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("PHCSlipCode", "B53-PC") })).Items.Single().Status);
+            ServiceCall.Run(() => PHCSlipLogic.SubmitPHCSlipByWorkFlow(slip.Id, StatusValues.Approved));
+
+            // 3 short in the count: a loss adjustment of 3 referring to the slip
+            ServiceCall.Run(() => PHCSlipLogic.CompletePHCSlip(slip, new InvAdjustmentDTO { EntityID = shop.Id, DocumentDate = DateTime.Today }));
+            Assert.AreEqual((int)StatusValues.Completed, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipById(slip.Id)).Status);
+            InvAdjustmentDTO loss = ServiceCall.Run(() => InvAdjustmentLogic.GetInvAdjustmentSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("ReferenceNo", "B53-PC") })).Items.Single();
+            Assert.AreEqual(3m, ServiceCall.Run(() => InvAdjustmentLogic.GetInvAjustmentDetailsById(loss.Id, PagingOptions.Default)).Items.Single().Qty);
+            Assert.AreEqual(3m, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", lot.StdItem.Id, lot.Item.Id, area.Id, PagingOptions.Default)).Items.Single().TotalOccupiedQty);
+
+            ServiceCall.Run(() => PHCSlipLogic.DeletePHCSlipDetailList(new List<PHCSlipDetailDTO> { counted }));
+            ServiceCall.Run(() => PHCSlipLogic.DeletePHCSlip(new List<int> { slip.Id }));
+            Assert.AreEqual(0, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("PHCSlipCode", "B53-PC") })).Items.Count);
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);

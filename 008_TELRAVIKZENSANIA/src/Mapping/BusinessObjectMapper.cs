@@ -173,6 +173,12 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             // 库存调整单删除时连同其明细、明细的分配一起删除
             Class<InvAdjustment>(map => map.Bag(p => p.InvAdjustmentDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
             Class<InvAdjustmentDetail>(map => map.Bag(p => p.InvAdjustmentAllocDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            // 盘点单删除时连同其盘点条件、明细
+            Class<PHCSlip>(map =>
+            {
+                map.Bag(p => p.ImPhcslipcriteriamember, b => b.Cascade(Cascade.All), r => r.OneToMany());
+                map.Bag(p => p.ImPhcslipdetailmember, b => b.Cascade(Cascade.All), r => r.OneToMany());
+            });
             // 库存转移单随之保存其明细 (InvTransferLogic.SaveInvTransfer 只加入集合), 删除时连同明细、明细的移出移入分配
             Class<InvTransfer>(map => map.Bag(p => p.InvTransferDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
             Class<InvTransferDetail>(map =>
