@@ -186,6 +186,16 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void CountSlipCodeFollowsTheEntitysCodeDefinition()
+        {
+            FlexCode code = ServiceCall.Make(new FlexCode { DocTypeName = "IM_PHCSlip", FieldName = "PHCSlipCode", Separator = "-", IsAutomation = "Y", Entity = shop });
+            ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 1, ValueSource = 10, SegmentValue = "PC" });
+            ServiceCall.Make(new FlexCodeSegment { FlexCode = code, SegmentNo = 2, ValueSource = 30, SegmentValue = "MMTypeCode" });
+            Assert.AreEqual("PC-10", ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipCode(shop.Id, "en-US")));
+            Assert.AreEqual(new[] { "Y", "N" }, new[] { "IM_PHCSlip", "IM_InvTransfer" }.Select(p => ServiceCall.Run(() => PHCSlipLogic.GetIsAuto(p, p == "IM_PHCSlip" ? "PHCSlipCode" : "InvTransferCode", -1, shop.Id))).ToArray());
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);
