@@ -59,7 +59,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             ServiceCall.Make(new GlobalUMCode { UMCode = code + "-PC", LanguageCode = "en-US", UMName = "Piece" });
             StdItem tea = new StdItemManager().GetById(new PdmData(code).SaveStdItem(code + "-S", code + "-PC"));
-            Item cup = ServiceCall.Make(new Item { ItemCode = code + "-I", StdItem = tea });
+            Item cup = ServiceCall.Make(new Item { ItemCode = code + "-I", StdItem = tea, ItemType = 1 });
             ServiceCall.Make(new InvBalance { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, InQty = 30, BalanceQty = 30 });
             return ServiceCall.Make(new InvSummary { Entity = shop, StorageArea = area, StdItem = tea, Item = cup, LotNo = "L7", CheckInDate = DateTime.Today, InQty = 30, BalanceQty = 30 });
         }
@@ -155,8 +155,14 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             InvSummary lot = Stock("B53");
             PHCSlipDTO slip = ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlip(new PHCSlipDTO { PHCSlipCode = "B53-PC", isAuto = "N", EntityID = shop.Id, DocumentDate = DateTime.Today, Status = 10, Comments = "year end" }));
+            // the criteria fill the slip with the stock of the entity's catalog items, numbered by the line increment
+            ServiceCall.Make(new Option { Entity = shop, OptionName = "LINE_NUMBER_INCREMENT", OptionValue = "10" });
+            ServiceCall.Run(() => new CatalogGroupManager().GetById(lot.StdItem.CatalogGroup.Id).BaEntitys.Add(new EntityManager().GetById(shop.Id)));
             ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlipCriteria(new PHCSlipCriteriaDTO { PHCSlipID = slip.Id, EntityID = shop.Id, StorageAreaID = area.Id, ABCCode = "" }));
             Assert.AreEqual(area.Id, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipCriterialById(slip.Id)).StorageAreaID);
+            PHCSlipDetailDTO filled = ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipDetailListById(slip.Id)).Single(p => p.ItemID == lot.Item.Id);
+            Assert.AreEqual(new object[] { lot.Id, 30m, 10 }, new object[] { filled.InvSummaryID, filled.LedgerQty, filled.LineNumber });
+            ServiceCall.Run(() => PHCSlipLogic.DeletePHCSlipDetailList(ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipDetailListById(slip.Id))));
             ServiceCall.Run(() => PHCSlipLogic.AddPHCSlipDetailList(new List<PHCSlipDetailDTO> { new PHCSlipDetailDTO { PHCSlipID = slip.Id, LineNumber = 10, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, StorageAreaID = area.Id, UMCode = "B53-PC", InvSummaryID = lot.Id, LotNo = "L7", LedgerQty = 30, ActualQty = 30, NeedAdjusted = "N", IsLotControl = "N" } }));
             PHCSlipDetailDTO counted = ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipDetailListById(slip.Id)).Single();
             counted.ActualQty = 27;
