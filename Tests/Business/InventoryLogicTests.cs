@@ -202,6 +202,23 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void TransferLineInTransitIsAllocatedInAndPostedIntoTheDestination()
+        {
+            InvSummary lot = Stock("B49I");
+            Entity port = ServiceCall.MakeGroup("B49-P");
+            ServiceCall.Make(new Option { Entity = port, OptionName = "WAREHOUSE_MANAGEMENT", OptionValue = "Y" });
+            StorageArea quay = ServiceCall.Make(new StorageArea { StorageAreaCode = "B49-Q", StorageAreaName = "B49 quay", Entity = port, BGEntity = port, Warehouse = ServiceCall.Make(new Warehouse { WarehouseCode = "B49-W", Entity = port }) });
+            InvTransferDTO transfer = new InvTransferDTO { InvTransferCode = "B49-IN", isAuto = "N", MMTypeCode = 50, EntityID = shop.Id, FromEntityID = shop.Id, ToEntityID = port.Id, FromStorageAreaID = area.Id, ToStorageAreaID = quay.Id, DocumentDate = DateTime.Today, Status = 10, InvTransferDetail = new ZENSANIARecords<InvTransferDetailDTO>() };
+            transfer.InvTransferDetail.Created.Add(new InvTransferDetailDTO { LineNumber = 1, ItemID = lot.Item.Id, StdItemID = lot.StdItem.Id, UMCode = "B49I-PC", Qty = 7, LineStatus = 60 });
+            int id = ServiceCall.Run(() => InvTransferLogic.SaveInvTransfer(transfer));
+
+            ServiceCall.Run(() => InvTransferLogic.AllocateTransferIn(id));
+            Assert.AreEqual(80, ServiceCall.Run(() => InvTransferLogic.GetInvTransferById(id)).Items.Single().LineStatus);
+            Assert.IsTrue(ServiceCall.Run(() => InvItemAllocLogic.UpdateInventory(201, id, ServiceCall.SignIn().Id)));
+            Assert.AreEqual(7m, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", port.Id, "", lot.StdItem.Id, lot.Item.Id, quay.Id, PagingOptions.Default)).Items.Single().BalanceQty);
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);
