@@ -96,6 +96,150 @@ begin
 end
 $$;
 
+-- Allocates an inventory transfer's open lines (InvTransferLogic.AllocateTransferOut): each takes its base quantity from the
+-- item's stock summaries in the storage area it leaves (lot when given), first in first out, net of what open adjustment
+-- and transfer lines already hold, and is then allocated (51). A shortfall raises an error and allocates nothing.
+create or replace function AllocateTransferItem(InvTransferID integer, QtyFormat text, UserID integer)
+returns integer language plpgsql as $$
+#variable_conflict use_column
+declare
+  tr IM_InvTransfer%rowtype;
+  line IM_InvTransferDetail%rowtype;
+  summary record;
+  need numeric;
+  take numeric;
+  ratio numeric;
+begin
+  select * into tr from IM_InvTransfer t where t.InvTransferID = AllocateTransferItem.InvTransferID;
+  for line in select * from IM_InvTransferDetail d where d.InvTransferID = tr.InvTransferID and d.LineStatus = 10 order by d.LineNumber loop
+    delete from IM_InvTransferOutAllocDetail a where a.InvTransferDetailID = line.InvTransferDetailID;
+    ratio := case when coalesce(line.BaseQty, 0) = 0 then 1 else line.Qty / line.BaseQty end;
+    need := line.BaseQty;
+    for summary in
+      select s.InvSummaryID, s.LotNo, s.LocationCode, s.BalanceQty
+             - coalesce((select sum(o.BaseQty) from IM_InvAdjustmentAllocDetail o
+                         join IM_InvAdjustmentDetail od on od.InvAdjustmentDetailID = o.InvAdjustmentDetailID
+                         where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)), 0)
+             - coalesce((select sum(o.BaseQty) from IM_InvTransferOutAllocDetail o
+                         join IM_InvTransferDetail od on od.InvTransferDetailID = o.InvTransferDetailID
+                         where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)), 0) as Available
+      from IM_InvSummary s
+      where s.EntityID = coalesce(tr.FromID, tr.EntityID) and s.ItemID = line.ItemID and s.StorageAreaID = tr.FromStorageAreaID
+        and (coalesce(line.LotNo, '') = '' or s.LotNo = line.LotNo)
+      order by s.CheckInDate, s.InvSummaryID
+    loop
+      exit when need <= 0;
+      continue when summary.Available <= 0;
+      take := least(need, summary.Available);
+      insert into IM_InvTransferOutAllocDetail (InvTransferID, InvTransferDetailID, InvSummaryID, ItemID, StdItemID, StorageAreaID,
+        LocationCode, LotNo, Qty, BaseQty, UMCode, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+      values (tr.InvTransferID, line.InvTransferDetailID, summary.InvSummaryID, line.ItemID, line.StdItemID, tr.FromStorageAreaID,
+        summary.LocationCode, summary.LotNo, take * ratio, take, line.UMCode,
+        AllocateTransferItem.UserID, AllocateTransferItem.UserID, now(), now());
+      need := need - take;
+    end loop;
+    if need > 0 then
+      raise exception 'Line %: % short of %', line.LineNumber,
+        round(need * ratio, FormatPlaces(AllocateTransferItem.QtyFormat)), round(line.Qty, FormatPlaces(AllocateTransferItem.QtyFormat));
+    end if;
+    update IM_InvTransferDetail d set LineStatus = 51 where d.InvTransferDetailID = line.InvTransferDetailID;
+  end loop;
+  return 0;
+end
+$$;
+
+-- What a document line may still take from each stock summary of an item in a storage area (lot and location when given),
+-- in base units, net of what open adjustment and transfer lines hold, the line's own allocation (TypeID, of a document of
+-- type Type: 200 adjustment, 201 transfer) left out (InvItemAllocLogic.GetAvailableQty)
+-- (its rows a type of their own: the columns are named like the parameters)
+do $$ begin
+  if not exists (select 1 from pg_type where typname = 'availableinventory') then
+    create type AvailableInventory as (InvSummaryID integer, ItemID integer, StorageAreaID integer, LocationCode text, LotNo text, AvailableQty numeric);
+  end if;
+end $$;
+create or replace function GetAvailableInventory(EntityID integer, ItemID integer, StorageAreaID integer, LocationCode text,
+  LotNo text, QtyFormat text, Type integer, TypeID integer)
+returns setof AvailableInventory language sql stable as $$
+  select s.InvSummaryID, s.ItemID, s.StorageAreaID, cast(s.LocationCode as text), cast(s.LotNo as text), round(s.BalanceQty
+         - coalesce((select sum(o.BaseQty) from IM_InvAdjustmentAllocDetail o
+                     join IM_InvAdjustmentDetail od on od.InvAdjustmentDetailID = o.InvAdjustmentDetailID
+                     where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)
+                       and not ($7 = 200 and od.InvAdjustmentDetailID = $8)), 0)
+         - coalesce((select sum(o.BaseQty) from IM_InvTransferOutAllocDetail o
+                     join IM_InvTransferDetail od on od.InvTransferDetailID = o.InvTransferDetailID
+                     where o.InvSummaryID = s.InvSummaryID and od.LineStatus in (10, 51, 52)
+                       and not ($7 = 201 and od.InvTransferDetailID = $8)), 0), FormatPlaces($6))
+  from IM_InvSummary s
+  where s.EntityID = $1 and s.ItemID = $2 and s.StorageAreaID = $3
+    and (coalesce($4, '') = '' or s.LocationCode = $4) and (coalesce($5, '') = '' or s.LotNo = $5)
+  order by s.CheckInDate, s.InvSummaryID
+$$;
+
+-- Books one allocation into the stock: a receipt (InvSummaryID 0 or none) opens a stock summary, an issue (Qty below 0)
+-- takes from its summary; the item's balance in the storage area and the journal follow.
+create or replace function PostInventory(EntityID integer, ItemID integer, StdItemID integer, StorageAreaID integer, LotNo text,
+  LocationCode text, SummaryID integer, Qty numeric, DocTypeCode integer, DocumentCode text, DocumentID integer,
+  DocumentDetailID integer, MMTypeCode integer, UserID integer)
+returns void language plpgsql as $$
+declare
+  summary integer := nullif(SummaryID, 0);
+begin
+  if Qty > 0 then
+    insert into IM_InvSummary (EntityID, ItemID, StdItemID, StorageAreaID, LotNo, LocationCode, CheckInDate, InQty, OutQty, BalanceQty,
+      DocTypeCode, DocumentCode, DocumentID, DocumentDetailID, MMTypeCode, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+    values ($1, $2, $3, $4, $5, $6, now(), Qty, 0, Qty, $9, $10, $11, $12, $13, UserID, UserID, now(), now())
+    returning InvSummaryID into summary;
+  else
+    update IM_InvSummary s set OutQty = s.OutQty - Qty, BalanceQty = s.BalanceQty + Qty, UpdatedDate = now() where s.InvSummaryID = summary;
+  end if;
+  update IM_InvBalance b set InQty = b.InQty + greatest(Qty, 0), OutQty = b.OutQty + greatest(-Qty, 0), BalanceQty = b.BalanceQty + Qty,
+    UpdatedDate = now() where b.EntityID = $1 and b.ItemID = $2 and b.StorageAreaID = $4;
+  if not found then
+    insert into IM_InvBalance (EntityID, ItemID, StdItemID, StorageAreaID, InQty, OutQty, BalanceQty, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+    values ($1, $2, $3, $4, greatest(Qty, 0), greatest(-Qty, 0), Qty, UserID, UserID, now(), now());
+  end if;
+  insert into IM_InvJournal (InvSummaryID, EntityID, ItemID, StdItemID, StorageAreaID, LotNo, LocationCode, DocumentDate, PostDate,
+    DocTypeCode, DocumentCode, DocumentID, DocumentDetailID, MMTypeCode, InQty, OutQty, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+  values (summary, $1, $2, $3, $4, $5, $6, now(), now(), $9, $10, $11, $12, $13, greatest(Qty, 0), greatest(-Qty, 0), UserID, UserID, now(), now());
+end
+$$;
+
+-- Posts a document into the stock (InvItemAllocLogic.UpdateInventory): an adjustment (Type 200) books its allocations in
+-- (surplus, MMTypeCode 10) or out; a transfer (201) books its out allocations out of the storage area it leaves and its in
+-- allocations into the storage area it enters. Its lines and the document are then complete (80).
+create or replace function UpdateInventory(Type integer, TypeID integer, UserID integer)
+returns integer language plpgsql as $$
+declare
+  doc record;
+  a record;
+begin
+  if Type = 200 then
+    select * into doc from IM_InvAdjustment d where d.InvAdjustmentID = TypeID;
+    for a in select * from IM_InvAdjustmentAllocDetail x where x.InvAdjustmentID = TypeID loop
+      perform PostInventory(doc.EntityID, a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, a.InvSummaryID,
+        case when doc.MMTypeCode = 10 then a.BaseQty else -a.BaseQty end, 200, doc.InvAdjustmentCode, TypeID, a.InvAdjustmentDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    update IM_InvAdjustmentDetail d set LineStatus = 80 where d.InvAdjustmentID = TypeID;
+    update IM_InvAdjustment d set Status = 80, PostDate = now() where d.InvAdjustmentID = TypeID;
+  elsif Type = 201 then
+    select * into doc from IM_InvTransfer d where d.InvTransferID = TypeID;
+    for a in select * from IM_InvTransferOutAllocDetail x where x.InvTransferID = TypeID loop
+      perform PostInventory(coalesce(doc.FromID, doc.EntityID), a.ItemID, a.StdItemID, a.StorageAreaID, a.LotNo, a.LocationCode, a.InvSummaryID,
+        -a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    for a in select * from IM_InvTransferInAllocDetail x where x.InvTransferID = TypeID loop
+      perform PostInventory(coalesce(doc.ToID, doc.EntityID), a.ItemID, a.StdItemID, coalesce(doc.ToStorageAreaID, a.StorageAreaID), a.LotNo, a.LocationCode, 0,
+        a.BaseQty, 201, doc.InvTransferCode, TypeID, a.InvTransferDetailID, doc.MMTypeCode, UserID);
+    end loop;
+    update IM_InvTransferDetail d set LineStatus = 80 where d.InvTransferID = TypeID;
+    update IM_InvTransfer d set Status = 80, PostDate = now() where d.InvTransferID = TypeID;
+  else
+    raise exception 'Document type % is not posted here', Type;
+  end if;
+  return 0;
+end
+$$;
+
 -- The unit price at which a seller sells an item to a buyer: the price list of the seller in that currency that
 -- applies today (the buyer's own before the general ones, then by priority), its line for the item (before the
 -- standard item's) and unit with the highest minimum quantity not above the quantity; else the seller's list price.
@@ -337,3 +481,10 @@ select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select
 insert into BA_DictionaryType (DictionaryTypeID, DictionaryTypeName, IsSystem)
 select v.id, v.name, 'N' from (values ('108', '检验组'), ('109', '检验类型'), ('110', '检验方式')) v(id, name)
 where not exists (select 1 from BA_DictionaryType t where t.DictionaryTypeID = v.id);
+
+-- Fixed rows: IM
+-- Statuses of the document lines that hold stock (open, allocated, partly allocated), which the occupied detail names
+insert into BA_Status (StatusCode, StatusName, LanguageCode)
+select v.Code, v.Name, v.Lang from (values (10, 'Open', 'en-US'), (10, '打开', 'zh-CN'), (51, 'Allocated', 'en-US'), (51, '已分配', 'zh-CN'),
+  (52, 'Partly allocated', 'en-US'), (52, '部分分配', 'zh-CN')) v (Code, Name, Lang)
+where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.LanguageCode = v.Lang);

@@ -8,6 +8,7 @@ using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IS.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
 
 namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
 {
@@ -121,7 +122,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 map.OneToOne(p => p.StdItemAdditional, o => o.Cascade(Cascade.All));
                 // 新建标准物料时随之保存它的实物
                 map.Bag(p => p.Items, b => b.Cascade(Cascade.All), r => r.OneToMany());
+                // 库存余额查询 (InvBalanceLogic) 以 ProdLineID 关联产品线
+                map.ManyToOne(p => p.ProductLine, m => m.Column("ProdLineID"));
             });
+            Class<ProductLine>(map => map.Id(p => p.Id, id => id.Column("ProdLineID")));
             Class<Item>(map => map.OneToOne(p => p.BAItemAttr, o => { }));
 
             // 字典项、菜单、消息的各语言名称随之保存、删除
@@ -165,6 +169,23 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
 
             // 工作组的成员随工作组保存 (WorkGroupLogic.AddContact 只加入集合)
             Class<WorkGroup>(map => map.Bag(p => p.WorkGroupDetails, b => b.Cascade(Cascade.Persist), r => { }));
+
+            // 库存调整单删除时连同其明细、明细的分配一起删除
+            Class<InvAdjustment>(map => map.Bag(p => p.InvAdjustmentDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            Class<InvAdjustmentDetail>(map => map.Bag(p => p.InvAdjustmentAllocDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            // 盘点单删除时连同其盘点条件、明细
+            Class<PHCSlip>(map =>
+            {
+                map.Bag(p => p.ImPhcslipcriteriamember, b => b.Cascade(Cascade.All), r => r.OneToMany());
+                map.Bag(p => p.ImPhcslipdetailmember, b => b.Cascade(Cascade.All), r => r.OneToMany());
+            });
+            // 库存转移单随之保存其明细 (InvTransferLogic.SaveInvTransfer 只加入集合), 删除时连同明细、明细的移出移入分配
+            Class<InvTransfer>(map => map.Bag(p => p.InvTransferDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            Class<InvTransferDetail>(map =>
+            {
+                map.Bag(p => p.InvTransferDetailInvTransferOutAllocDetails, b => b.Cascade(Cascade.All), r => r.OneToMany());
+                map.Bag(p => p.InvTransferDetailInvTransferInAllocDetails, b => b.Cascade(Cascade.All), r => r.OneToMany());
+            });
 
             // 会员账号的键(与主键 UserID 同名不同列)
             Class<User>(map => map.Property(p => p.UserId, p => p.Column("ProviderUserKey")));
