@@ -199,6 +199,10 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
                 id.Property(p => p.AccYear);
                 id.Property(p => p.AccPeriod);
             }));
+
+            // 申购类型的采购组、报价单的明细随之保存、删除 (PrTypeLogic.AddPUGroups/RemoveAllGroups 只改集合)
+            Class<PU.BusinessObjects.PRType>(map => map.Bag(p => p.PRTypeAssigns, b => b.Cascade(Cascade.All | Cascade.DeleteOrphans), r => r.OneToMany()));
+            Class<EC.BusinessObjects.Offer>(map => map.Bag(p => p.OfferDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
         }
 
         private static bool IsBusinessObject(Type type)

@@ -128,7 +128,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
             Offer posting = mgr.LoadById(documentId);
             if (statusValues == StatusValues.Approved)
             {
-                DateTime currentDate = Convert.ToDateTime(DateTime.Now.ToString("yy/MM/dd", System.Globalization.DateTimeFormatInfo.InvariantInfo));
+                DateTime currentDate = DateTime.Today;
                 DateTime startDate = Convert.ToDateTime(posting.StartDate);
                 DateTime expireDate = Convert.ToDateTime(posting.ExpireDate);
                 if (currentDate.CompareTo(startDate) >= 0 && currentDate.CompareTo(expireDate) <= 0)
