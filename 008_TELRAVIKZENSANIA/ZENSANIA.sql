@@ -331,3 +331,9 @@ select v.Code, v.Name, v.Lang from (values
 where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
 -- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
 select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));
+
+-- Fixed rows: PU
+-- The step between the line numbers of an order that purchase plans make (PurchaseLogic.CreateOrder), global
+insert into BA_Option (OptionType, OptionName, RW, IsRequired, OptionLevel, OptionValueType, DefaultValue, Descriptions, OptionValue, EntityID, CreatedUserID, CreatedDate, UpdatedUserID, UpdatedDate)
+select 'SCT', 'LINE_NUMBER_INCREMENT', 'RW', 'Y', 10, 0, '10', 'Line number increment', '10', 1, 0, now(), 0, now()
+where not exists (select 1 from BA_Option o where o.OptionName = 'LINE_NUMBER_INCREMENT' and o.EntityID = 1);

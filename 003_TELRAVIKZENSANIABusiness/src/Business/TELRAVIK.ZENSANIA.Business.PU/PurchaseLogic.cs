@@ -97,13 +97,13 @@ namespace TELRAVIK.ZENSANIA.Business.PU
                                 a.ExchangeRate, a.Price, a.LocalPrice, a.UMCode, a.RequestQty, a.BaseRequestQty, a.RequestDate, 
                                 a.IsUrgent, a.Comments, a.LineStatus, a.CreatedDate, a.UpdatedDate, a.CreatedUserID, 
                                 a.UpdatedUserID, a.Version,
-                                b.[ItemCode],c.[ItemName],d.[EntityName] SellerName,
+                                b.ItemCode,c.ItemName,d.EntityName SellerName,
                                 (SELECT SUM(RequestQty) PlanQty FROM PU_PurchasePlan WHERE PRDetailID=a.PRDetailID) PlanQty,
                                 (SELECT SUM(OrderQty) OrderQty FROM SD_OrderDetail 
 	                                WHERE OrderDetailID IN (SELECT OrderDetailID FROM PU_PurchasePlan WHERE PRDetailID=a.PRDetailID) )QrderQty";
                 string nativeJoin = @" from PU_PRDetail a LEFT JOIN BA_Item b ON a.ItemID=b.ItemID
                                 LEFT JOIN BA_StdItem c ON a.StdItemID=c.StdItemID
-                                LEFT JOIN [BA_Entity] d ON a.[SellerID]=d.[EntityID] where a.PRID=" + PRID.ToString();
+                                LEFT JOIN BA_Entity d ON a.SellerID=d.EntityID where a.PRID=" + PRID.ToString();
                 string nativeOrder = "order by a.PRDetailID";
                 string[] strarray = { "PRDetailID", "PRID", "StdItemID", "ItemID", "SellerID", "LineNum", "CurrencyCode", 
                                         "ExchangeRate", "Price", "LocalPrice", "UMCode", "RequestQty", "BaseRequestQty", "RequestDate", 
