@@ -2,45 +2,65 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using NUnit.Framework;
+using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
+using TELRAVIK.ZENSANIA.Business.HR;
 using TELRAVIK.ZENSANIA.Business.PU;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.DataTransferObjects.HR;
+using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
 using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B57 purchase orders.
+    /// B57 purchase orders, B58 goods receipts.
     /// </summary>
     [TestFixture]
     public class PUOrderLogicTests
     {
-        [Test]
-        public void OrderIsSavedWithLinesTotalledOrderedAndPriced()
-        {
-            PdmData pdm = new PdmData("B57");
-            int std = pdm.SaveStdItem("B57-S", "PCS");
-            Item item = ServiceCall.Make(new Item { ItemCode = "B57-I", StdItem = new StdItemManager().GetById(std) });
-            Entity seller = ServiceCall.MakeGroup("B57-SE");
-            SetOfBook books = ServiceCall.Make(new SetOfBook { BookSetCode = "B57", BookSetName = "Books", CurrencyCode = "CNY" });
-            ServiceCall.Make(new LegalEntity { Id = pdm.Group.Id, SetOfBook = books });
-            Entity buyer = ServiceCall.Make(new Entity { EntityCode = "B57-BU", EntityName = "Buyer", LegalEntity = pdm.Group, BGEntity = pdm.Group });
-            ServiceCall.Make(new AccountingPeriod { SOBID = books.Id, AccYear = DateTime.Today.Year, AccPeriod = DateTime.Today.Month, BeginDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1) });
-            Contact agent = ServiceCall.Make(new Contact { ContactCode = "B57-C", ContactName = "Agent" });
-            int so = ServiceCall.Run(() => OrderTypeLogic.SaveOrUpdateOrderType(new OrderTypeDTO { OrderTypeCode = "B57-SO", OrderRoleType = 1 })).Id;
+        private int std;
+        private Item item;
+        private Entity buyer;
+        private Entity seller;
 
-            OrderDTO order = ServiceCall.Run(() => PUOrderLogic.SaveOrUpdatePUOrder(new OrderDTO { OrderCode = "B57-PO", isAuto = "N", EntityID = buyer.Id, BuyerID = buyer.Id, SellerID = seller.Id,
-                ShipFromID = seller.Id, ShipToID = buyer.Id, BillToID = buyer.Id, SalesOrderTypeID = so, PurchaseAgentID = agent.Id, SalesRepID = agent.Id, PostDate = DateTime.Now, CurrencyCode = "CNY", ExchangeRate = 1 }));
-            Assert.AreEqual(3, ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByOrderId(order.Id)).Count);
+        /// <summary>
+        /// A purchase order of a buyer whose legal entity has books open today, from a seller, through OrderTypeLogic and PUOrderLogic.
+        /// </summary>
+        private OrderDTO NewOrder(string code)
+        {
+            PdmData pdm = new PdmData(code);
+            std = pdm.SaveStdItem(code + "-S", "PCS");
+            item = ServiceCall.Make(new Item { ItemCode = code + "-I", StdItem = new StdItemManager().GetById(std) });
+            seller = ServiceCall.MakeGroup(code + "-SE");
+            SetOfBook books = ServiceCall.Make(new SetOfBook { BookSetCode = code, BookSetName = "Books", CurrencyCode = "CNY" });
+            ServiceCall.Make(new LegalEntity { Id = pdm.Group.Id, SetOfBook = books });
+            buyer = ServiceCall.Make(new Entity { EntityCode = code + "-BU", EntityName = "Buyer", LegalEntity = pdm.Group, BGEntity = pdm.Group });
+            ServiceCall.Make(new AccountingPeriod { SOBID = books.Id, AccYear = DateTime.Today.Year, AccPeriod = DateTime.Today.Month, BeginDate = DateTime.Today.AddDays(-1), EndDate = DateTime.Today.AddDays(1) });
+            Contact agent = ServiceCall.Make(new Contact { ContactCode = code + "-C", ContactName = "Agent", Entity = buyer });
+            int so = ServiceCall.Run(() => OrderTypeLogic.SaveOrUpdateOrderType(new OrderTypeDTO { OrderTypeCode = code + "-SO", OrderRoleType = 1 })).Id;
+            int dept = ServiceCall.Run(() => DepartmentLogic.SaveDepartment(new DepartmentDTO { DeptCode = code + "-D", DeptName = "Buying", EntityID = buyer.Id }));
+            int po = ServiceCall.Run(() => OrderTypeLogic.SaveOrUpdateOrderType(new OrderTypeDTO { OrderTypeCode = code + "-PO", OrderRoleType = 2 })).Id;
+
+            OrderDTO order = ServiceCall.Run(() => PUOrderLogic.SaveOrUpdatePUOrder(new OrderDTO { OrderCode = code + "-PO", isAuto = "N", EntityID = buyer.Id, BuyerID = buyer.Id, SellerID = seller.Id,
+                ShipFromID = seller.Id, ShipToID = buyer.Id, BillToID = buyer.Id, SalesOrderTypeID = so, PurchaseOrderTypeID = po, PurchaseDeptID = dept, PurchaseAgentID = agent.Id, SalesRepID = agent.Id, PostDate = DateTime.Now, CurrencyCode = "CNY", ExchangeRate = 1 }));
             ServiceCall.Run(() => PUOrderLogic.AddPUDetailList(new List<OrderDetailDTO>
             {
                 new OrderDetailDTO { OrderID = order.Id, LineNum = 10, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 3, Amount = 30, LocalAmount = 60, TaxAmount = 3, ShipToID = buyer.Id },
                 new OrderDetailDTO { OrderID = order.Id, LineNum = 20, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 1, Amount = 5, LocalAmount = 10, TaxAmount = 1, ShipToID = buyer.Id }
             }));
             ServiceCall.Run(() => PUOrderLogic.SaveOrderTotalAmount(order.Id));
+            return order;
+        }
+
+        [Test]
+        public void OrderIsSavedWithLinesTotalledOrderedAndPriced()
+        {
+            OrderDTO order = NewOrder("B57");
+            Assert.AreEqual(3, ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByOrderId(order.Id)).Count);
             OrderDTO read = ServiceCall.Run(() => PUOrderLogic.GetPUOrderById(order.Id));
             Assert.AreEqual(new object[] { 35m, 70m, 4m, 20 }, new object[] { read.TotalAmount, read.LocalTotalAmount, read.TotalTaxAmount, read.MaxLineNo });
 
@@ -50,6 +70,29 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             ServiceCall.Make(new ItemSalesData { EntityID = seller.Id, ItemID = item.Id, StdItemID = std, ListPrice = 12.345m });
             ItemPriceDTO query = new ItemPriceDTO { SellerID = seller.Id, BuyerID = buyer.Id, ItemID = item.Id, StdItemID = std, UMCode = "PCS", CurrencyCode = "CNY", Qty = 2, PriceFormat = "#.##", QtyFormat = "#.##" };
             Assert.AreEqual(12.35m, ServiceCall.Run(() => PUOrderLogic.GetItemPrice(query)));
+        }
+
+        [Test]
+        public void GoodsAreReceivedFromAnOrder()
+        {
+            OrderDTO order = NewOrder("B58");
+            GRDTO gr = ServiceCall.Run(() => GRLogic.GenerateGRDataFromOrder(order.Id));
+            Assert.AreEqual(new object[] { "B58-PO", 35m }, new object[] { gr.OrderCode, gr.TotalAmount });
+            gr.GRCode = "B58-GR";
+            gr.IsAuto = "N";
+            gr.DocumentDate = DateTime.Today;
+            gr = ServiceCall.Run(() => GRLogic.SaveOrUpdateGR(gr, buyer.Id, buyer.BGEntity.Id));
+            Assert.AreEqual(buyer.Id, gr.EntityID);
+
+            List<GRDetailDTO> lines = ServiceCall.Run(() => GRLogic.GenerateGRDetailDataFromOrder(order.Id, gr.Id, buyer.Id, buyer.BGEntity.Id, null));
+            Assert.AreEqual(new[] { 1m, 3m }, lines.Select(p => p.QtyAccepted).OrderBy(p => p).ToArray());
+            ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetail(lines));
+            Assert.AreEqual(4m, ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) })).Sum(p => p.QtyAccepted));
+
+            ServiceCall.Run(() => GRLogic.UpdateGRStatus(gr.Id, StatusValues.Approved));
+            List<GRSummaryDTO> found = ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items;
+            Assert.AreEqual(new object[] { "B58-SE", (int)StatusValues.Approved }, new object[] { found.Single().SellerName, found.Single().Status });
+            Assert.AreEqual("B58-SE", ServiceCall.Run(() => GRLogic.GenerateGRDataFromGR(gr.Id)).SellerName);
         }
     }
 }
