@@ -4,6 +4,7 @@ using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
+using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.Business.HR;
 using TELRAVIK.ZENSANIA.Business.PU;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
@@ -86,8 +87,19 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             List<GRDetailDTO> lines = ServiceCall.Run(() => GRLogic.GenerateGRDetailDataFromOrder(order.Id, gr.Id, buyer.Id, buyer.BGEntity.Id, null));
             Assert.AreEqual(new[] { 1m, 3m }, lines.Select(p => p.QtyAccepted).OrderBy(p => p).ToArray());
+            GRDetailDTO short3 = lines.Single(p => p.QtyShipped == 3);
+            short3.QtyAccepted = 2;
+            short3.QtyRejected = 1;
             ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetail(lines));
-            Assert.AreEqual(4m, ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) })).Sum(p => p.QtyAccepted));
+            List<GRDetailDTO> saved = ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) }));
+            Assert.AreEqual(new object[] { 3m, 1m }, new object[] { saved.Sum(p => p.QtyAccepted), saved.Sum(p => p.QtyRejected) });
+
+            int rejected = saved.Single(p => p.QtyRejected == 1).Id;
+            ZENSANIARecords<GRRejectDetailDTO> rejects = new ZENSANIARecords<GRRejectDetailDTO>();
+            rejects.Created.Add(new GRRejectDetailDTO { GRID = gr.Id, GRDetailID = rejected, QtyRejected = 1, ComplaintReasonCode = 1 });
+            ServiceCall.Run(() => GRLogic.SaveOrUpdateGRRejectDetail(rejects));
+            Assert.AreEqual(1, ServiceCall.Run(() => GRLogic.GetGRRejectDetail(new PagingOptions(), new List<Filter> { Filter.Equal("GRDetail.Id", rejected) })).TotalRecordCount);
+            Assert.Throws<GRRejectCountInvalidException>(() => ServiceCall.Run(() => GRLogic.SaveOrUpdateGRRejectDetail(rejects)));
 
             ServiceCall.Run(() => GRLogic.UpdateGRStatus(gr.Id, StatusValues.Approved));
             List<GRSummaryDTO> found = ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items;
