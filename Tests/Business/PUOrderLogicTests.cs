@@ -50,8 +50,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
                 ShipFromID = seller.Id, ShipToID = buyer.Id, BillToID = buyer.Id, SalesOrderTypeID = so, PurchaseOrderTypeID = po, PurchaseDeptID = dept, PurchaseAgentID = agent.Id, SalesRepID = agent.Id, PostDate = DateTime.Now, CurrencyCode = "CNY", ExchangeRate = 1 }));
             ServiceCall.Run(() => PUOrderLogic.AddPUDetailList(new List<OrderDetailDTO>
             {
-                new OrderDetailDTO { OrderID = order.Id, LineNum = 10, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 3, Amount = 30, LocalAmount = 60, TaxAmount = 3, ShipToID = buyer.Id },
-                new OrderDetailDTO { OrderID = order.Id, LineNum = 20, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 1, Amount = 5, LocalAmount = 10, TaxAmount = 1, ShipToID = buyer.Id }
+                new OrderDetailDTO { OrderID = order.Id, LineNum = 10, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 3, Factor = 1, Amount = 30, LocalAmount = 60, TaxAmount = 3, ShipToID = buyer.Id },
+                new OrderDetailDTO { OrderID = order.Id, LineNum = 20, ItemID = item.Id, StdItemID = std, UMCode = "PCS", OrderQty = 1, Factor = 1, Amount = 5, LocalAmount = 10, TaxAmount = 1, ShipToID = buyer.Id }
             }));
             ServiceCall.Run(() => PUOrderLogic.SaveOrderTotalAmount(order.Id));
             return order;
@@ -68,9 +68,15 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             ServiceCall.Run(() => PUOrderLogic.UpdateOrderStatus(order.Id, StatusValues.Ordered));
             Assert.AreEqual(new decimal?[] { 3m, 1m }, ServiceCall.Run(() => PUOrderLogic.GetPUDetailsById(order.Id)).OrderBy(p => p.LineNum).Select(p => p.OriginalPOQty).ToArray());
 
+            Assert.AreEqual(new[] { 2m }, ServiceCall.Run(() => PUOrderLogic.GetOnWayStock(item.Id, buyer.Id, 2)).Items.Select(p => p.Qty).ToArray());
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetInStock(item.Id, buyer.Id, 1)).Items);
+
             ServiceCall.Make(new ItemSalesData { EntityID = seller.Id, ItemID = item.Id, StdItemID = std, ListPrice = 12.345m });
             ItemPriceDTO query = new ItemPriceDTO { SellerID = seller.Id, BuyerID = buyer.Id, ItemID = item.Id, StdItemID = std, UMCode = "PCS", CurrencyCode = "CNY", Qty = 2, PriceFormat = "#.##", QtyFormat = "#.##" };
             Assert.AreEqual(12.35m, ServiceCall.Run(() => PUOrderLogic.GetItemPrice(query)));
+            Assert.AreEqual(0m, ServiceCall.Run(() => PUOrderLogic.GetItemVendorPrice(query)).VendorPrice);
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetPUHistoryPrice(query)).Items);
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetOfferPrice(query)).Items);
         }
 
         [Test]

@@ -7,5 +7,13 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.EC
     [Serializable]
     public class OfferPriceDTO
     {
+        [DataMember]
+        public string OfferCode { get; set; }
+        [DataMember]
+        public DateTime? DocumentDate { get; set; }
+        [DataMember]
+        public decimal? NetPrice { get; set; }
+        [DataMember]
+        public int DocTypeCode { get; set; }
     }
 }

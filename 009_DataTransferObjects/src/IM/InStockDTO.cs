@@ -7,5 +7,11 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.IM
     [Serializable]
     public class InStockDTO
     {
+        [DataMember]
+        public int StorageAreaID { get; set; }
+        [DataMember]
+        public string StorageAreaName { get; set; }
+        [DataMember]
+        public decimal Qty { get; set; }
     }
 }

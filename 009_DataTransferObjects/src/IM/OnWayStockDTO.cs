@@ -7,5 +7,17 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.IM
     [Serializable]
     public class OnWayStockDTO
     {
+        [DataMember]
+        public string OrderCode { get; set; }
+        [DataMember]
+        public DateTime? DocumentDate { get; set; }
+        [DataMember]
+        public DateTime? RequestDate { get; set; }
+        [DataMember]
+        public DateTime CreatedDate { get; set; }
+        [DataMember]
+        public int ItemID { get; set; }
+        [DataMember]
+        public decimal Qty { get; set; }
     }
 }

@@ -7,5 +7,13 @@ namespace TELRAVIK.ZENSANIA.DataTransferObjects.PU
     [Serializable]
     public class PUHistoryPriceDTO
     {
+        [DataMember]
+        public string OrderCode { get; set; }
+        [DataMember]
+        public string GRCode { get; set; }
+        [DataMember]
+        public DateTime? DocDate { get; set; }
+        [DataMember]
+        public decimal Price { get; set; }
     }
 }
