@@ -111,6 +111,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             List<GRSummaryDTO> found = ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items;
             Assert.AreEqual(new object[] { "B58-SE", (int)StatusValues.Approved }, new object[] { found.Single().SellerName, found.Single().Status });
             Assert.AreEqual("B58-SE", ServiceCall.Run(() => GRLogic.GenerateGRDataFromGR(gr.Id)).SellerName);
+            Assert.AreEqual(new[] { 204, 205 }, ServiceCall.Run(() => PUOrderLogic.GetOrderRelatedDocs(order.Id)).Select(p => p.DocType).OrderBy(p => p).ToArray());
+            Assert.AreEqual(new[] { 2m }, ServiceCall.Run(() => PUOrderLogic.GetGRByOrderDetailId(short3.OrderDetailID.Value, item.Id)).Select(p => p.QtyAccepted).ToArray());
+            Assert.AreEqual(new[] { "B58-PO" }, ServiceCall.Run(() => GRLogic.GetGRFromOrderSummary(new PagingOptions(), new List<Filter> { Filter.Equal("Id", order.Id) })).Items.Select(p => p.OrderCode).ToArray());
         }
     }
 }
