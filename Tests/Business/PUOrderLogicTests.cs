@@ -115,5 +115,29 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(new[] { 2m }, ServiceCall.Run(() => PUOrderLogic.GetGRByOrderDetailId(short3.OrderDetailID.Value, item.Id)).Select(p => p.QtyAccepted).ToArray());
             Assert.AreEqual(new[] { "B58-PO" }, ServiceCall.Run(() => GRLogic.GetGRFromOrderSummary(new PagingOptions(), new List<Filter> { Filter.Equal("Id", order.Id) })).Items.Select(p => p.OrderCode).ToArray());
         }
+
+        [Test]
+        public void OrderLinesAreChangedAndTheOrderRemoved()
+        {
+            OrderDTO order = NewOrder("B57R");
+            List<Filter> byCode = new List<Filter> { Filter.Equal("OrderCode", "B57R-PO") };
+            Assert.AreEqual(35m, ServiceCall.Run(() => PUOrderLogic.GetPUOrderSummary(new PagingOptions(), byCode)).Items.Single().TotalAmount);
+            Assert.AreEqual("B57R-PO", ServiceCall.Run(() => PUOrderLogic.GetOrderSimpleSummary(new PagingOptions(), byCode)).Items.Single().OrderCode);
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByRoleType(order.Id, AddressRoleType.ShipTo)));
+
+            List<OrderDetailDTO> lines = ServiceCall.Run(() => PUOrderLogic.GetPUDetailSummaryById(new PagingOptions(), new List<Filter>(), order.Id)).Items.OrderBy(p => p.LineNum).ToList();
+            lines[0].OrderQty = 5;
+            lines[0].Amount = 50;
+            ServiceCall.Run(() => PUOrderLogic.UpdatePUDetailListList(new List<OrderDetailDTO> { lines[0] }));
+            ServiceCall.Run(() => PUOrderLogic.DeletePUDetailList(new List<OrderDetailDTO> { lines[1] }));
+            ServiceCall.Run(() => PUOrderLogic.SaveOrderTotalAmount(order.Id));
+            Assert.AreEqual(50m, ServiceCall.Run(() => PUOrderLogic.GetPUOrderById(order.Id)).TotalAmount);
+            Assert.AreEqual(new[] { 5m }, ServiceCall.Run(() => PUOrderLogic.GetPUDetailsById(order.Id)).Select(p => p.OrderQty).ToArray());
+
+            ServiceCall.Run(() => PUOrderLogic.DeletePUDetailList(new List<OrderDetailDTO> { lines[0] }));
+            ServiceCall.Run(() => PUOrderLogic.DeleteOrderAddressList(PUOrderLogic.GetOrderAddressByOrderId(order.Id)));
+            ServiceCall.Run(() => PUOrderLogic.DeletePUOrder(new List<int> { order.Id }));
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetPUOrderSummary(new PagingOptions(), byCode)).Items);
+        }
     }
 }
