@@ -134,6 +134,15 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(50m, ServiceCall.Run(() => PUOrderLogic.GetPUOrderById(order.Id)).TotalAmount);
             Assert.AreEqual(new[] { 5m }, ServiceCall.Run(() => PUOrderLogic.GetPUDetailsById(order.Id)).Select(p => p.OrderQty).ToArray());
 
+            ServiceCall.Run(() => PUOrderLogic.AddOrderTermList(new List<OrderTermDTO> { new OrderTermDTO { OrderID = order.Id, TermName = "Pay", TermContent = "30 days" } }));
+            OrderTermDTO term = ServiceCall.Run(() => PUOrderLogic.GetOrderTermByOrderId(order.Id)).Single();
+            term.TermContent = "60 days";
+            ServiceCall.Run(() => PUOrderLogic.UpdateOrderTermList(new List<OrderTermDTO> { term }));
+            Assert.AreEqual("60 days", ServiceCall.Run(() => PUOrderLogic.GetOrderTermByOrderId(order.Id)).Single().TermContent);
+            ServiceCall.Run(() => PUOrderLogic.DeleteOrderTermList(new List<OrderTermDTO> { term }));
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetOrderTermByOrderId(order.Id)));
+            Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetTradingTermLists(new List<Filter> { Filter.Equal("Id", -1) })));
+
             ServiceCall.Run(() => PUOrderLogic.DeletePUDetailList(new List<OrderDetailDTO> { lines[0] }));
             ServiceCall.Run(() => PUOrderLogic.DeleteOrderAddressList(PUOrderLogic.GetOrderAddressByOrderId(order.Id)));
             ServiceCall.Run(() => PUOrderLogic.DeletePUOrder(new List<int> { order.Id }));
