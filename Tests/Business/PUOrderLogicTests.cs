@@ -96,9 +96,13 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             GRDetailDTO short3 = lines.Single(p => p.QtyShipped == 3);
             short3.QtyAccepted = 2;
             short3.QtyRejected = 1;
+            Assert.AreEqual(new[] { 1m, 3m }, ServiceCall.Run(() => GRLogic.GetGRDetailChooseItems(order.Id, new PagingOptions())).Items.Select(p => p.OrderQty).OrderBy(p => p).ToArray());
             ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetail(lines));
             List<GRDetailDTO> saved = ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) }));
             Assert.AreEqual(new object[] { 3m, 1m }, new object[] { saved.Sum(p => p.QtyAccepted), saved.Sum(p => p.QtyRejected) });
+
+            Assert.AreEqual(new decimal?[] { 1m, 2m }, ServiceCall.Run(() => GRLogic.GetGRDetailFromOderDtos(gr.Id, new PagingOptions())).Items.Select(p => p.QtyAccepted).OrderBy(p => p).ToArray());
+            Assert.IsEmpty(ServiceCall.Run(() => GRLogic.GetGRDetailChooseItems(order.Id, new PagingOptions())).Items);
 
             int rejected = saved.Single(p => p.QtyRejected == 1).Id;
             ZENSANIARecords<GRRejectDetailDTO> rejects = new ZENSANIARecords<GRRejectDetailDTO>();
