@@ -111,6 +111,13 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(1, ServiceCall.Run(() => GRLogic.GetGRRejectDetail(new PagingOptions(), new List<Filter> { Filter.Equal("GRDetail.Id", rejected) })).TotalRecordCount);
             Assert.Throws<GRRejectCountInvalidException>(() => ServiceCall.Run(() => GRLogic.SaveOrUpdateGRRejectDetail(rejects)));
 
+            GRDetailDTO one = saved.Single(p => p.QtyRejected == 0);
+            one.LineStatus = 20;
+            ZENSANIARecords<GRDetailDTO> changed = new ZENSANIARecords<GRDetailDTO>();
+            changed.Updated.Add(one);
+            ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetailInfo(changed, buyer.Id));
+            Assert.AreEqual(10, ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("Id", one.Id) })).Single().LineStatus);
+
             ServiceCall.Run(() => GRLogic.UpdateGRStatus(gr.Id, StatusValues.Approved));
             List<GRSummaryDTO> found = ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items;
             Assert.AreEqual(new object[] { "B58-SE", (int)StatusValues.Approved }, new object[] { found.Single().SellerName, found.Single().Status });
@@ -118,6 +125,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(new[] { 204, 205 }, ServiceCall.Run(() => PUOrderLogic.GetOrderRelatedDocs(order.Id)).Select(p => p.DocType).OrderBy(p => p).ToArray());
             Assert.AreEqual(new[] { 2m }, ServiceCall.Run(() => PUOrderLogic.GetGRByOrderDetailId(short3.OrderDetailID.Value, item.Id)).Select(p => p.QtyAccepted).ToArray());
             Assert.AreEqual(new[] { "B58-PO" }, ServiceCall.Run(() => GRLogic.GetGRFromOrderSummary(new PagingOptions(), new List<Filter> { Filter.Equal("Id", order.Id) })).Items.Select(p => p.OrderCode).ToArray());
+
+            ServiceCall.Run(() => GRLogic.DeleteGR(new List<int> { gr.Id }));
+            Assert.IsEmpty(ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items);
         }
 
         [Test]
