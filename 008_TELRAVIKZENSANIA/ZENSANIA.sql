@@ -488,3 +488,9 @@ insert into BA_Status (StatusCode, StatusName, LanguageCode)
 select v.Code, v.Name, v.Lang from (values (10, 'Open', 'en-US'), (10, '打开', 'zh-CN'), (51, 'Allocated', 'en-US'), (51, '已分配', 'zh-CN'),
   (52, 'Partly allocated', 'en-US'), (52, '部分分配', 'zh-CN')) v (Code, Name, Lang)
 where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.LanguageCode = v.Lang);
+
+-- Fixed rows: PU
+-- The step between the line numbers of an order that purchase plans make (PurchaseLogic.CreateOrder), global
+insert into BA_Option (OptionType, OptionName, RW, IsRequired, OptionLevel, OptionValueType, DefaultValue, Descriptions, OptionValue, EntityID, CreatedUserID, CreatedDate, UpdatedUserID, UpdatedDate)
+select 'SCT', 'LINE_NUMBER_INCREMENT', 'RW', 'Y', 10, 0, '10', 'Line number increment', '10', 1, 0, now(), 0, now()
+where not exists (select 1 from BA_Option o where o.OptionName = 'LINE_NUMBER_INCREMENT' and o.EntityID = 1);
