@@ -155,8 +155,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             InvSummary lot = Stock("B53");
             PHCSlipDTO slip = ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlip(new PHCSlipDTO { PHCSlipCode = "B53-PC", isAuto = "N", EntityID = shop.Id, DocumentDate = DateTime.Today, Status = 10, Comments = "year end" }));
-            // the criteria fill the slip with the stock of the entity's catalog items, numbered by the line increment
-            ServiceCall.Make(new Option { Entity = shop, OptionName = "LINE_NUMBER_INCREMENT", OptionValue = "10" });
+            // the criteria fill the slip with the stock of the entity's catalog items, numbered by the line increment (fixed row)
             ServiceCall.Run(() => new CatalogGroupManager().GetById(lot.StdItem.CatalogGroup.Id).BaEntitys.Add(new EntityManager().GetById(shop.Id)));
             ServiceCall.Run(() => PHCSlipLogic.SaveOrUpdatePHCSlipCriteria(new PHCSlipCriteriaDTO { PHCSlipID = slip.Id, EntityID = shop.Id, StorageAreaID = area.Id, ABCCode = "" }));
             Assert.AreEqual(area.Id, ServiceCall.Run(() => PHCSlipLogic.GetPHCSlipCriterialById(slip.Id)).StorageAreaID);
