@@ -1,7 +1,3 @@
-using System.Runtime.Remoting.Messaging;
-using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
-using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
-
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
@@ -9,18 +5,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
     /// </summary>
     internal static class SignedIn
     {
-        private static int _userId;
-
         public static int User()
         {
-            if (_userId == 0)
-            {
-                User user = new User { UserName = "i8-clerk" };
-                new UserManager().Save(user);
-                _userId = user.Id;
-            }
-            CallContext.SetData("currentUserId", _userId);
-            return _userId;
+            return ServiceCall.SignIn().Id;
         }
     }
 }
