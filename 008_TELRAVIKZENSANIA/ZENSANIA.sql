@@ -494,3 +494,23 @@ where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.La
 insert into BA_Option (OptionType, OptionName, RW, IsRequired, OptionLevel, OptionValueType, DefaultValue, Descriptions, OptionValue, EntityID, CreatedUserID, CreatedDate, UpdatedUserID, UpdatedDate)
 select 'SCT', 'LINE_NUMBER_INCREMENT', 'RW', 'Y', 10, 0, '10', 'Line number increment', '10', 1, 0, now(), 0, now()
 where not exists (select 1 from BA_Option o where o.OptionName = 'LINE_NUMBER_INCREMENT' and o.EntityID = 1);
+-- The system's sales (1) and purchase (2) order types, which the orders made from purchase plans take (PurchaseLogic.GenOrder)
+insert into SD_OrderType (OrderTypeID, OrderTypeCode, OrderTypeName, OrderRoleType, SystemFlag, Status)
+select v.id, v.code, v.name, v.role, 'Y', 0 from (values (1, 'SO', 'Sales order', 1), (2, 'PO', 'Purchase order', 2)) v(id, code, name, role)
+where not exists (select 1 from SD_OrderType t where t.OrderTypeID = v.id);
+select setval(pg_get_serial_sequence('sd_ordertype', 'ordertypeid'), greatest(2, (select max(OrderTypeID) from SD_OrderType)));
+-- Dictionary types of the work group types (104), the purchasing groups (105) and the fill priorities (106); the entries of
+-- 104 are the contact roles that work groups take (ContactRoleTypeEnum), those of 106 the priorities (PriorityType)
+insert into BA_DictionaryType (DictionaryTypeID, DictionaryTypeName, IsSystem)
+select v.id, v.name, 'Y' from (values ('104', '工作组类型'), ('105', '采购组'), ('106', '优先级')) v(id, name)
+where not exists (select 1 from BA_DictionaryType t where t.DictionaryTypeID = v.id);
+insert into BA_Dictionary (DictionaryTypeCoDictionaryTypeID, DicValue, SeqNumber, IsDefault, Status, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+select v.type, v.value, v.value, v.def, 41, 0, 0, now(), now() from (values ('104', 10, 'N'), ('104', 20, 'N'), ('106', 10, 'N'), ('106', 20, 'Y'), ('106', 30, 'N')) v(type, value, def)
+where not exists (select 1 from BA_Dictionary d where d.DictionaryTypeCoDictionaryTypeID = v.type and d.DicValue = v.value);
+insert into BA_DictionaryLn (DictionaryID, LanguageCode, DicName, CreatedUserID, UpdatedUserID, CreatedDate, UpdatedDate)
+select d.DictionaryID, v.lang, v.name, 0, 0, now(), now() from (values
+  ('104', 10, 'zh-CN', '销售'), ('104', 10, 'en-US', 'Sales'), ('104', 20, 'zh-CN', '采购'), ('104', 20, 'en-US', 'Procurement'),
+  ('106', 10, 'zh-CN', '高'), ('106', 10, 'en-US', 'High'), ('106', 20, 'zh-CN', '中'), ('106', 20, 'en-US', 'Middle'),
+  ('106', 30, 'zh-CN', '低'), ('106', 30, 'en-US', 'Low')) v(type, value, lang, name)
+join BA_Dictionary d on d.DictionaryTypeCoDictionaryTypeID = v.type and d.DicValue = v.value
+where not exists (select 1 from BA_DictionaryLn l where l.DictionaryID = d.DictionaryID and l.LanguageCode = v.lang);

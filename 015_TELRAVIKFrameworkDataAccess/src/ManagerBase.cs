@@ -171,11 +171,48 @@ namespace TELRAVIK.Framework.DataAccess
                 }
             }
             ProjectionList projections = Projections.ProjectionList();
+            if (paths.Count < ((MemberInitExpression)selector.Body).Bindings.Count)
+            {
+                // a result property computed from the object's properties: read those, then compute each row
+                RowReader reader = new RowReader();
+                Expression body = reader.Visit(selector.Body);
+                reader.Paths.ForEach(p => projections.Add(Projections.Property(search.ResolvePath(p))));
+                Func<object[], TResult> map = Expression.Lambda<Func<object[], TResult>>(body, reader.Row).Compile();
+                return search.SetProjection(projections).ListUnmapped(pagingOptions, map);
+            }
             foreach (KeyValuePair<string, string> path in paths)
             {
                 projections.Add(Projections.Property(search.ResolvePath(path.Value)), path.Key);
             }
             return search.SetProjection(projections).ListUnmapped<TResult>(pagingOptions);
+        }
+
+        /// <summary>
+        /// 把投影表达式中对象的属性路径换成查询结果行中的值
+        /// </summary>
+        private class RowReader : ExpressionVisitor
+        {
+            public readonly ParameterExpression Row = Expression.Parameter(typeof(object[]), "row");
+            public readonly List<string> Paths = new List<string>();
+
+            protected override Expression VisitMember(MemberExpression node)
+            {
+                string path = PropertyPath(node);
+                if (path == null)
+                {
+                    return base.VisitMember(node);
+                }
+                if (!Paths.Contains(path))
+                {
+                    Paths.Add(path);
+                }
+                return Expression.Call(typeof(RowReader).GetMethod("Value").MakeGenericMethod(node.Type), Row, Expression.Constant(Paths.IndexOf(path)));
+            }
+
+            public static TValue Value<TValue>(object[] row, int index)
+            {
+                return row[index] == null ? default(TValue) : (TValue)row[index];
+            }
         }
 
         protected ICriterion ConvertFilterToCriterion(Filter filter)
@@ -215,7 +252,7 @@ namespace TELRAVIK.Framework.DataAccess
         }
 
         /// <summary>
-        /// 投影表达式 p => new R { A = p.X.Y, ... } 中每个结果属性对应的对象属性路径
+        /// 投影表达式 p => new R { A = p.X.Y, ... } 中每个结果属性对应的对象属性路径 (由属性计算出的结果属性不在其中)
         /// </summary>
         private static Dictionary<string, string> ProjectedPaths<TResult>(Expression<Func<T, TResult>> selector)
         {
@@ -227,7 +264,11 @@ namespace TELRAVIK.Framework.DataAccess
             Dictionary<string, string> paths = new Dictionary<string, string>();
             foreach (MemberAssignment binding in init.Bindings.OfType<MemberAssignment>())
             {
-                paths[binding.Member.Name] = PropertyPath(binding.Expression);
+                string path = PropertyPath(binding.Expression);
+                if (path != null)
+                {
+                    paths[binding.Member.Name] = path;
+                }
             }
             return paths;
         }
@@ -235,7 +276,7 @@ namespace TELRAVIK.Framework.DataAccess
         private static string PropertyPath(Expression expression)
         {
             List<string> names = new List<string>();
-            while (expression.NodeType == ExpressionType.Convert || expression.NodeType == ExpressionType.MemberAccess)
+            while (expression != null && (expression.NodeType == ExpressionType.Convert || expression.NodeType == ExpressionType.MemberAccess))
             {
                 if (expression.NodeType == ExpressionType.Convert)
                 {
@@ -246,9 +287,9 @@ namespace TELRAVIK.Framework.DataAccess
                 names.Insert(0, member.Member.Name);
                 expression = member.Expression;
             }
-            if (expression == null || expression.NodeType != ExpressionType.Parameter)
+            if (expression == null || expression.NodeType != ExpressionType.Parameter || names.Count == 0)
             {
-                throw new NotSupportedException("Search projection must bind properties of the object: " + expression);
+                return null;
             }
             return string.Join(".", names.ToArray());
         }

@@ -99,9 +99,9 @@ namespace TELRAVIK.Framework.DataAccess
         }
 
         /// <summary>
-        /// 按投影取值, 以投影的别名填入不映射的结果对象
+        /// 按投影取值, 以投影的别名填入不映射的结果对象 (或由 map 从每行的值算出)
         /// </summary>
-        public ZENSANIAList<TResult> ListUnmapped<TResult>(PagingOptions pagingOptions)
+        public ZENSANIAList<TResult> ListUnmapped<TResult>(PagingOptions pagingOptions, Func<object[], TResult> map = null)
         {
             IProjection projection = _projection;
             string[] aliases = projection.Aliases;
@@ -111,7 +111,7 @@ namespace TELRAVIK.Framework.DataAccess
             foreach (object row in criteria.List())
             {
                 object[] values = row as object[] ?? new object[] { row };
-                result.Items.Add(BeanMapper.Map<TResult>(aliases, values));
+                result.Items.Add(map != null ? map(values) : BeanMapper.Map<TResult>(aliases, values));
             }
             if (!IsPaged(pagingOptions))
             {

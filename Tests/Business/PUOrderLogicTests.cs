@@ -90,6 +90,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             gr.DocumentDate = DateTime.Today;
             gr = ServiceCall.Run(() => GRLogic.SaveOrUpdateGR(gr, buyer.Id, buyer.BGEntity.Id));
             Assert.AreEqual(buyer.Id, gr.EntityID);
+            Assert.AreEqual("B58-GR", ServiceCall.Run(() => GRLogic.GetGRById(gr.Id)).GRCode);
 
             List<GRDetailDTO> lines = ServiceCall.Run(() => GRLogic.GenerateGRDetailDataFromOrder(order.Id, gr.Id, buyer.Id, buyer.BGEntity.Id, null));
             Assert.AreEqual(new[] { 1m, 3m }, lines.Select(p => p.QtyAccepted).OrderBy(p => p).ToArray());
@@ -138,6 +139,10 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(35m, ServiceCall.Run(() => PUOrderLogic.GetPUOrderSummary(new PagingOptions(), byCode)).Items.Single().TotalAmount);
             Assert.AreEqual("B57R-PO", ServiceCall.Run(() => PUOrderLogic.GetOrderSimpleSummary(new PagingOptions(), byCode)).Items.Single().OrderCode);
             Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByRoleType(order.Id, AddressRoleType.ShipTo)));
+            OrderAddressDTO shipTo = ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByOrderId(order.Id)).Single(p => p.AddressRoleType == (int)AddressRoleType.ShipTo);
+            shipTo.AddressLine1 = "Dock 4";
+            ServiceCall.Run(() => PUOrderLogic.UpdateOrderAddressList(new List<OrderAddressDTO> { shipTo }));
+            Assert.AreEqual("Dock 4", ServiceCall.Run(() => PUOrderLogic.GetOrderAddressByOrderId(order.Id)).Single(p => p.Id == shipTo.Id).AddressLine1);
 
             List<OrderDetailDTO> lines = ServiceCall.Run(() => PUOrderLogic.GetPUDetailSummaryById(new PagingOptions(), new List<Filter>(), order.Id)).Items.OrderBy(p => p.LineNum).ToList();
             lines[0].OrderQty = 5;

@@ -239,6 +239,8 @@ namespace TELRAVIK.ZENSANIA.DataAccess.Mapping
             // 申购类型的采购组、报价单的明细随之保存、删除 (PrTypeLogic.AddPUGroups/RemoveAllGroups 只改集合)
             Class<PU.BusinessObjects.PRType>(map => map.Bag(p => p.PRTypeAssigns, b => b.Cascade(Cascade.All | Cascade.DeleteOrphans), r => r.OneToMany()));
             Class<EC.BusinessObjects.Offer>(map => map.Bag(p => p.OfferDetails, b => b.Cascade(Cascade.All), r => r.OneToMany()));
+            // 申购单删除时其明细随之删除 (PurchaseLogic.RemovePR)
+            Class<PU.BusinessObjects.PR>(map => map.Bag(p => p.PRDetails, b => b.Cascade(Cascade.Remove), r => r.OneToMany()));
             // 收货单删除时其明细、分配明细、退货明细随之删除 (GRLogic.DeleteGR)
             Class<PU.BusinessObjects.GR>(map =>
             {

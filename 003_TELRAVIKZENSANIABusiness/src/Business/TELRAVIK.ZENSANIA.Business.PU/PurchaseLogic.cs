@@ -230,6 +230,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
 
         public static void GenPurchasePlan(int prid)
         {
+            GenPurchasePlanByDomain(new PRManager().GetById(prid));
         }
 
         /// <summary>
