@@ -475,6 +475,8 @@ select v.Code, v.Name, v.Lang from (values
 where not exists (select 1 from BA_DocumentType d where d.DocTypeCode = v.Code and d.LanguageCode = v.Lang);
 -- Role ids up to 100 are the system's (none offered in the authorities): the roles that users make start at 101.
 select setval(pg_get_serial_sequence('ba_role', 'roleid'), greatest(100, (select max(RoleID) from BA_Role)));
+-- So are user ids up to 100 (a user group's approvers and members are the users above 100): the users that people make start at 101.
+select setval(pg_get_serial_sequence('ba_user', 'userid'), greatest(100, (select max(UserID) from BA_User)));
 -- Fixed rows: SD and QM
 -- Dictionary types of the inspection groups that solutions are assigned to (DictionaryType.InspectionGroupCode) and of the
 -- inspections' types and methods, whose default entries a generated inspection takes (QM_Inspection_Type, QM_Inspection_Method)

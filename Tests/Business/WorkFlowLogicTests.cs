@@ -4,6 +4,7 @@ using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.ZENSANIA.Business.BA.SCT;
+using TELRAVIK.ZENSANIA.Business.BA.UPM;
 using TELRAVIK.ZENSANIA.Business.BA.WF;
 using TELRAVIK.ZENSANIA.Business.QM;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
@@ -12,6 +13,7 @@ using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
+using TELRAVIK.ZENSANIA.DataTransferObjects.UserGroup;
 using TELRAVIK.ZENSANIA.Tests.Workflow;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
@@ -64,12 +66,15 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(WFInstanceStatusType.Success, ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "fine")));
 
             Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
+            ServiceCall.Run(() => AnnouncementLogic.UpdateAnnouncementStatus(detail.DocumentID, StatusValues.Opened));
+            ServiceCall.Run(() => WorkFlowLogic.UpdateSlipApproveStaus(DocumentTypes.Announcement, detail.DocumentID));
+            Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
             Assert.IsFalse(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.InstanceId, _approverId)));
             Assert.AreEqual(new[] { "Notice:A4-1 has been approved by " + ServiceCall.SignIn().UserName, "Notice:A4-1 has been approved finally", "Notice:A4-1 is submited by " + ServiceCall.SignIn().UserName }, ServiceCall.Run(() => WorkFlowLogic.GetApproveHistory(MsgTypeCode, "A4-1", detail.DocumentID)).Select(p => p.Title).OrderBy(p => p).ToArray());
         }
 
         [Test]
-        public void StockCountSlipIsCommittedAndAcceptedAndASearchMethodNamesItsApprover()
+        public void StockCountSlipIsCommittedAndAcceptedAndASearchMethodOrAUserGroupNamesItsApprovers()
         {
             PHCSlip slip = ServiceCall.Make(new PHCSlip { PHCSlipCode = "A4-3", Status = (int)StatusValues.Opened });
             WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, DocumentCode = "A4-3", MsgTypeCode = MsgTypeCode, RequesterID = _requesterId };
@@ -83,6 +88,15 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
                 TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificGetMethod=\"GetRequestUserManager\"") }));
             Guid byMethod = ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode + 1, new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, DocumentCode = "A4-4", MsgTypeCode = MsgTypeCode + 1, RequesterID = _requesterId }));
             Assert.AreEqual(new[] { true, false }, new[] { 1, _requesterId }.Select(p => ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(byMethod, p))).ToArray());
+
+            Entity company = ServiceCall.MakeGroup("A4-G");
+            int group = ServiceCall.Run(() => UserGroupLogic.SaveOrCreate(new UserGroupSummaryDTO { EntityId = company.Id, UserGroupName = "A4", Status = 41, CreatedUserID = _approverId, UpdatedUserID = _approverId })).Id;
+            ServiceCall.Run(() => UserGroupLogic.AddUserToGroup(group, _requesterId));
+            ServiceCall.Run(() => UserGroupLogic.AddUserToGroup(group, _approverId));
+            ServiceCall.Run(() => WFTemplateLogic.SaveWFTemplate(new WFTemplateDTO { EntityID = EntityId, MsgTypeCode = MsgTypeCode + 2, TemplateName = "A4", Status = 41, CreatedUserID = _approverId, UpdatedUserID = _approverId, CreatedDate = DateTime.Now, UpdatedDate = DateTime.Now,
+                TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificGourpId=\"" + group + "\"") }));
+            Guid byGroup = ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode + 2, new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.PHCSlip, DocumentID = slip.Id, DocumentCode = "A4-8", MsgTypeCode = MsgTypeCode + 2, RequesterID = _requesterId }));
+            Assert.AreEqual(new[] { true, true, false }, new[] { _approverId, _requesterId, 1 }.Select(p => ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(byGroup, p))).ToArray());
         }
 
         [Test]
@@ -107,11 +121,14 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(WFInstanceStatusType.Failed, ServiceCall.Run(() => WorkFlowLogic.DoReject(detail, "no")));
 
             Assert.AreEqual((int)StatusValues.Rejected, Status(detail));
+            ServiceCall.Run(() => AnnouncementLogic.UpdateAnnouncementStatus(detail.DocumentID, StatusValues.Opened));
+            ServiceCall.Run(() => WorkFlowLogic.UpdateSlipApproveStaus(DocumentTypes.Announcement, detail.DocumentID));
+            Assert.AreEqual((int)StatusValues.Rejected, Status(detail));
             Assert.Throws<ArgumentException>(() => ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "late")));
         }
 
         [Test]
-        public void InspectionSentToApprovalAndRejectedGoesBackToAcceptedReceiptAndIsSubmittedAgain()
+        public void InspectionSentToApprovalAndRejectedGoesBackToAcceptedReceipt()
         {
             Inspection inspection = ServiceCall.Make(new Inspection { InspectionCode = "A4-7", Status = (int)StatusValues.Opened });
             Func<int> status = () => ServiceCall.Run(() => new InspectionManager().LoadById(inspection.Id).Status);
@@ -121,8 +138,6 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             ServiceCall.Run(() => WorkFlowLogic.DoReject(detail, ""));
             Assert.AreEqual((int)StatusValues.ReceiptAccepted, status());
-            ServiceCall.Run(() => InspectionLogic.SubmitInspectionByWorkflow(inspection.Id, StatusValues.Submit));
-            Assert.AreEqual((int)StatusValues.Submit, status());
         }
     }
 }

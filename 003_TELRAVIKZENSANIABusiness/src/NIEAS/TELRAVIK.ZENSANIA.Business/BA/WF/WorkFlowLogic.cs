@@ -241,6 +241,27 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
 
         public static void UpdateSlipApproveStaus(DocumentTypes docType, int documentId)
         {
+            //the slip takes the status of its latest approve workflow instance.
+            WFInstanceDetail instance = new WFInstanceDetailManager().GetByCriteria(new List<Filter>() {
+                    Filter.Equal("DocumentID", documentId),
+                    Filter.Equal("DocTypeCode", (int)docType)
+                }).Items.OrderBy(p => p.Id).LastOrDefault();
+            if (instance == null)
+            {
+                return;
+            }
+            switch (WorkflowInstanceMgr.GetInstanceStatus(instance.InstanceId))
+            {
+                case WFInstanceStatusType.Success:
+                    DocumentTypeLogic.UpdateStausAfterAccept(docType, documentId);
+                    break;
+                case WFInstanceStatusType.Failed:
+                    DocumentTypeLogic.UpdateStausAfterReject(docType, documentId);
+                    break;
+                default:
+                    DocumentTypeLogic.UpdateStausAfterCommit(docType, documentId);
+                    break;
+            }
         }
 
         public static List<BizMsgDTO> GetApproveHistory(int msgTypeCode, string documentCode, int documentId)

@@ -52,7 +52,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                     OfferLogic.UpdateOfferStatus(documentId, StatusValues.Committed);
                     break;
                 case DocumentTypes.PU_Inspection:
-                    InspectionLogic.UpdateInspectionStatus(documentId, StatusValues.ReceiptRejected);
+                    InspectionLogic.SubmitInspectionByWorkflow(documentId, StatusValues.ReceiptRejected);
                     break;
                 case DocumentTypes.PU_PRT:
                     PRTLogic.UpdatePRTStatus(documentId, StatusValues.ReceiptRejected);
@@ -90,7 +90,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                     OfferLogic.UpdateOfferStatus(documentId, StatusValues.Accepted);
                     break;
                 case DocumentTypes.PU_Inspection:
-                    InspectionLogic.UpdateInspectionStatus(documentId, StatusValues.ApprovedByFinance);
+                    InspectionLogic.SubmitInspectionByWorkflow(documentId, StatusValues.ApprovedByFinance);
                     break;
                 case DocumentTypes.PU_Order:
                     PUOrderLogic.UpdateOrderStatus(documentId, StatusValues.Accepted);
@@ -128,7 +128,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                     OfferLogic.UpdateOfferStatus(documentId, StatusValues.Rejected);
                     break;
                 case DocumentTypes.PU_Inspection:
-                    InspectionLogic.UpdateInspectionStatus(documentId, StatusValues.ReceiptAccepted);
+                    InspectionLogic.SubmitInspectionByWorkflow(documentId, StatusValues.ReceiptAccepted);
                     break;
                 case DocumentTypes.PU_Order:
                     PUOrderLogic.UpdateOrderStatus(documentId, StatusValues.Rejected);
