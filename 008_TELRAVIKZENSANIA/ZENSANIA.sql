@@ -335,6 +335,17 @@ begin
 end
 $$;
 
+-- Every row gets its version stamp when it is inserted, however it is inserted (as SQL Server's rowversion); rows that
+-- an earlier run left without one get theirs
+create sequence if not exists RowVersion;
+do $$ declare t record; begin
+  for t in select c.table_name from information_schema.columns c join information_schema.tables b using (table_schema, table_name)
+           where c.table_schema = current_schema() and c.column_name = 'version' and c.data_type = 'bytea' and b.table_type = 'BASE TABLE' loop
+    execute format('alter table %I alter column version set default int8send(nextval(''RowVersion''))', t.table_name);
+    execute format('update %I set version = default where version is null', t.table_name);
+  end loop;
+end $$;
+
 -- Fixed rows: BA.SCT
 -- Languages (a new unit of measure is kept once per language)
 insert into BA_GlobalLanguageCode (GlobalLanguageCodeID, LanguageName)
@@ -490,6 +501,11 @@ insert into BA_Status (StatusCode, StatusName, LanguageCode)
 select v.Code, v.Name, v.Lang from (values (10, 'Open', 'en-US'), (10, '打开', 'zh-CN'), (51, 'Allocated', 'en-US'), (51, '已分配', 'zh-CN'),
   (52, 'Partly allocated', 'en-US'), (52, '部分分配', 'zh-CN')) v (Code, Name, Lang)
 where not exists (select 1 from BA_Status s where s.StatusCode = v.Code and s.LanguageCode = v.Lang);
+
+-- The system's LOT_CONTROL (warehouse level): no lot control where an entity and its group set none (ProdDataLogic.GetItemInfoByEntity)
+insert into BA_Option (OptionType, OptionName, RW, IsRequired, OptionLevel, OptionValueType, DefaultValue, Descriptions, OptionValue, EntityID, CreatedUserID, CreatedDate, UpdatedUserID, UpdatedDate)
+select 'SCT', 'LOT_CONTROL', 'RW', 'Y', 30, 0, 'N', 'Lot control', 'N', 1, 0, now(), 0, now()
+where not exists (select 1 from BA_Option o where o.OptionName = 'LOT_CONTROL' and o.EntityID = 1);
 
 -- Fixed rows: PU
 -- The step between the line numbers of an order that purchase plans make (PurchaseLogic.CreateOrder), global

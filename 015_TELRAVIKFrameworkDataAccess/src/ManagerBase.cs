@@ -69,11 +69,11 @@ namespace TELRAVIK.Framework.DataAccess
         }
 
         /// <summary>
-        /// 按标识取对象(可为延迟加载的代理)
+        /// 按标识取对象, 不存在时返回 null (调用者按 null 判断)
         /// </summary>
         public virtual T LoadById(TId id)
         {
-            return _session.GetISession().Load<T>(id);
+            return _session.GetISession().Get<T>(id);
         }
 
         public IList<T> GetAll()

@@ -21,6 +21,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             CollectionAssert.IsSubsetOf(new[] { "CNY", "EUR", "USD" }, GlobalCurrencyLogic.GetAllCurrency().Items.Select(p => p.CurrencyCode).ToArray());
             Assert.AreEqual("人民币", GlobalCurrencyLogic.GetAllCurrency().Items.Single(p => p.CurrencyCode == "CNY" && p.LanguageCode == "zh-CN").CurrencyName);
+            Assert.That(GlobalCurrencyLogic.GetAllCurrency().Items.Select(p => p.Version), Has.None.Null);
         }
 
         [Test]

@@ -56,6 +56,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         {
             Assert.Throws<System.ArgumentOutOfRangeException>(() => PrTypeLogic.GetPUGroups(0));
             Assert.Throws<System.ArgumentOutOfRangeException>(() => ServiceCall.Run(() => PrTypeLogic.AddPUGroups(0, new List<int> { 1 })));
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => ServiceCall.Run(() => PrTypeLogic.GetPUGroups(987654)));
         }
 
         [Test]

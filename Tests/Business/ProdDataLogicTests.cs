@@ -133,6 +133,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual("BOX", ServiceCall.Run(() => ProdDataLogic.GetPurchaseUMCode(item, std, plant, group)));
             Assert.AreEqual("BOX", ServiceCall.Run(() => ProdDataLogic.GetInvUMCode(item, std, plant, group)));
             Assert.IsFalse(ServiceCall.Run(() => ProdDataLogic.GetIsLotControl(item, std, plant, group)));
+            ItemDTO unlotted = ServiceCall.Run(() => ProdDataLogic.GetItemInfoByEntity(plant, group, item, ZENSANIAConst.ProdData_Type.WarehouseData));
+            Assert.AreEqual(new object[] { "BOX", false }, new object[] { unlotted.DefaultUMCode, unlotted.IsLotControl });
 
             // level 1: the entity's data of the item
             Option(plant, "FINANCE_DATA_LEVEL", "1");

@@ -152,13 +152,18 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             // the menu of privilege 102, which she gets with her role
             Resource resource = new Resource { ResourceCode = "B22-R", ResourceName = "Users", Privilege = new PrivilegeManager().GetById(102) };
             new ResourceManager().Save(resource);
-            new MenuManager().Save(new Menu { MenuCode = "B22-M", Grade = 1, Sequence = 1, IsBottom = "Y", Resource = resource });
+            Menu menu = new Menu { MenuCode = "B22-M", URL = "Users.aspx", Grade = 1, Sequence = 1, IsBottom = "Y", Resource = resource };
+            menu.BaMenulns = new List<MenuLn> { new MenuLn { Menu = menu, LanguageCode = "en-US", MenuName = "Users" } };
+            new MenuManager().Save(menu);
             int menus = ServiceCall.Run(() => UserLogic.GetMenu(eve)).Count;
 
             ServiceCall.Run(() => UserLogic.AddPrivileges(eve, new List<int> { 101 }));
             ServiceCall.Run(() => UserLogic.AddRoles(eve, new List<int> { buyer }));
             Assert.AreEqual("101,102", ServiceCall.Run(() => UserLogic.GetPrivilege(eve)));
-            Assert.AreEqual(menus + 1, ServiceCall.Run(() => UserLogic.GetMenu(eve)).Count);
+            IList<UserMenuDTO> opened = ServiceCall.Run(() => UserLogic.GetMenu(eve));
+            Assert.AreEqual(menus + 1, opened.Count);
+            UserMenuDTO row = opened.Single(m => m.MenuCode == "B22-M");
+            Assert.AreEqual(new object[] { menu.Id, "Users", "Users.aspx", 1, "Y" }, new object[] { row.MenuId, row.MenuName, row.Url, row.Grade, row.IsBottom });
 
             UserPrivilegesDTO privileges = ServiceCall.Run(() => UserLogic.GetPrivileges(eve));
             Assert.AreEqual(new[] { 101 }, privileges.SelectedPrivileges.Select(p => p.ID).ToArray());
