@@ -97,7 +97,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             GRDetailDTO short3 = lines.Single(p => p.QtyShipped == 3);
             short3.QtyAccepted = 2;
             short3.QtyRejected = 1;
-            Assert.AreEqual(new[] { 1m, 3m }, ServiceCall.Run(() => GRLogic.GetGRDetailChooseItems(order.Id, new PagingOptions())).Items.Select(p => p.OrderQty).OrderBy(p => p).ToArray());
+            List<GRDetailChooseItemDTO> choices = ServiceCall.Run(() => GRLogic.GetGRDetailChooseItems(order.Id, new PagingOptions())).Items;
+            Assert.AreEqual(new[] { 1m, 3m }, choices.Select(p => p.OrderQty).OrderBy(p => p).ToArray());
+            Assert.AreEqual(new[] { "B58-S name", "B58-S name" }, choices.Select(p => p.ItemName).ToArray());
             ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetail(lines));
             List<GRDetailDTO> saved = ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) }));
             Assert.AreEqual(new object[] { 3m, 1m }, new object[] { saved.Sum(p => p.QtyAccepted), saved.Sum(p => p.QtyRejected) });
@@ -129,6 +131,28 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             ServiceCall.Run(() => GRLogic.DeleteGR(new List<int> { gr.Id }));
             Assert.IsEmpty(ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items);
+        }
+
+        [Test]
+        public void RejectsOfEachReceiptLineAddUpToItsOwnRejectedQuantity()
+        {
+            OrderDTO order = NewOrder("B58J");
+            GRDTO gr = ServiceCall.Run(() => GRLogic.GenerateGRDataFromOrder(order.Id));
+            gr.GRCode = "B58J-GR";
+            gr.IsAuto = "N";
+            gr.DocumentDate = DateTime.Today;
+            gr = ServiceCall.Run(() => GRLogic.SaveOrUpdateGR(gr, buyer.Id, buyer.BGEntity.Id));
+            List<GRDetailDTO> lines = ServiceCall.Run(() => GRLogic.GenerateGRDetailDataFromOrder(order.Id, gr.Id, buyer.Id, buyer.BGEntity.Id, null));
+            lines.ForEach(p => { p.QtyRejected = 1; p.QtyAccepted = p.QtyShipped - 1; });
+            ServiceCall.Run(() => GRLogic.SaveOrUpdateGRDetail(lines));
+
+            foreach (GRDetailDTO line in ServiceCall.Run(() => GRLogic.GetGRDetailDtos(new List<Filter> { Filter.Equal("GR.Id", gr.Id) })))
+            {
+                ZENSANIARecords<GRRejectDetailDTO> rejects = new ZENSANIARecords<GRRejectDetailDTO>();
+                rejects.Created.Add(new GRRejectDetailDTO { GRID = gr.Id, GRDetailID = line.Id, QtyRejected = 1, ComplaintReasonCode = 1 });
+                ServiceCall.Run(() => GRLogic.SaveOrUpdateGRRejectDetail(rejects));
+            }
+            Assert.AreEqual(2, ServiceCall.Run(() => GRLogic.GetGRRejectDetail(new PagingOptions(), new List<Filter> { Filter.Equal("GR.Id", gr.Id) })).TotalRecordCount);
         }
 
         [Test]

@@ -55,13 +55,21 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(type, ServiceCall.Run(() => PurchaseLogic.GetPRById(id)).PRTypeID);
             List<PRDetailDTO> details = ServiceCall.Run(() => PurchaseLogic.GetPRDetailSummary(new PagingOptions(), id, false)).Items.OrderBy(p => p.LineNum).ToList();
             Assert.AreEqual(new[] { 5m, 2m }, details.Select(p => p.LocalPrice).ToArray());
+            int otherStd = pdm.SaveStdItem("B55-S2", "PCS");
+            Item other = ServiceCall.Make(new Item { ItemCode = "B55-J", StdItem = new StdItemManager().GetById(otherStd) });
+            details[1].ItemID = other.Id;
+            details[1].StdItemID = otherStd;
+            ZENSANIARecords<PRDetailDTO> change = new ZENSANIARecords<PRDetailDTO>();
+            change.Updated.Add(details[1]);
+            ServiceCall.Run(() => PurchaseLogic.SavePR(pr, change));
 
             ServiceCall.Run(() => PurchaseLogic.UpdatePRStatus(id, StatusValues.ArgeeToPurchase));
             List<PurchasePlanDTO> plans = ServiceCall.Run(() => PurchaseLogic.GetPurchasePlan(new PagingOptions(), new List<Filter> { Filter.Equal("PR.Id", id) })).Items.OrderBy(p => p.RequestQty).ToList();
             Assert.AreEqual(new[] { 4m, 6m }, plans.Select(p => p.RequestQty).ToArray());
             ZENSANIAList<PRDetailDTO> summary = ServiceCall.Run(() => PurchaseLogic.GetPRDetailSummary(new PagingOptions(), id, true));
             Assert.AreEqual(new[] { 4m, 6m }, summary.Items.OrderBy(p => p.LineNum).Select(p => p.PlanQty).ToArray());
-            Assert.AreEqual("B55-I", summary.Items[0].ItemCode);
+            Assert.AreEqual(new[] { "B55-I", "B55-J" }, summary.Items.Select(p => p.ItemCode).ToArray());
+            Assert.AreEqual(details.Select(p => p.Id).ToArray(), summary.Items.Select(p => p.Id).ToArray());
 
             Assert.IsFalse(ServiceCall.Run(() => PurchaseLogic.CheckPurchasePlan(plans.Select(p => p.Id).ToList())));
             ServiceCall.Run(() => PurchaseLogic.CompletePurchasePlan(new List<int> { plans[0].Id }));
@@ -137,7 +145,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             GlobalSettings.Refresh();
             ServiceCall.Run(() => PrTypeLogic.AddAllPUGroups(type));
             Assert.Contains(55, ServiceCall.Run(() => PrTypeLogic.GetPUGroups(type)));
-            Assert.Contains("B55U-I", ServiceCall.Run(() => PurchaseLogic.GetItemInfoByPRType(type)).Items.Select(p => p.ItemCode).ToList());
+            Assert.AreEqual(item.Id, ServiceCall.Run(() => PurchaseLogic.GetItemInfoByPRType(type)).Items.Single(p => p.ItemCode == "B55U-I").Id);
 
             int id = Requisition("B55U", "Y");
             ServiceCall.Run(() => PurchaseLogic.UpdatePRStatus(id, StatusValues.ArgeeToPurchase));
@@ -153,6 +161,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             PurchasePlanDTO turned = Plans(id)[1];
             Assert.AreEqual((int)LineStatus.Complete, turned.LineStatus);
             Assert.AreEqual(new[] { 6m }, ServiceCall.Run(() => PUOrderLogic.GetPUDetailsById(turned.OrderID.Value)).Select(p => p.OrderQty).ToArray());
+            Assert.AreEqual(new[] { 4m, 6m }, ServiceCall.Run(() => PurchaseLogic.GetPRDetailSummary(new PagingOptions(), id, true)).Items.Select(p => p.OrderQty).ToArray());
             List<AllocationOrderSummaryDTO> orders = ServiceCall.Run(() => PUOrderLogic.GetAllocationOrderSimpleSummary(new PagingOptions(), new List<Filter> { Filter.Equal("ReferenceNo", "B55U-PR") })).Items;
             Assert.AreEqual(new[] { "B55U agent", "B55U agent" }, orders.Select(p => p.PurchaseAgentName).ToArray());
             Assert.AreEqual(new[] { "Middle", "Middle" }, orders.Select(p => p.FillPriorityCodeName).ToArray());

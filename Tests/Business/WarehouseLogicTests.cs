@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
+using TELRAVIK.Framework.DataAccess;
 using TELRAVIK.Framework.Exception.Business;
 using TELRAVIK.ZENSANIA.Business.BA.OS;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
@@ -161,6 +162,31 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             logic.SaveInvAssoring(fix, line.Id, "201");
             Reopen();
             Assert.AreEqual(39, new InvTransferDetailManager().GetById(line.Id).LineStatus);
+        }
+
+        [Test]
+        public void CheckingLotsLeavesTheOutAllocationsAsTheyAre()
+        {
+            int shop = NewGroup("B28-C").Id;
+            StorageArea area = new StorageAreaManager().GetById(NewArea(shop, shop, NewWarehouse(shop, shop, "WC", 41).Id, "AC").ID);
+            Item item = new Item { ItemCode = "B28-CI" };
+            new ItemManager().Save(item);
+            InvTransfer transfer = new InvTransfer { InvTransferCode = "B28-CT", MMTypeCode = 20, Entity = area.Entity };
+            new InvTransferManager().Save(transfer);
+            InvTransferDetail line = new InvTransferDetail { InvTransfer = transfer, Item = item, Qty = 6, BaseQty = 6, IsLotControl = "Y", LineStatus = 10 };
+            new InvTransferDetailManager().Save(line);
+            foreach (string lot in new[] { "T1", "T2" })
+            {
+                decimal qty = lot == "T1" ? 4 : 2;
+                new InvTransferOutAllocDetailManager().Save(new InvTransferOutAllocDetail { InvTransfer = transfer, InvTransferDetail = line, Item = item, StorageArea = area, LotNo = lot, Qty = qty, BaseQty = qty });
+            }
+            NHibernateSessionManager.Instance.Session.CommitChanges();
+            Reopen();
+
+            string short_ = null;
+            Assert.IsTrue(ServiceCall.Run(() => logic.CheckQtyByLotNo(line.Id, new List<InvAssoringDTO> { new InvAssoringDTO { LotNo = "T1", Qty = 4 }, new InvAssoringDTO { LotNo = "T2", Qty = 2 } }, out short_)));
+            Assert.IsFalse(ServiceCall.Run(() => logic.CheckQtyByLotNo(line.Id, new List<InvAssoringDTO> { new InvAssoringDTO { LotNo = "T1", Qty = 4 }, new InvAssoringDTO { LotNo = "T2", Qty = 3 } }, out short_)));
+            Assert.AreEqual(",T2", short_);
         }
     }
 }

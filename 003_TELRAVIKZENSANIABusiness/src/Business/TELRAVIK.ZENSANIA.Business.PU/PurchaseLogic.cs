@@ -105,11 +105,11 @@ namespace TELRAVIK.ZENSANIA.Business.PU
                                 LEFT JOIN BA_StdItem c ON a.StdItemID=c.StdItemID
                                 LEFT JOIN BA_Entity d ON a.SellerID=d.EntityID where a.PRID=" + PRID.ToString();
                 string nativeOrder = "order by a.PRDetailID";
-                string[] strarray = { "PRDetailID", "PRID", "StdItemID", "ItemID", "SellerID", "LineNum", "CurrencyCode", 
+                string[] strarray = { "Id", "PRID", "StdItemID", "ItemID", "SellerID", "LineNum", "CurrencyCode", 
                                         "ExchangeRate", "Price", "LocalPrice", "UMCode", "RequestQty", "BaseRequestQty", "RequestDate", 
                                         "IsUrgent", "Comments", "LineStatus", "CreatedDate", "UpdatedDate", "CreatedUserID", 
                                         "UpdatedUserID", "Version","ItemCode",
-                                        "ItemName","SellerName","PlanQty","QrderQty"
+                                        "ItemName","SellerName","PlanQty","OrderQty"
                                     };
                 var list = p.GetByNativeSql<PRDetailDTO>(nativeSelect, nativeJoin, nativeOrder, pagingOption, strarray);
                 return list;
@@ -136,7 +136,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
                             LEFT JOIN PU_PRTypeAssign c ON b.PUGroupCode=c.PUGroupCode
                             where c.PRTypeID=" + prTypeID.ToString() + ")";
             string nativeOrder = "order by a.ItemID";
-            string[] strarray = { "ItemID", "ItemCode", "ItemBarCode", "BGID", "StdItemID", "ItemType" };
+            string[] strarray = { "Id", "ItemCode", "ItemBarCode", "BGID", "StdItemID", "ItemType" };
 
             var list = p.GetByNativeSql<ItemDTO>(nativeSelect, nativeJoin, nativeOrder, pagingOption, strarray);
             return list;
@@ -156,8 +156,8 @@ namespace TELRAVIK.ZENSANIA.Business.PU
                 {
                     PRDetail prd = p.GetById(dto.Id);
 
-                    prd.StdItem.Id = dto.StdItemID;
-                    prd.Item.Id = dto.ItemID;
+                    prd.StdItem = new StdItemManager().GetById(dto.StdItemID);
+                    prd.Item = new ItemManager().GetById(dto.ItemID);
                     if (dto.SellerID != null)
                     {
                         EntityManager em = new EntityManager();

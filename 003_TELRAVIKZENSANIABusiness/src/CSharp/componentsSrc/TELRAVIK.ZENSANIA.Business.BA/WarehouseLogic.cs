@@ -618,21 +618,11 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
         {
             InvTransferDetailManager mgr = new InvTransferDetailManager();
             InvTransferDetail invDetail = mgr.GetById(InvTransferDetailID);
-            foreach (InvTransferOutAllocDetail p in invDetail.InvTransferDetailInvTransferOutAllocDetails)
-            {
-                foreach (InvAssoringDTO ve in checkList)
-                {
-                    if (ve.LotNo == p.LotNo)
-                    {
-                        p.Qty = p.Qty - ve.Qty;
-                    }
-                }
-            }
             int i = 0;
             string strLotNo = "";
             foreach (InvTransferOutAllocDetail p in invDetail.InvTransferDetailInvTransferOutAllocDetails)
             {
-                if (p.Qty < 0)
+                if (p.Qty - checkList.Where(ve => ve.LotNo == p.LotNo).Sum(ve => ve.Qty) < 0)
                 {
                     i++;
                     strLotNo = strLotNo + "," + p.LotNo;

@@ -405,7 +405,7 @@ left join (select grd1.ItemID, sum(grd1.QtyAccepted) QtyAccepted
           and gr1.Status in (10, 20, 40) 
           and gr1.OrderID = {0} 
           group by grd1.ItemID) a on d.ItemID = a.ItemID
-left join BA_StdItem si on d.ItemID = si.StdItemID
+left join BA_StdItem si on d.StdItemID = si.StdItemID
 left join BA_Item i on d.ItemID = i.ItemID
 left join BA_ItemAttr ia on d.ItemID = ia.ItemID
 where 
@@ -531,17 +531,16 @@ where GRID = {0}";
             {
                 manager.SaveOrUpdate(GRRejectDetailFactory.ConvertDTOToDomain(item));
             }
-            List<GRRejectDetail> sumList = manager.GetAll().ToList();
+            List<GRRejectDetailDTO> list = grRejectDetailDtos.Created.Count > 0 ?
+                grRejectDetailDtos.Created : grRejectDetailDtos.Deleted.Count > 0 ?
+                grRejectDetailDtos.Deleted : grRejectDetailDtos.Updated;
+            int grDetailId = list[0].GRDetailID;
+            List<GRRejectDetail> sumList = manager.GetByCriteria(Filter.Equal("GRDetail.Id", grDetailId)).Items.ToList();
             decimal grRejectSumQty  = 0;
             foreach (GRRejectDetail el in sumList)
             {
                 grRejectSumQty = grRejectSumQty + el.QtyRejected;
             }
-
-            List<GRRejectDetailDTO> list = grRejectDetailDtos.Created.Count > 0 ?
-                grRejectDetailDtos.Created : grRejectDetailDtos.Deleted.Count > 0 ?
-                grRejectDetailDtos.Deleted : grRejectDetailDtos.Updated;
-            int grDetailId = list[0].GRDetailID;
 
             GRDetailManager grDetailMgr = new GRDetailManager();
             GRDetail grDetail = grDetailMgr.GetById(grDetailId);
