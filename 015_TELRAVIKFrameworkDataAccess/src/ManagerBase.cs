@@ -73,7 +73,7 @@ namespace TELRAVIK.Framework.DataAccess
         /// </summary>
         public virtual T LoadById(TId id)
         {
-            return _session.GetISession().Get<T>(id);
+            return GetById(id);
         }
 
         public IList<T> GetAll()
