@@ -48,7 +48,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Activity
             }
             else
             {
-                return null;
+                return value;
             }
         }
 
