@@ -12,6 +12,17 @@ namespace System.Workflow.Runtime.Hosting
     public class ManualWorkflowSchedulerService
     {
         internal WorkflowRuntime Runtime;
+        // Due delays run the instance from a timer rather than waiting for RunWorkflow.
+        internal readonly bool UseActiveTimers;
+
+        public ManualWorkflowSchedulerService()
+        {
+        }
+
+        public ManualWorkflowSchedulerService(bool useActiveTimers)
+        {
+            UseActiveTimers = useActiveTimers;
+        }
 
         // Runs the instance's queued work and due delays on the caller's thread.
         public bool RunWorkflow(Guid workflowInstanceId)

@@ -6,9 +6,9 @@
 //   Entering the completed state (after its initialization) completes the instance.
 // - In a state, each EventDrivenActivity waits for its first activity: a HandleExternalEventActivity (an event raised
 //   through ExternalDataExchangeService) or a DelayActivity (due TimeoutDuration after the state was entered; it
-//   fires when the instance runs after that time: at RunWorkflow under a ManualWorkflowSchedulerService, else from
-//   a timer). Then the activities after it run: IfElseActivity takes the first branch whose condition holds, any
-//   other composite runs its children in order, other activities run their Execute.
+//   fires when the instance runs after that time: at RunWorkflow under a ManualWorkflowSchedulerService, else (or
+//   with its active timers) from a timer). Then the activities after it run: IfElseActivity takes the first branch
+//   whose condition holds, any other composite runs its children in order, other activities run their Execute.
 // - Work (start, events) is queued and run on the caller's thread by Run. An exception terminates the instance and
 //   is passed on to the caller; reaching the completed state raises the runtime's WorkflowCompleted once Run is done.
 // - Unload hands the instance to the persistence service and takes it out of memory, Load brings it back (as
@@ -290,12 +290,12 @@ namespace System.Workflow.Runtime
             runtime.Closed(this);
         }
 
-        // Without a ManualWorkflowSchedulerService nobody else runs the instance, so a timer runs it when the
-        // earliest delay is due.
+        // Without a ManualWorkflowSchedulerService (or with one using active timers) nobody else runs the instance,
+        // so a timer runs it when the earliest delay is due.
         private void WakeUpForDelays()
         {
             StopWakeUp();
-            if (delays.Count == 0 || runtime.HasManualScheduler)
+            if (delays.Count == 0 || !runtime.RunsDelaysByTimer)
             {
                 return;
             }

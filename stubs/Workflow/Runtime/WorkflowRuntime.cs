@@ -238,6 +238,15 @@ namespace System.Workflow.Runtime
             get { return GetService<ManualWorkflowSchedulerService>() != null; }
         }
 
+        internal bool RunsDelaysByTimer
+        {
+            get
+            {
+                ManualWorkflowSchedulerService manual = GetService<ManualWorkflowSchedulerService>();
+                return manual == null || manual.UseActiveTimers;
+            }
+        }
+
         internal void Idle(WorkflowInstance instance)
         {
             SqlWorkflowPersistenceService persistence = GetService<SqlWorkflowPersistenceService>();

@@ -54,6 +54,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Engine
                     NameValueCollection parameters = new NameValueCollection();
                     parameters.Add("UnloadOnIdle", "true");
                     workflowRuntime.AddService(new SqlWorkflowPersistenceService(parameters));
+                    workflowRuntime.AddService(new ManualWorkflowSchedulerService(true));
 
                     ExternalDataExchangeService dataExchangeService = new ExternalDataExchangeService();
                     workflowRuntime.AddService(dataExchangeService);
@@ -111,6 +112,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Engine
                 try
                 {
                     instance.Start();
+                    RunWorkflow(instance.InstanceId);
                     Refresh(instance.InstanceId);
                 }
                 catch
@@ -170,6 +172,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Engine
             {
                 GetInstance(instanceDetailDto.InstanceId);
                 _approveService.RaiseApproveSuccess(instanceDetailDto.InstanceId);
+                RunWorkflow(instanceDetailDto.InstanceId);
                 Refresh(instanceDetailDto.InstanceId);
             }
         }
@@ -186,6 +189,7 @@ namespace TELRAVIK.ZENSANIA.Workflow.Engine
                 try
                 {
                     _approveService.RaiseApproveReject(instanceDetailDto.InstanceId);
+                    RunWorkflow(instanceDetailDto.InstanceId);
                 }
                 finally
                 {
@@ -271,6 +275,12 @@ namespace TELRAVIK.ZENSANIA.Workflow.Engine
         {
             InstanceStatus instance;
             return _instances.TryGetValue(instanceId, out instance) && !instance.Completed;
+        }
+
+        // Runs the instance's pending work on the calling thread.
+        private static void RunWorkflow(Guid instanceId)
+        {
+            GetWorkflowRuntime().GetService<ManualWorkflowSchedulerService>().RunWorkflow(instanceId);
         }
 
         // Status and approvers from the state the instance is in.
