@@ -38,6 +38,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual("Y", ByCode("B1-SHOES").IsBottom);
             Assert.AreEqual("N", ByCode("B1-BAGS").IsBottom);
             Assert.AreEqual(bags.Id, ByCode("B1-BOOTS").ParentCategoryID);
+            CategoryLogic.DragCategory(boots.Id, bags.Id);
+            Assert.AreEqual("N", ByCode("B1-BAGS").IsBottom);
 
             CategoryLogic.DeleteCategory(boots.Id);
             Assert.IsNull(ByCode("B1-BOOTS"));

@@ -63,7 +63,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.SCT
             }
 
             Category dropedCategory = categoryMgr.LoadById(dropedId);
-            if (dropedCategory.ParentCategoryID != null)
+            if (dropedCategory.ParentCategoryID != null && dropedCategory.ParentCategoryID.Value != targetId)
             {
                 List<CategoryDTO> categories = GetCategory(
            new List<TELRAVIK.Framework.Common.Collections.Filter> { TELRAVIK.Framework.Common.Collections.Filter.Equal("ParentCategoryID", dropedCategory.ParentCategoryID) });
