@@ -22,7 +22,7 @@ namespace TELRAVIK.ZENSANIA.Business.QM
             InspectionGroupAssignManager InvGAssignManager = new InspectionGroupAssignManager();
             InvGAssignManager.Delete(recorders.Deleted.Select(p => p.Id));
             recorders.Created.Select(p =>Factory.QM.InspectionGroupAssignFactory. ConvertDTOToDomain(p)).Each(p => { InvGAssignManager.Save(p); });
-            recorders.Updated.Each(p => { Factory.QM.InspectionGroupAssignFactory.ConvertDTOToDomain(p); });  
+            recorders.Updated.Select(p => Factory.QM.InspectionGroupAssignFactory.ConvertDTOToDomain(p)).Each(p => { InvGAssignManager.Save(p); });
         }
     }
 }
