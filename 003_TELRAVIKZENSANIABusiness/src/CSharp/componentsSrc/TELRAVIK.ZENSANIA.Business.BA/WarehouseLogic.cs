@@ -64,6 +64,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
             TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.UserManager userMgr = new TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.UserManager();
             TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WarehouseManager wHouseMgr = new TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WarehouseManager();
             Warehouse wHouse = null;
+            var updatedUserId = warehouse.CreatedUserID;
 
             if (warehouse.Id == 0)//create
             {
@@ -81,7 +82,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
                 warehouse.CreatedDate = wHouse.CreatedDate;
             }
 
-            wHouse.UpdatedUser = userMgr.LoadById(warehouse.CreatedUserID);
+            wHouse.UpdatedUser = userMgr.LoadById(updatedUserId);
             wHouse.UpdatedDate = warehouse.UpdatedDate;
             wHouse.WarehouseName = warehouse.WarehouseName;
             wHouse.WarehouseCode = warehouse.WarehouseCode;
@@ -206,6 +207,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
             TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WarehouseManager warehouseMgr = new TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.WarehouseManager();
             TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.StorageAreaManager storageAreaMgr = new TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects.StorageAreaManager();
             StorageArea storageArea = null;
+            var updatedUserId = storage.CreatedUserID;
 
             if (storage.ID == 0)//create
             {
@@ -225,7 +227,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
             }
             storageArea.CreatedDate = storage.CreatedDate;
             storageArea.CreatedUser = userMgr.LoadById(storage.CreatedUserID);
-            storageArea.UpdatedUser = userMgr.LoadById(storage.CreatedUserID);
+            storageArea.UpdatedUser = userMgr.LoadById(updatedUserId);
             storageArea.UpdatedDate = storage.UpdatedDate;
             storageArea.StorageAreaName = storage.StorageAreaName;
             storageArea.StorageAreaCode = storage.StorageAreaCode;
