@@ -64,7 +64,7 @@ namespace TELRAVIK.ZENSANIA.Business.IM
             #endregion
             #region 调整作业库存
             sqlFrom.Append(@" left join (select InvSummaryID,cast(sum(Qty) as int) as Qty from (select invToad.InvSummaryID,invToad.Qty from IM_InvTransferOutAllocDetail invToad left join  IM_InvTransferDetail invTd on invToad.InvTransferDetailID=invTd.InvTransferDetailID where invTd.LineStatus in('10','51','52')");
-            sqlFrom.Append(@" union select invAad.InvSummaryID,invAad.Qty from IM_InvAdjustmentAllocDetail invAad left join IM_InvAdjustmentDetail invad on invAad.InvAdjustmentDetailID=invad.InvAdjustmentDetailID where invad.LineStatus in('10','51','52')) as test1 group by InvSummaryID) as tipUp on detail.InvSummaryID=tipUp.InvSummaryID");
+            sqlFrom.Append(@" union all select invAad.InvSummaryID,invAad.Qty from IM_InvAdjustmentAllocDetail invAad left join IM_InvAdjustmentDetail invad on invAad.InvAdjustmentDetailID=invad.InvAdjustmentDetailID where invad.LineStatus in('10','51','52')) as test1 group by InvSummaryID) as tipUp on detail.InvSummaryID=tipUp.InvSummaryID");
             #endregion
             #region  返回字段与pagingOptions
             //返回字段
