@@ -5,10 +5,13 @@ using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Common.Lookups;
 using TELRAVIK.Framework.Exception.Business;
+using TELRAVIK.ZENSANIA.Business.BA.PDM;
 using TELRAVIK.ZENSANIA.Business.IM;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.IM.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.IM.ManagerObjects;
+using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 
 namespace TELRAVIK.ZENSANIA.Tests.Business
@@ -215,6 +218,33 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(80, ServiceCall.Run(() => InvTransferLogic.GetInvTransferById(id)).Items.Single().LineStatus);
             Assert.IsTrue(ServiceCall.Run(() => InvItemAllocLogic.UpdateInventory(201, id, ServiceCall.SignIn().Id)));
             Assert.AreEqual(7m, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", port.Id, "", lot.StdItem.Id, lot.Item.Id, quay.Id, PagingOptions.Default)).Items.Single().BalanceQty);
+        }
+
+        [Test]
+        public void LotControlledTransferLineIsAllocatedInLotByLot()
+        {
+            PdmData pdm = new PdmData("B49L");
+            Entity depot = pdm.Group;
+            int lotStd = pdm.SaveStdItem("B49L-S", "PCS");
+            Item lotItem = new ItemManager().GetByCriteria(Filter.Equal("ItemCode", "B49L-S")).Items.Single();
+            ServiceCall.Make(new Option { Entity = depot, OptionName = "WAREHOUSE_MANAGEMENT", OptionValue = "Y" });
+            ServiceCall.Make(new Option { Entity = depot, OptionName = "LOT_CONTROL", OptionValue = "Y" });
+            ServiceCall.Run(() => ProdDataLogic.SaveWarehouseData(new ItemWarehouseDataDTO { EntityID = depot.Id, StdItemID = lotStd, ItemID = lotItem.Id, InvUMCode = "PCS", IsLotControl = "Y" }));
+            Warehouse store = ServiceCall.Make(new Warehouse { WarehouseCode = "B49L-W", Entity = depot });
+            StorageArea from = ServiceCall.Make(new StorageArea { StorageAreaCode = "B49L-F", Entity = depot, BGEntity = depot, Warehouse = store });
+            StorageArea to = ServiceCall.Make(new StorageArea { StorageAreaCode = "B49L-T", Entity = depot, BGEntity = depot, Warehouse = store });
+            InvTransferDTO transfer = new InvTransferDTO { InvTransferCode = "B49L-IT", isAuto = "N", MMTypeCode = 50, EntityID = depot.Id, FromEntityID = depot.Id, ToEntityID = depot.Id, FromStorageAreaID = from.Id, ToStorageAreaID = to.Id, DocumentDate = DateTime.Today, Status = 10, InvTransferDetail = new ZENSANIARecords<InvTransferDetailDTO>() };
+            transfer.InvTransferDetail.Created.Add(new InvTransferDetailDTO { LineNumber = 1, ItemID = lotItem.Id, StdItemID = lotStd, UMCode = "PCS", Qty = 7, LineStatus = 60 });
+            int id = ServiceCall.Run(() => InvTransferLogic.SaveInvTransfer(transfer));
+            InvTransferDetail line = new InvTransferDetailManager().GetByCriteria(Filter.Equal("InvTransfer.Id", id)).Items.Single();
+            // the line went out as 3 of lot A and 4 of lot B
+            foreach (KeyValuePair<string, decimal> lot in new Dictionary<string, decimal> { { "A", 3 }, { "B", 4 } })
+            {
+                ServiceCall.Make(new InvTransferOutAllocDetail { InvTransfer = line.InvTransfer, InvTransferDetail = line, StdItem = line.StdItem, Item = line.Item, StorageArea = from, UMCode = "PCS", LotNo = lot.Key, Qty = lot.Value, BaseQty = lot.Value });
+            }
+
+            ServiceCall.Run(() => InvTransferLogic.AllocateTransferIn(id));
+            Assert.AreEqual(new[] { "A:3", "B:4" }, ServiceCall.Run(() => new InvTransferInAllocDetailManager().GetByInvTransferDetailID(line.Id).Select(p => p.LotNo + ":" + p.Qty.ToString("0")).OrderBy(p => p).ToArray()));
         }
 
         [Test]

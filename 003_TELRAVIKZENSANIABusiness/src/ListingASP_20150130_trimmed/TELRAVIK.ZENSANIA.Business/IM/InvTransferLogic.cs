@@ -225,8 +225,8 @@ namespace TELRAVIK.ZENSANIA.Business.IM
                                     allocDetail.StorageArea = invTransferDetail.InvTransfer.ToStorageArea;
                                     allocDetail.UMCode = invTransferDetail.UMCode;
                                     allocDetail.LotNo = outAllocDetail.LotNo;
-                                    allocDetail.Qty = invTransferDetail.Qty;
-                                    allocDetail.BaseQty = invTransferDetail.BaseQty;
+                                    allocDetail.Qty = outAllocDetail.Qty;
+                                    allocDetail.BaseQty = outAllocDetail.BaseQty;
                                     allocDetail.LocationCode = "";
                                     inAllocDetailManager.SaveOrUpdate(allocDetail);
                                 }
