@@ -39,12 +39,12 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
                 TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificUserId=\"" + _approverId + "\"") }));
         }
 
-        private WFInstanceDetailDTO Submit(string code)
+        private WFInstanceDetailDTO Submit(string code, int msgTypeCode = MsgTypeCode)
         {
             BizMsgDTO announcement = ServiceCall.Run(() => AnnouncementLogic.SaveOrCreate(new BizMsgDTO { BizMsgMainTypeID = 3, BeginDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7), DocumentCode = code, Status = (int)StatusValues.Opened,
                 Langs = new List<BizMsgLangDTO> { new BizMsgLangDTO { LanguageCode = "en-US", BizMsgTitle = code } } }));
-            WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.Announcement, DocumentID = announcement.Id, DocumentCode = code, MsgTypeCode = MsgTypeCode, RequesterID = _requesterId };
-            ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, MsgTypeCode, detail));
+            WFInstanceDetailDTO detail = new WFInstanceDetailDTO { DocTypeCode = (int)DocumentTypes.Announcement, DocumentID = announcement.Id, DocumentCode = code, MsgTypeCode = msgTypeCode, RequesterID = _requesterId };
+            ServiceCall.Run(() => WorkFlowLogic.CreateApproveWorkflowInstance(EntityId, msgTypeCode, detail));
             return detail;
         }
 
@@ -71,6 +71,27 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
             Assert.IsFalse(ServiceCall.Run(() => WorkFlowLogic.HasPriviledge(detail.InstanceId, _approverId)));
             Assert.AreEqual(new[] { "Notice:A4-1 has been approved by " + ServiceCall.SignIn().UserName, "Notice:A4-1 has been approved finally", "Notice:A4-1 is submited by " + ServiceCall.SignIn().UserName }, ServiceCall.Run(() => WorkFlowLogic.GetApproveHistory(MsgTypeCode, "A4-1", detail.DocumentID)).Select(p => p.Title).OrderBy(p => p).ToArray());
+        }
+
+        [Test]
+        public void AnnouncementStaysCommittedUntilItsLastApproverApproves()
+        {
+            // a second approve state after the first; rejected there, the instance goes back to the first
+            string second = "<ns0:ApproveState x:Name=\"Second\"><ns0:ApproveState.UserSearch><ns0:UserSearchResult SpecificUserId=\"" + _approverId + "\" /></ns0:ApproveState.UserSearch>"
+                + "<EventDrivenActivity x:Name=\"approved2\"><HandleExternalEventActivity x:Name=\"onApprove2\" InterfaceType=\"{x:Type ns1:IApproveService}\" EventName=\"ApproveSuccess\" /><SetStateActivity x:Name=\"toSuccess2\" TargetStateName=\"Success\" /></EventDrivenActivity>"
+                + "<EventDrivenActivity x:Name=\"rejected2\"><HandleExternalEventActivity x:Name=\"onReject2\" InterfaceType=\"{x:Type ns1:IApproveService}\" EventName=\"ApproveReject\" /><SetStateActivity x:Name=\"toBoss\" TargetStateName=\"Boss\" /></EventDrivenActivity></ns0:ApproveState>";
+            ServiceCall.Run(() => WFTemplateLogic.SaveWFTemplate(new WFTemplateDTO { EntityID = EntityId, MsgTypeCode = MsgTypeCode + 3, TemplateName = "A4", Status = 41, CreatedUserID = _approverId, UpdatedUserID = _approverId, CreatedDate = DateTime.Now, UpdatedDate = DateTime.Now,
+                TemplateContent = ApproveWorkflowTests.Content.Replace("SpecificUserId=\"101\"", "SpecificUserId=\"" + _approverId + "\"").Replace("TargetStateName=\"Success\"", "TargetStateName=\"Second\"")
+                    .Replace("<ns0:ApproveProcessSuccessState", second + "<ns0:ApproveProcessSuccessState") }));
+            WFInstanceDetailDTO detail = Submit("A4-9", MsgTypeCode + 3);
+
+            Assert.AreEqual(WFInstanceStatusType.InProcess, ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "first")));
+            Assert.AreEqual((int)StatusValues.Committed, Status(detail));
+            Assert.AreEqual(WFInstanceStatusType.InProcess, ServiceCall.Run(() => WorkFlowLogic.DoReject(detail, "back")));
+            Assert.AreEqual((int)StatusValues.Committed, Status(detail));
+            ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "first"));
+            Assert.AreEqual(WFInstanceStatusType.Success, ServiceCall.Run(() => WorkFlowLogic.DoApprove(detail, "second")));
+            Assert.AreEqual((int)StatusValues.Accepted, Status(detail));
         }
 
         [Test]

@@ -142,7 +142,8 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                 //If no one has approved on the instance, then send notice to the approvers.
                 NoticeOrUpdateAfterApprove(instanceStatus, instanceDetailDto);
 
-                DocumentTypeLogic.UpdateStausAfterAccept((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
+                if (instanceStatus == WFInstanceStatusType.Success)
+                    DocumentTypeLogic.UpdateStausAfterAccept((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
 
                 session.CommitTransaction();
 
@@ -225,7 +226,8 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                 NoticeOrUpdateAfterApprove(instanceStatus, instanceDetailDto);
 
   
-                DocumentTypeLogic.UpdateStausAfterReject((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
+                if (instanceStatus == WFInstanceStatusType.Failed)
+                    DocumentTypeLogic.UpdateStausAfterReject((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
                 session.CommitTransaction();
             }
             catch (Exception ex)
