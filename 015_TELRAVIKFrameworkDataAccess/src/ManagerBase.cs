@@ -459,6 +459,7 @@ namespace TELRAVIK.Framework.DataAccess
                     case FilterOperator.GreaterThan: clause = filter.Name + " > :" + name; break;
                     case FilterOperator.GreaterEqualThan: clause = filter.Name + " >= :" + name; break;
                     case FilterOperator.LessThan: clause = filter.Name + " < :" + name; break;
+                    case FilterOperator.LessEqualThan: clause = filter.Name + " <= :" + name; break;
                     case FilterOperator.Like: clause = filter.Name + " like :" + name; break;
                     case FilterOperator.In: clause = filter.Name + " in (:" + name + ")"; break;
                     case FilterOperator.EqualProperty: clauses.Add(filter.Name + " = " + filter.Value); continue;

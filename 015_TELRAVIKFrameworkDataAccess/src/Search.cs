@@ -136,6 +136,8 @@ namespace TELRAVIK.Framework.DataAccess
                     return Restrictions.Ge(property, filter.Value);
                 case FilterOperator.LessThan:
                     return Restrictions.Lt(property, filter.Value);
+                case FilterOperator.LessEqualThan:
+                    return Restrictions.Le(property, filter.Value);
                 case FilterOperator.Like:
                     return Restrictions.Like(property, Convert.ToString(filter.Value), ToMatchMode(filter.MatchMode));
                 case FilterOperator.In:

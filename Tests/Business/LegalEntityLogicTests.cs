@@ -33,6 +33,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual("B44", ServiceCall.Run(() => LegalEntityLogic.GetSOBbyEntityID(plant.Id)).BookSetCode);
             AccountingPeriodDTO period = ServiceCall.Run(() => LegalEntityLogic.GetAccountingInfo(plant.Id, new DateTime(2024, 2, 10)));
             Assert.AreEqual(new[] { books.Id, 2024, 2 }, new[] { period.SOBID, period.AccYear, period.AccPeriod });
+            Assert.AreEqual(2, ServiceCall.Run(() => LegalEntityLogic.GetAccountingInfo(plant.Id, new DateTime(2024, 2, 1))).AccPeriod);
             Assert.Throws<SOBException>(() => ServiceCall.Run(() => LegalEntityLogic.GetAccountingInfo(plant.Id, new DateTime(2024, 3, 10))));
             Assert.Throws<SOBException>(() => ServiceCall.Run(() => LegalEntityLogic.GetSOBbyEntityID(alone.Id)));
         }

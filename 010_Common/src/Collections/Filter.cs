@@ -18,7 +18,8 @@ namespace TELRAVIK.Framework.Common.Collections
         [EnumMember] LessThan,
         [EnumMember] Like,
         [EnumMember] In,
-        [EnumMember] EqualProperty
+        [EnumMember] EqualProperty,
+        [EnumMember] LessEqualThan
     }
 
     /// <summary>
@@ -86,6 +87,11 @@ namespace TELRAVIK.Framework.Common.Collections
         public static Filter LessThan(string name, object value)
         {
             return new Filter(name, FilterOperator.LessThan, value);
+        }
+
+        public static Filter LessEqualThan(string name, object value)
+        {
+            return new Filter(name, FilterOperator.LessEqualThan, value);
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace TELRAVIK.ZENSANIA.Business.FI.BA
             List<Filter> filters=new List<Filter>();
             filters.Add(Filter.Equal("SOBID",SOBInfo.Id));
             filters.Add(Filter.GreaterEqualThan("EndDate",postDate));
-            filters.Add(Filter.LessThan("BeginDate", postDate));
+            filters.Add(Filter.LessEqualThan("BeginDate", postDate));
             accPeriods = accPeriodManager.GetByCriteria(filters).Items;
             if (accPeriods.Count > 0)
             {
