@@ -88,6 +88,8 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             ServiceCall.Run(() => SalesOrderLogic.DeleteSalesOrderDetailList(new List<OrderDetailDTO> { line }));
             Assert.IsEmpty(ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderDetailsById(id)));
+            ServiceCall.Run(() => SalesOrderLogic.SaveOrderTotalAmount(id));
+            Assert.AreEqual(0m, ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderById(id)).TotalAmount);
             ServiceCall.Run(() => SalesOrderLogic.DeleteSalesOrder(new List<int> { id }));
             Assert.AreEqual(0, ServiceCall.Run(() => SalesOrderLogic.GetSalesOrderSummary(PagingOptions.Default, new List<Filter> { Filter.Equal("Id", id) })).TotalRecordCount);
         }

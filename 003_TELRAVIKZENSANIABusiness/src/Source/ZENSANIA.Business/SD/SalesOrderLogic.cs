@@ -336,7 +336,10 @@ namespace TELRAVIK.ZENSANIA.Business.SD
                 "order by a.orderid", optins, columns);
 
             OrderSumAmountDTO dto = new OrderSumAmountDTO();
-            dto = list.Items[0];
+            if (list.Items.Count > 0)
+            {
+                dto = list.Items[0];
+            }
 
             OrderManager orderMgr = new OrderManager();
             DataAccess.SD.BusinessObjects.Order orderDomain = orderMgr.LoadById(orderId);
