@@ -62,6 +62,10 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(1, EntityLogic.GetEntityByPCCode(10, admin.Id).Count(p => p.ID == group.Id));
             // PC code 99: every entity of the groups of its entities
             Assert.AreEqual(new[] { "B27-G name", "B27-N name", "B27-O name", "B27-P name", "B27-S name" }, EntityLogic.GetEntityByPCCode(99, clerk.Id).Select(p => p.Name).OrderBy(p => p).ToArray());
+            // a second entity of the group with that code: each entity of the group still once
+            NewEntity("B27-Q", group.Id, group.Id, 99);
+            Reopen();
+            Assert.AreEqual(6, EntityLogic.GetEntityByPCCode(99, clerk.Id).Count);
 
             Assert.IsFalse(EntityLogic.ValidateEntityCode("B27-S"));
             south.EntityName = "South";

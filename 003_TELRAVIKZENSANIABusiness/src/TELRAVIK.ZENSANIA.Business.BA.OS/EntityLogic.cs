@@ -88,9 +88,9 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
 
         List<Entity> EntityList = m.GetByCriteria(filters).Items.Where(p => p.InitFlag.Substring(0, 1) == "1").ToList();
         if (EntityList.Count > 0) {
-          foreach (Entity entity in EntityList)
+          foreach (int bgEntityId in EntityList.Select(p => p.BGEntity.Id).Distinct())
           {
-            List<Entity> Entities1 = m.GetByBGID(entity.BGEntity.Id).ToList();
+            List<Entity> Entities1 = m.GetByBGID(bgEntityId).ToList();
             foreach (Entity entity1 in Entities1)
             {
               EntitySimpleDTO e = new EntitySimpleDTO();
