@@ -36,6 +36,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
             {
 
                 LocationType locationtype = null;
+                var updatedUserId = location.CreatedUserID;
                 if (location.Id == 0)//new
                 {
                     locationtype = new LocationType();
@@ -50,7 +51,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
                     location.CreatedDate = locationtype.CreatedDate;
                 }
 
-                    locationtype.UpdatedUser = usermanger.LoadById(location.CreatedUserID);
+                    locationtype.UpdatedUser = usermanger.LoadById(updatedUserId);
                     locationtype.UpdatedDate = location.UpdatedDate;
 
                     locationtype.LocationTypeName = location.LocationTypeName;
@@ -146,6 +147,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
             using (var manager = new LocationManager())
             {
                 Location locationtype = null;
+                var updatedUserId = location.CreatedUserID;
                 if (location.ID == 0)//new
                 {
                     locationtype = new Location();
@@ -162,7 +164,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.OS
 
                 locationtype.CreatedDate = location.CreatedDate;
                 locationtype.CreatedUser = usermanger.LoadById(location.CreatedUserID);
-                locationtype.UpdatedUser = usermanger.LoadById(location.CreatedUserID);
+                locationtype.UpdatedUser = usermanger.LoadById(updatedUserId);
                 locationtype.UpdatedDate = location.UpdatedDate;
                 locationtype.LocationCode = location.LocationCode;
                 locationtype.LocationType = locationTypeManager.LoadById(location.LocationTypeId);
