@@ -76,6 +76,12 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual(12.35m, ServiceCall.Run(() => PUOrderLogic.GetItemPrice(query)));
             Assert.AreEqual(0m, ServiceCall.Run(() => PUOrderLogic.GetItemVendorPrice(query)).VendorPrice);
             Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetPUHistoryPrice(query)).Items);
+            // six receipts, the latest stored last: the five latest are the history
+            for (int day = 6; day >= 1; day--)
+            {
+                ServiceCall.Make(new PurchaseHistory { RelatedDocType = 205, BuyerID = buyer.Id, SellerID = seller.Id, ItemID = item.Id, CurrencyCode = "CNY", OrderCode = "B57-" + day, DocDate = DateTime.Today.AddDays(-day), Price = day, CreatedDate = DateTime.Today.AddDays(-day) });
+            }
+            Assert.AreEqual(new[] { "B57-1", "B57-2", "B57-3", "B57-4", "B57-5" }, ServiceCall.Run(() => PUOrderLogic.GetPUHistoryPrice(query)).Items.Select(p => p.OrderCode).ToArray());
             Assert.IsEmpty(ServiceCall.Run(() => PUOrderLogic.GetOfferPrice(query)).Items);
         }
 

@@ -875,7 +875,7 @@ namespace TELRAVIK.ZENSANIA.Business.PU
 			strValueSql.Append(" and a.sellerid = " + query.SellerID + "");
 			strValueSql.Append(" and a.itemid = " + query.ItemID + "");
 			strValueSql.Append(" and a.currencycode = '" + EscapeSql(query.CurrencyCode) + "'");
-			strValueSql.Append(" limit 5) history  ");
+			strValueSql.Append(" order by a.CreatedDate desc limit 5) history  ");
 
 			PagingOptions page = PagingOptions.Default;
 			page.PageSize = 0;
