@@ -412,7 +412,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.PDM
             //create
             recorders.Created.Select(p => StdItemTechnicsReqFactory.ConvertDTOToDomain(p)).Each(p => manager.Save(p));
             //update
-            recorders.Updated.Each(p => StdItemTechnicsReqFactory.ConvertDTOToDomain(p));
+            recorders.Updated.Select(p => StdItemTechnicsReqFactory.ConvertDTOToDomain(p)).Each(p => manager.Update(p));
         }
 
         #endregion
