@@ -10,6 +10,7 @@ using TELRAVIK.ZENSANIA.Business.PU;
 using TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects;
 using TELRAVIK.ZENSANIA.DataAccess.FI.BusinessObjects;
+using TELRAVIK.ZENSANIA.DataAccess.PU.BusinessObjects;
 using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 using TELRAVIK.ZENSANIA.DataTransferObjects.HR;
 using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
@@ -137,6 +138,17 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             ServiceCall.Run(() => GRLogic.DeleteGR(new List<int> { gr.Id }));
             Assert.IsEmpty(ServiceCall.Run(() => GRLogic.GetGRSummary(new PagingOptions(), new List<Filter> { Filter.Equal("GRCode", "B58-GR") })).Items);
+        }
+
+        [Test]
+        public void ReceiptsOfOtherOrdersLeaveTheOrdersLinesToReceive()
+        {
+            OrderDTO order = NewOrder("B58K");
+            GR other = ServiceCall.Make(new GR { GRCode = "B58K-GR", Entity = buyer, SellerEntity = seller, Status = 10, DocumentDate = DateTime.Today, PostDate = DateTime.Today });
+            ServiceCall.Make(new GRDetail { GR = other, Item = item, UMCode = "PCS", QtyShipped = 4, QtyAccepted = 4 });
+
+            Assert.AreEqual(new[] { 1m, 3m }, ServiceCall.Run(() => GRLogic.GenerateGRDetailDataFromOrder(order.Id, other.Id, buyer.Id, buyer.BGEntity.Id, null)).Select(p => p.QtyShipped).OrderBy(p => p).ToArray());
+            Assert.AreEqual(2, ServiceCall.Run(() => GRLogic.GetGRDetailChooseItems(order.Id, new PagingOptions())).Items.Count);
         }
 
         [Test]

@@ -219,7 +219,7 @@ od.StorageAreaID, od.TaxAmount, od.TaxRate, od.UMCode
 from SD_OrderDetail od
 left join
 		(select grd1.ItemID, sum(grd1.QtyAccepted) QtyAccepted 
-		from PU_GRDetail grd1 left join PU_GR gr1 
+		from PU_GRDetail grd1 inner join PU_GR gr1 
 		on grd1.GRID = gr1.GRID 
 		and gr1.Status in (10, 20, 40) 
 		and grd1.OrderID = {0} 
@@ -400,7 +400,7 @@ d.ReceivedQty + (case when a.QtyAccepted is null then 0 else a.QtyAccepted end) 
             string fromWhereSql = @"from SD_OrderDetail d
 left join (select grd1.ItemID, sum(grd1.QtyAccepted) QtyAccepted 
           from PU_GRDetail grd1 
-          left join PU_GR gr1 
+          inner join PU_GR gr1 
           on grd1.GRID = gr1.GRID 
           and gr1.Status in (10, 20, 40) 
           and gr1.OrderID = {0} 
