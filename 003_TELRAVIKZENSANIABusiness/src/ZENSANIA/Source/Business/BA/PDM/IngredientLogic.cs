@@ -23,7 +23,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.PDM
             StdItemIngredientManager ingredientManager = new StdItemIngredientManager();
             ingredientManager.Delete(recorders.Deleted.Select(p => p.Id));
             recorders.Created.Select(p => StdItemIngredientFactory.ConvertDTOToDomain(p)).Each(p => ingredientManager.Save(p));
-            recorders.Updated.Each(p => StdItemIngredientFactory.ConvertDTOToDomain(p));
+            recorders.Updated.Select(p => StdItemIngredientFactory.ConvertDTOToDomain(p)).Each(p => ingredientManager.Save(p));
         }
 
 
