@@ -46,6 +46,7 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
                 Order large = Submit("A3-1", 2000m), small = Submit("A3-2", 10m);
                 Guid largeId = ServiceCall.Run(() => OrderLogic.GetOrderByWorkflowId(large.WorkflowInstanceId.Value)).WorkflowInstanceId.Value;
                 Assert.AreEqual(new[] { "A3-1", "A3-2" }, new[] { largeId, small.WorkflowInstanceId.Value }.Select(p => ServiceCall.Run(() => OrderLogic.GetOrderByWorkflowId(p)).OrderCode).ToArray());
+                Assert.AreEqual(largeId, ServiceCall.Run(() => OrderLogic.GetWorkflowInstanceId(large.Id)));
                 Assert.AreEqual("StateInitial", WorkflowHelper.GetCurrentState(largeId));
 
                 Assert.AreEqual("State_assure", Raise(OrderEventType.OrderInit, largeId));

@@ -89,6 +89,7 @@ namespace TELRAVIK.ZENSANIA.Business.SD
 
             OrderManager manager = new OrderManager();
             Order order = manager.LoadById(orderId);
+            instanceId = order.WorkflowInstanceId;
 
             return instanceId;
         }
