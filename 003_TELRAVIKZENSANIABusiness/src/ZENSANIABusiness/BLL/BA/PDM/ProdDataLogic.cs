@@ -146,7 +146,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.PDM
                         stdItem = stdItemManager.LoadById(itemDTO.StdItemID);
                         itemDTO.DefaultUMCode = stdItem.UMCode;
                     }
-                    var isLotControllSCTValue = OptionLogic.GetSCTOptionByName("LOT_CONTROL", entityId, bgId, ZENSANIAConst.Option_Level.Warehouse).OptionValue;
+                    var isLotControllSCTValue = OptionLogic.GetSCTOptionByName("LOT_CONTROL", entityId, bgId, ZENSANIAConst.Option_Level.Warehouse)?.OptionValue;
                     if (isLotControllSCTValue != "N")
                     {
                         itemDTO.IsLotControl = GetIsLotControl(itemDTO.Id, itemDTO.StdItemID, entityId, bgId);
