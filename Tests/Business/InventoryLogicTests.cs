@@ -248,6 +248,21 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
         }
 
         [Test]
+        public void EqualQuantitiesHeldByAnAdjustmentAndATransferAreBothTiedUp()
+        {
+            InvSummary lot = Stock("B47T");
+            InvAdjustmentDetail adjusting = ServiceCall.Make(new InvAdjustmentDetail { InvAdjustment = ServiceCall.Make(new InvAdjustment { InvAdjustmentCode = "B47T-IA", MMTypeCode = 20, Entity = shop, DocumentDate = DateTime.Today }),
+                LineNumber = 1, Item = lot.Item, StdItem = lot.StdItem, StorageArea = area, UMCode = "B47T-PC", Qty = 3, LineStatus = 10 });
+            ServiceCall.Make(new InvAdjustmentAllocDetail { InvAdjustment = adjusting.InvAdjustment, InvAdjustmentDetail = adjusting, InvSummaryID = lot.Id, Item = lot.Item, StdItem = lot.StdItem, StorageArea = area, UMCode = "B47T-PC", LotNo = "L7", Qty = 3, BaseQty = 3 });
+            InvTransferDetail moving = ServiceCall.Make(new InvTransferDetail { InvTransfer = ServiceCall.Make(new InvTransfer { InvTransferCode = "B47T-IT", MMTypeCode = 50, Entity = shop, FromEntity = shop, ToEntity = shop, FromStorageArea = area, ToStorageArea = area, DocumentDate = DateTime.Today }),
+                LineNumber = 1, Item = lot.Item, StdItem = lot.StdItem, UMCode = "B47T-PC", Qty = 3, LineStatus = 10 });
+            ServiceCall.Make(new InvTransferOutAllocDetail { InvTransfer = moving.InvTransfer, InvTransferDetail = moving, InvSummaryID = lot.Id, Item = lot.Item, StdItem = lot.StdItem, StorageArea = area, UMCode = "B47T-PC", LotNo = "L7", Qty = 3, BaseQty = 3 });
+
+            Assert.AreEqual(6m, ServiceCall.Run(() => InvBalanceLogic.GetInvBalanceSummary("en-US", shop.Id, "", lot.StdItem.Id, lot.Item.Id, area.Id, PagingOptions.Default)).Items.Single().TotalOccupiedQty);
+            Assert.AreEqual(6, ServiceCall.Run(() => InvSummaryLogic.GetInvSummaryDetail(shop.Id, area.Id, "B47T-I", 0, 0, null, PagingOptions.Default)).Items.Single().TieUp);
+        }
+
+        [Test]
         public void AdjustmentIsSavedAllocatedFromStockAndListed()
         {
             int id = SaveAdjustment("B50-IA1", (int)MMType.IssueOutStock, 2);

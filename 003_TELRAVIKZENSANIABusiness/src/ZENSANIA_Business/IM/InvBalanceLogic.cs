@@ -103,7 +103,7 @@ LEFT JOIN
 			WHERE b.LineStatus IN (10,51,52)
 			GROUP BY a.StdItemID,a.ItemID,a.StorageAreaID,a.UMCode
 		)
-		UNION
+		UNION ALL
 		(		
 			SELECT a.StdItemID,a.ItemID,a.StorageAreaID,a.UMCode,SUM(a.Qty) AS Qty
 			FROM IM_InvTransferOutAllocDetail a
