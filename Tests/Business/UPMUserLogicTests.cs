@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Web.Security;
 using NUnit.Framework;
 using TELRAVIK.Framework.Common.Collections;
 using TELRAVIK.Framework.Exception.Business;
@@ -99,6 +100,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
 
             Assert.Throws<DataDuplicateException>(() => Create(admin, admin.Entity.Id, "carl", "two"));
             Assert.IsNotNull(Create(other, other.Entity.Id, "carl", "two"));
+            // an account the membership refuses leaves no user behind
+            Assert.Throws<MembershipCreateUserException>(() => Create(admin, admin.Entity.Id, "erik", ""));
+            Assert.IsNull(ServiceCall.Run(() => UserLogic.GetUser("B22-DUP", "erik")));
             Assert.Throws<ArgumentException>(() => ServiceCall.Run(() => UserLogic.SaveOrCreate(new UserSummaryDTO { EntityId = admin.Entity.Id, UserName = "dora" })));
             Assert.Throws<ArgumentOutOfRangeException>(() => UserLogic.GetDetails(0));
             Assert.Throws<ArgumentOutOfRangeException>(() => UserLogic.GetDetails(int.MaxValue));

@@ -119,6 +119,7 @@ namespace TELRAVIK.ZENSANIA.Business.BA.UPM
                     {
                         throw new DataDuplicateException(user.UserName, ex);
                     }
+                    throw;
                 }
                 catch (System.Exception ex)
                 {
