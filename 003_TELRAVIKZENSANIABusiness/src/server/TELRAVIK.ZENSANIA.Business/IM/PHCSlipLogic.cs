@@ -381,11 +381,11 @@ namespace TELRAVIK.ZENSANIA.Business.IM
       selectFrom.Append(" and d.StorageAreaID =" + storageAreaID);
       if (balanceQty > 0)
       {
-        selectFrom.Append(" and d.BalanceQty >" + balanceQty);
+        selectFrom.Append(" and d.BalanceQty >" + balanceQty.ToString(System.Globalization.CultureInfo.InvariantCulture));
       }
       if (minDay > 0)
       {
-        selectFrom.Append(" and d.UpdatedDate >'" + DateTime.Now.AddDays(minDay * -1) + "'");
+        selectFrom.Append(" and d.UpdatedDate >'" + DateTime.Now.AddDays(minDay * -1).ToString("yyyy-MM-ddTHH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "'");
       }
       selectFrom.Append(" where bo.OptionName='LINE_NUMBER_INCREMENT' and a.StdItemID=b.StdItemID and b.CatalogGroupID=c.CatalogGroupID and a.ItemType=1 ");
       selectFrom.Append(" and c.EntityID =" + entityID);
