@@ -38,7 +38,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA
             dto.DocumentID = domain.DocumentID;
             dto.DocumentCode = domain.DocumentCode;
             dto.BeginDate = domain.BeginDate;
-            dto.PublishDate = domain.BeginDate.Value.ToString("yyyy-MM-dd");
+            dto.PublishDate = domain.BeginDate.HasValue ? domain.BeginDate.Value.ToString("yyyy-MM-dd") : null;
             dto.EndDate = domain.EndDate;
             dto.WFActionType = domain.WFActionType;
             dto.Grade = domain.Grade;
