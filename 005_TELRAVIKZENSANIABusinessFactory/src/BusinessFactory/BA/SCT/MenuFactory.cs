@@ -51,7 +51,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.SCT
                 Langs = MenuLnFactory.ConvertDomainToDTO(obj.BaMenulns).ToList(),
                 MenuText =
                     LINQUtil.DefaultValue(obj.BaMenulns.SingleOrDefault(p =>p.LanguageCode == Thread.CurrentThread.CurrentUICulture.Name), p => p.MenuName, string.Empty),
-                ParentMenuText = obj.ParentMenu == null ? string.Empty : obj.ParentMenu.BaMenulns.SingleOrDefault(p =>p.LanguageCode == Thread.CurrentThread.CurrentUICulture.Name).MenuName
+                ParentMenuText = obj.ParentMenu == null ? string.Empty : LINQUtil.DefaultValue(obj.ParentMenu.BaMenulns.SingleOrDefault(p =>p.LanguageCode == Thread.CurrentThread.CurrentUICulture.Name), p => p.MenuName, string.Empty)
             };
             return menuDTO;
         }
@@ -82,11 +82,14 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.SCT
             menu.ParentMenu = dto.ParentMenuID == null ? null : new MenuManager().LoadById(dto.ParentMenuID.Value);
 
             var menlanges = MenuLnFactory.ConvertDTOToDomain(dto.Langs);
-            menu.BaMenulns.Clear();
-            foreach(var mln in menlanges)
+            if (menlanges != null)
             {
-                mln.Menu = menu;
-                menu.BaMenulns.Add(mln);
+                menu.BaMenulns.Clear();
+                foreach(var mln in menlanges)
+                {
+                    mln.Menu = menu;
+                    menu.BaMenulns.Add(mln);
+                }
             }
 
             return menu;
