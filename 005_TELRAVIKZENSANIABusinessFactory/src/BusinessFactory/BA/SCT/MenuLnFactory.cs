@@ -44,7 +44,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.SCT
 
             menuLan.LanguageCode = dto.LanguageCode;
             menuLan.MenuName = dto.MenuName;
-            menuLan.MenuDesc = dto.MenuName;
+            menuLan.MenuDesc = dto.MenuDesc;
             return menuLan;
         }
 
