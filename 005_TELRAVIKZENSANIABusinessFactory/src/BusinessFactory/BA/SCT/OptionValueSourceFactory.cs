@@ -65,7 +65,10 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.SCT
             optionValueSource.Id = _dto.Id;
             optionValueSource.LanguageCode = _dto.LanguageCode;
             optionValueSource.OptionName = _dto.OptionName;
-            optionValueSource.Description = _dto.Description;
+            var descriptionPrefix = (_dto.Id > 0 ? optionValueSource.OptionValue : _dto.OptionValue) + ": ";
+            optionValueSource.Description = _dto.Description != null && _dto.Description.StartsWith(descriptionPrefix, System.StringComparison.Ordinal)
+                ? _dto.Description.Substring(descriptionPrefix.Length)
+                : _dto.Description;
             optionValueSource.OptionValue = _dto.OptionValue;
 
             return optionValueSource;
