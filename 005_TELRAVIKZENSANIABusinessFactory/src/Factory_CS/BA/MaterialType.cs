@@ -105,6 +105,9 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA
             domain.MaterialTypeDesc = dto.MaterialTypeDesc;
             domain.InvAttrType = dto.InvAttrType;
             domain.ItemRoleType = dto.ItemRoleType;
+            //lot,seril control
+            domain.IsLotControl = dto.IsLotControl;
+            domain.IsSerialControl = dto.IsSerialControl;
         }
     }
 }
