@@ -38,11 +38,14 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.SCT
             domain.Status = dto.Status;
 
             var items = DictionaryLnFactory.ConvertDTOToDomain(dto.Items);
-            domain.BaDictionarylns.Clear();
-            foreach (var item in items)
+            if (items != null)
             {
-                item.Dictionary = domain;
-                domain.BaDictionarylns.Add(item);
+                domain.BaDictionarylns.Clear();
+                foreach (var item in items)
+                {
+                    item.Dictionary = domain;
+                    domain.BaDictionarylns.Add(item);
+                }
             }
 
             return domain;
