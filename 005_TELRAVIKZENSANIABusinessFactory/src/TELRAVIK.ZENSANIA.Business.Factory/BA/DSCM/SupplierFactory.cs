@@ -70,8 +70,7 @@ namespace TELRAVIK.ZENSANIA.Business.Factory.BA.DSCM
             domain.BPTaxGroupCode = dto.BPTaxGroupCode;
             domain.OrderTypeID = dto.OrderTypeID;
 
-            if (dto.BPGroupID != null)
-                domain.BPGroup = new BPGroupManager().LoadById(dto.BPGroupID.Value);
+            domain.BPGroup = dto.BPGroupID != null ? new BPGroupManager().LoadById(dto.BPGroupID.Value) : null;
             return domain;
         }
     }
