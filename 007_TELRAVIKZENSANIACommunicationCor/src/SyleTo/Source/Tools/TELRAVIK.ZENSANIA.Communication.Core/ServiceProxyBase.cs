@@ -47,14 +47,15 @@ namespace TELRAVIK.ZENSANIA.Communication.Core
 
                             var defaultBinding = new BasicHttpBinding();
                             defaultBinding.MaxReceivedMessageSize = 500000000;
-                            _serviceFactory = new ChannelFactory<ServiceInterface>(defaultBinding,
+                            var factory = new ChannelFactory<ServiceInterface>(defaultBinding,
                                                                                 new EndpointAddress(customAttr.GetServiceEndPointAddress()));
 
-                            _serviceFactory.Endpoint.Behaviors.Add(new CultureBehaviour());
-                            _serviceFactory.Endpoint.Behaviors.Add(new CurrentUserBehavior());
+                            factory.Endpoint.Behaviors.Add(new CultureBehaviour());
+                            factory.Endpoint.Behaviors.Add(new CurrentUserBehavior());
                             // Trace support on client 
                             var traceInspector = new TraceClientEndpointBehavior();
-                            _serviceFactory.Endpoint.Behaviors.Add(traceInspector);
+                            factory.Endpoint.Behaviors.Add(traceInspector);
+                            System.Threading.Volatile.Write(ref _serviceFactory, factory);
                         }
                     }
                 }
