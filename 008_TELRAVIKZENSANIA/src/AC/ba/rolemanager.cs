@@ -48,6 +48,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.BA.ManagerObjects
 
 				role.BaPrivileges.Where(p => { return p.Id == PriId; }).ToList().Each(
                     p => { role.BaPrivileges.Remove(p); });
+				rm.CommitChanges();
 			}
 			
 			public void RemoveAllPris(int RoleId)
