@@ -40,7 +40,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects
 		{
 			ICriteria criteria = Session.GetISession().CreateCriteria(typeof(Inspection));
 			ICriteria criEntity =criteria.CreateCriteria("Entity");
-			criEntity.Add(Expression.Eq("Entity.Id", entity));
+			criEntity.Add(Expression.Eq("Id", entity));
 			return criteria.List<Inspection>();
 		}
 		#endregion
@@ -56,7 +56,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects
 		{
 			ICriteria criteria = Session.GetISession().CreateCriteria(typeof(Inspection));
 			ICriteria criEntity = criteria.CreateCriteria("Item");
-			criEntity.Add(Expression.Eq("Item.Id", item));
+			criEntity.Add(Expression.Eq("Id", item));
 			return criteria.List<Inspection>();
 		}
 
@@ -69,7 +69,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.QM.ManagerObjects
 		{
 			ICriteria criteria = Session.GetISession().CreateCriteria(typeof(Inspection));
 			ICriteria criInspectionSolution = criteria.CreateCriteria("InspectionSolution");
-			criInspectionSolution.Add(Expression.Eq("InspectionSolution.Id", inspectionSolution));
+			criInspectionSolution.Add(Expression.Eq("Id", inspectionSolution));
 			return criteria.List<Inspection>();
 		}
 
