@@ -63,6 +63,9 @@ namespace TELRAVIK.ZENSANIA.Tests.Framework
             Assert.AreEqual(new CategoryDTO { Id = 4 }, new CategoryDTO { Id = 4 });
             Assert.AreNotEqual(new CategoryDTO { Id = 4 }, new CategoryDTO { Id = 5 });
             Assert.AreNotEqual(new CategoryDTO(), new CategoryDTO());
+            CategoryDTO unsaved = new CategoryDTO();
+            Assert.IsTrue(unsaved.Equals(unsaved));
+            Assert.AreEqual(1, new[] { new CategoryDTO { Id = 4 }, new CategoryDTO { Id = 4 } }.Distinct().Count());
         }
     }
 }

@@ -27,9 +27,19 @@ namespace TELRAVIK.Framework.DataTransferObjects
 
         public override bool Equals(object obj)
         {
-            return (obj != null &&
+            return ReferenceEquals(this, obj) || (obj != null &&
                     obj.GetType() == GetType() &&
                     MatchingIds((DataTransferObjectBase<TKey>)obj));
+        }
+
+        public override int GetHashCode()
+        {
+            if (Id == null || Id.Equals(default(TKey)))
+            {
+                return base.GetHashCode();
+            }
+
+            return Id.GetHashCode();
         }
 
         private bool MatchingIds(DataTransferObjectBase<TKey> obj)
