@@ -47,7 +47,7 @@ namespace TELRAVIK.Framework.DataAccess
                 changed = true;
             }
             int date = Array.IndexOf(propertyNames, dateName);
-            if (date >= 0 && state[date] is DateTime && (always || (DateTime)state[date] == default(DateTime)))
+            if (date >= 0 && types[date].ReturnedClass == typeof(DateTime) && (always || state[date] == null || (DateTime)state[date] == default(DateTime)))
             {
                 state[date] = DateTime.Now;
                 changed = true;
