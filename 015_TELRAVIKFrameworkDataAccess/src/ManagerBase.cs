@@ -167,7 +167,7 @@ namespace TELRAVIK.Framework.DataAccess
             {
                 foreach (Filter filter in filters)
                 {
-                    search.AddCondition(search.ToCriterion(new Filter(ProjectedPath(paths, filter.Name), filter.Operator, filter.Value)));
+                    search.AddCondition(search.ToCriterion(new Filter(ProjectedPath(paths, filter.Name), filter.Operator, filter.Value) { MatchMode = filter.MatchMode }));
                 }
             }
             ProjectionList projections = Projections.ProjectionList();
