@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B16: announcements with a title in each language, listed in the current language, topped, closed and deleted.
+    /// Announcements with a title in each language, listed in the current language, topped, closed and deleted.
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

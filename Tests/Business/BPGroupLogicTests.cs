@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA.DSCM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B34: a business group's groups of customers and suppliers.
+    /// A business group's groups of customers and suppliers.
     /// </summary>
     [TestFixture]
     public class BPGroupLogicTests : OrgFixture

@@ -18,7 +18,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B33: business partners (a customer relation and its supplier mirror, and the other way), their order partners.
+    /// Business partners (a customer relation and its supplier mirror, and the other way), their order partners.
     /// </summary>
     [TestFixture]
     public class BPLogicTests : OrgFixture

@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B1: categories kept as a tree whose leaves are marked bottom.
+    /// Categories kept as a tree whose leaves are marked bottom.
     /// </summary>
     [TestFixture]
     public class CategoryLogicTests

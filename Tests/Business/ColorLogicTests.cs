@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B2 color groups and B3 colors.
+    /// Color groups and colors.
     /// </summary>
     [TestFixture]
     public class ColorLogicTests

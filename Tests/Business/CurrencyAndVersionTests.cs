@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B17 currencies and B21 the version stamps by which a client sees that records changed.
+    /// Currencies and the version stamps by which a client sees that records changed.
     /// </summary>
     [TestFixture]
     public class CurrencyAndVersionTests

@@ -10,7 +10,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B7: dictionary entries of a dictionary type, named in each language.
+    /// Dictionary entries of a dictionary type, named in each language.
     /// </summary>
     [TestFixture]
     public class DictionaryLogicTests

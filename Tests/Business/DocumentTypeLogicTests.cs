@@ -16,7 +16,7 @@ using TELRAVIK.ZENSANIA.DataAccess.SD.BusinessObjects;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B40: document types in the current language, and the status each kind of document takes when its approval
+    /// Document types in the current language, and the status each kind of document takes when its approval
     /// is committed, accepted or rejected.
     /// </summary>
     [TestFixture]

@@ -20,7 +20,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.UserGroup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B27: entities and organisations in their business group's tree, their contacts and addresses.
+    /// Entities and organisations in their business group's tree, their contacts and addresses.
     /// </summary>
     [TestFixture]
     public class EntityLogicTests : OrgFixture

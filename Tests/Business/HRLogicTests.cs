@@ -14,7 +14,7 @@ using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B42 departments and B43 employees of an entity.
+    /// Departments and employees of an entity.
     /// </summary>
     [TestFixture]
     public class HRLogicTests

@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B38: the ingredients of a standard item, created, changed and deleted in one save.
+    /// The ingredients of a standard item, created, changed and deleted in one save.
     /// </summary>
     [TestFixture]
     public class IngredientLogicTests

@@ -17,7 +17,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B46-B53: inventory balances and summaries, adjustments and transfers that allocate from them, ATP policy.
+    /// Inventory balances and summaries, adjustments and transfers that allocate from them, ATP policy.
     /// </summary>
     [TestFixture]
     public class InventoryLogicTests

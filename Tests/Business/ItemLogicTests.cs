@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B37: items of a standard item, one for each of its colors and sizes that its family asks for.
+    /// Items of a standard item, one for each of its colors and sizes that its family asks for.
     /// </summary>
     [TestFixture]
     public class ItemLogicTests

@@ -14,7 +14,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.FI;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B44: the set of books and accounting period of an entity's legal entity, and the tax rate of an item.
+    /// The set of books and accounting period of an entity's legal entity, and the tax rate of an item.
     /// </summary>
     [TestFixture]
     public class LegalEntityLogicTests

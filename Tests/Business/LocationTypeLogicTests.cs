@@ -9,7 +9,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA.OS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B29: the location types of a warehouse and its locations.
+    /// The location types of a warehouse and its locations.
     /// </summary>
     [TestFixture]
     public class LocationTypeLogicTests : OrgFixture

@@ -13,7 +13,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B13 lot numbers of a standard item and B14 sizes and size groups.
+    /// Lot numbers of a standard item and sizes and size groups.
     /// </summary>
     [TestFixture]
     public class LotAndSizeTests

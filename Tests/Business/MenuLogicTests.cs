@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B8: the menu tree of an application, its names in each language and the resources a menu opens.
+    /// The menu tree of an application, its names in each language and the resources a menu opens.
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B9: the modules of the application and a user's home page settings (message center channels).
+    /// The modules of the application and a user's home page settings (message center channels).
     /// </summary>
     [TestFixture]
     public class ModelLogicTests

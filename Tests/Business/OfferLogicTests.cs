@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.EC;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B59 offers.
+    /// Offers.
     /// </summary>
     [TestFixture]
     public class OfferLogicTests

@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B6: options of an entity, its business group or the whole system, and the values an option may take.
+    /// Options of an entity, its business group or the whole system, and the values an option may take.
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

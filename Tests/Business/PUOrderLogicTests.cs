@@ -19,7 +19,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B57 purchase orders, B58 goods receipts.
+    /// Purchase orders and goods receipts.
     /// </summary>
     [TestFixture]
     public class PUOrderLogicTests

@@ -10,7 +10,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B54 PR types and their purchasing groups, B56 order types.
+    /// PR types and their purchasing groups, order types.
     /// </summary>
     [TestFixture]
     public class PUTypeLogicTests

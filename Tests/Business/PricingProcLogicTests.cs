@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B45: pricing procedures of an entity and their steps, each step a calculation type.
+    /// Pricing procedures of an entity and their steps, each step a calculation type.
     /// </summary>
     [TestFixture]
     public class PricingProcLogicTests

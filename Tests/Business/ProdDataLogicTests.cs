@@ -14,7 +14,7 @@ using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B39: the catalogs of an entity, its items, and the finance, purchase, sales, planning and warehouse data
+    /// The catalogs of an entity, its items, and the finance, purchase, sales, planning and warehouse data
     /// and vendors of its items, kept per item or standard item and per entity or business group.
     /// </summary>
     [TestFixture]

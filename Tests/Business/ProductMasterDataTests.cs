@@ -13,7 +13,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IS;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B10 themes, B11 waves and B12 product master data (PDMLogic): brands, themes and waves of a brand, product lines,
+    /// Themes, waves and product master data (PDMLogic): brands, themes and waves of a brand, product lines,
     /// price segments, catalog groups, item families with their attributes, material types, std item packages.
     /// </summary>
     [TestFixture]

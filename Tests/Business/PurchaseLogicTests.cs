@@ -24,7 +24,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.PU;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B55 purchase requisitions and purchase plans.
+    /// Purchase requisitions and purchase plans.
     /// </summary>
     [TestFixture]
     public class PurchaseLogicTests

@@ -15,7 +15,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.QM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B62 inspection solutions with their details and KPIs, B63 the inspection groups they are assigned to.
+    /// Inspection solutions with their details and KPIs, and the inspection groups they are assigned to.
     /// </summary>
     [TestFixture]
     public class QMInspectionSolutionTests

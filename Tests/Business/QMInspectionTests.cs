@@ -20,7 +20,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.QM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B61: an inspection's head and its way from entered through inspecting to inspected, cancelled and back.
+    /// An inspection's head and its way from entered through inspecting to inspected, cancelled and back.
     /// </summary>
     [TestFixture]
     public class QMInspectionTests

@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.Host;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// A3: a stored sales order sent to the order approval workflow, moved by its events, its status changed as the
+    /// A stored sales order sent to the order approval workflow, moved by its events, its status changed as the
     /// order pages do and found by its sales rep and by its workflow instance. Runs in the start's domain (WorkflowHelper).
     /// </summary>
     [TestFixture]

@@ -20,7 +20,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.SD;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B60: a sales order with its lines, totals and status.
+    /// A sales order with its lines, totals and status.
     /// </summary>
     [TestFixture]
     public class SDSalesOrderTests

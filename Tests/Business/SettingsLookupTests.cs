@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B4 movement types and B5 units of measure (one row a language).
+    /// Movement types and units of measure (one row a language).
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

@@ -17,7 +17,7 @@ using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B36: standard items, their descriptions, life dates, colors, sizes, care guides, technics and units of measure.
+    /// Standard items, their descriptions, life dates, colors, sizes, care guides, technics and units of measure.
     /// </summary>
     [TestFixture]
     public class StdItemLogicTests

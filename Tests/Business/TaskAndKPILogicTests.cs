@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B15 standard tasks and B18 the KPIs measured on them, named by the KPI and value type dictionaries.
+    /// Standard tasks and the KPIs measured on them, named by the KPI and value type dictionaries.
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.FI;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B32: a business group's tax categories, and their assignment to item and partner tax groups.
+    /// A business group's tax categories, and their assignment to item and partner tax groups.
     /// </summary>
     [TestFixture]
     public class TaxCateroryLogicTests : OrgFixture

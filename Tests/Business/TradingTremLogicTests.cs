@@ -8,7 +8,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B35: an entity's trading terms.
+    /// An entity's trading terms.
     /// </summary>
     [TestFixture]
     public class TradingTremLogicTests : OrgFixture

@@ -12,7 +12,7 @@ using static TELRAVIK.Framework.DataTransferObjects.Lookup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B26: authorities, the roles and privileges granted down the line system (profit centre) → business group →
+    /// Authorities, the roles and privileges granted down the line system (profit centre) → business group →
     /// entity, user group or user: each level is offered what the level above it holds.
     /// </summary>
     [TestFixture]

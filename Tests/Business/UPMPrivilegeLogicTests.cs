@@ -6,7 +6,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B25: the privileges (fixed rows), in order and by their parent.
+    /// The privileges (fixed rows), in order and by their parent.
     /// </summary>
     [TestFixture]
     public class UPMPrivilegeLogicTests

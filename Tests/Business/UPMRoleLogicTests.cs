@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.UPM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B24: roles of an entity and the privileges they give (those from 100 on; the system's own are never offered).
+    /// Roles of an entity and the privileges they give (those from 100 on; the system's own are never offered).
     /// </summary>
     [TestFixture]
     public class UPMRoleLogicTests

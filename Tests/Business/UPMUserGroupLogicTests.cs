@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.UserGroup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B23: user groups of a business group, their members, privileges and roles.
+    /// User groups of a business group, their members, privileges and roles.
     /// </summary>
     [TestFixture]
     public class UPMUserGroupLogicTests

@@ -15,7 +15,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.UserGroup;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B22: users, each with his ASP.NET membership account (BG\user), his privileges, roles and groups. UserLogic reaches
+    /// Users, each with his ASP.NET membership account (BG\user), his privileges, roles and groups. UserLogic reaches
     /// Membership, so the tests run in the start's application domain.
     /// </summary>
     [TestFixture]

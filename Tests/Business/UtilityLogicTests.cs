@@ -9,7 +9,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B20: document codes made from the segments of a field's code definition and the next number of its sequence.
+    /// Document codes made from the segments of a field's code definition and the next number of its sequence.
     /// </summary>
     [TestFixture]
     public class UtilityLogicTests

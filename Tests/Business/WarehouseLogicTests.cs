@@ -18,7 +18,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.IM;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B28: an entity's warehouses and storage areas, and the storage allocations of document lines.
+    /// An entity's warehouses and storage areas, and the storage allocations of document lines.
     /// </summary>
     [TestFixture]
     public class WarehouseLogicTests : OrgFixture

@@ -12,7 +12,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B31: the work centers of an entity's departments.
+    /// The work centers of an entity's departments.
     /// </summary>
     [TestFixture]
     public class WorkCenterLogicTests : OrgFixture

@@ -19,7 +19,7 @@ using TELRAVIK.ZENSANIA.Tests.Workflow;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// A4: an announcement sent to approval by the template stored for its entity and message type, approved or
+    /// An announcement sent to approval by the template stored for its entity and message type, approved or
     /// rejected by the user the template names; messages, history, instance status and the announcement's status.
     /// </summary>
     [TestFixture]

@@ -16,7 +16,7 @@ using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B30: work groups of an entity's contacts, and the group codes a work group answers for.
+    /// Work groups of an entity's contacts, and the group codes a work group answers for.
     /// </summary>
     [TestFixture]
     public class WorkGroupLogicTests : OrgFixture

@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B41: message type names, the versions of workflow templates per entity and message type, and the details of
+    /// Message type names, the versions of workflow templates per entity and message type, and the details of
     /// workflow instances.
     /// </summary>
     [TestFixture]

@@ -10,7 +10,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// B19: the description of the database's tables and their columns in the current language.
+    /// The description of the database's tables and their columns in the current language.
     /// </summary>
     [TestFixture]
     [SetUICulture("en-US")]

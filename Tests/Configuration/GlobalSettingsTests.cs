@@ -15,7 +15,7 @@ using DictionaryType = TELRAVIK.Framework.Common.Lookups.DictionaryType;
 namespace TELRAVIK.ZENSANIA.Tests.Configuration
 {
     /// <summary>
-    /// A2: GlobalSettings answers from the GlobalSettings service, in the current culture.
+    /// GlobalSettings answers from the GlobalSettings service, in the current culture.
     /// </summary>
     [TestFixture]
     public class GlobalSettingsTests

@@ -7,7 +7,7 @@ using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
 namespace TELRAVIK.ZENSANIA.Tests.Configuration
 {
     /// <summary>
-    /// C1: a configuration look-up reads its table once, answers from its cache, and reads again on force.
+    /// A configuration look-up reads its table once, answers from its cache, and reads again on force.
     /// </summary>
     [TestFixture]
     public class LookupTests

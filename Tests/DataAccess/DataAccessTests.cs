@@ -14,7 +14,7 @@ using TELRAVIK.ZENSANIA.DataAccess.SqlSearch;
 namespace TELRAVIK.ZENSANIA.Tests.DataAccess
 {
     /// <summary>
-    /// D1 on the project's own business objects: the mapping, the managers, the named queries and procedures.
+    /// The data access framework on the project's own business objects: the mapping, the managers, the named queries and procedures.
     /// </summary>
     [TestFixture]
     public class DataAccessTests

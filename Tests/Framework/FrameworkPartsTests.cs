@@ -11,7 +11,7 @@ using TELRAVIK.ZENSANIA.DataTransferObjects.BA;
 namespace TELRAVIK.ZENSANIA.Tests.Framework
 {
     /// <summary>
-    /// D2: logging, argument validation, the exceptions and their error codes, the DTO base.
+    /// Logging, argument validation, the exceptions and their error codes, the DTO base.
     /// </summary>
     [TestFixture]
     public class FrameworkPartsTests

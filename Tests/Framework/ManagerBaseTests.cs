@@ -8,7 +8,7 @@ using TELRAVIK.Framework.Exception.DataAccess;
 namespace TELRAVIK.ZENSANIA.Tests.Framework
 {
     /// <summary>
-    /// D1: the data access framework's managers, criteria, paging, sorting, projections and errors on PostgreSQL.
+    /// The data access framework's managers, criteria, paging, sorting, projections and errors on PostgreSQL.
     /// </summary>
     [TestFixture]
     public class ManagerBaseTests

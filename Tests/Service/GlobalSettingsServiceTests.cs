@@ -13,7 +13,7 @@ using TELRAVIK.ZENSANIA.DataAccess.IS.ManagerObjects;
 namespace TELRAVIK.ZENSANIA.Tests.Service
 {
     /// <summary>
-    /// A1, A2: the start serves the GlobalSettings service; a client's facade reaches it over WCF.
+    /// The start serves the GlobalSettings service; a client's facade reaches it over WCF.
     /// </summary>
     [TestFixture]
     public class GlobalSettingsServiceTests

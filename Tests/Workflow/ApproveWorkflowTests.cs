@@ -7,7 +7,7 @@ using TELRAVIK.ZENSANIA.Workflow.Engine;
 namespace TELRAVIK.ZENSANIA.Tests.Workflow
 {
     /// <summary>
-    /// A4: an approval workflow instance made from a stored template, approved or rejected by its approver.
+    /// An approval workflow instance made from a stored template, approved or rejected by its approver.
     /// </summary>
     [TestFixture]
     public class ApproveWorkflowTests

@@ -9,7 +9,7 @@ using TELRAVIK.ZENSANIA.Host;
 namespace TELRAVIK.ZENSANIA.Tests.Workflow
 {
     /// <summary>
-    /// A3: the order approval workflow, run through WorkflowHelper on the runtime that the start starts.
+    /// The order approval workflow, run through WorkflowHelper on the runtime that the start starts.
     /// WorkflowHelper reads its configuration while an HTTP context is set, which Mono answers from the program's
     /// own config file: the workflow runs in an application domain whose program is the start (run once, with no input).
     /// </summary>
