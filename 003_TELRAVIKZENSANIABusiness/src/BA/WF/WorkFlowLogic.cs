@@ -142,9 +142,6 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                 //If no one has approved on the instance, then send notice to the approvers.
                 NoticeOrUpdateAfterApprove(instanceStatus, instanceDetailDto);
 
-                if (instanceStatus == WFInstanceStatusType.Success)
-                    DocumentTypeLogic.UpdateStausAfterAccept((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
-
                 session.CommitTransaction();
 
                 //unload workflow instance after db operation.
@@ -226,8 +223,6 @@ namespace TELRAVIK.ZENSANIA.Business.BA.WF
                 NoticeOrUpdateAfterApprove(instanceStatus, instanceDetailDto);
 
   
-                if (instanceStatus == WFInstanceStatusType.Failed)
-                    DocumentTypeLogic.UpdateStausAfterReject((DocumentTypes)instanceDetailDto.DocTypeCode, instanceDetailDto.DocumentID);
                 session.CommitTransaction();
             }
             catch (Exception ex)
