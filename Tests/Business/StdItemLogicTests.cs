@@ -51,10 +51,15 @@ namespace TELRAVIK.ZENSANIA.Tests.Business
             Assert.AreEqual("PCS", baseUnit.UMCode);
             Assert.IsTrue(baseUnit.IsBase);
             Assert.Throws<DuplicateKeyException>(() => data.SaveStdItem("B36-TEE", "PCS"));
+            StdItem kept = ServiceCall.Run(() => new StdItemManager().GetById(id));
+            HashSet<StdItem> keptItems = new HashSet<StdItem> { kept };
 
             read.ItemName = "Tee shirt";
             read.UDF1 = "u2";
             ServiceCall.Run(() => StdItemLogic.SaveStdItem(read));
+            kept.ItemName = "Tee shirt";
+            Assert.IsTrue(keptItems.Contains(kept));
+            Assert.IsTrue(keptItems.Contains(ServiceCall.Run(() => new StdItemManager().GetById(id))));
             Assert.AreEqual("Tee shirt", ServiceCall.Run(() => StdItemLogic.GetStdItemById(id)).ItemName);
             Assert.AreEqual("u2", ByCode("B36-TEE").UDF1);
 

@@ -94,37 +94,7 @@ namespace TELRAVIK.ZENSANIA.DataAccess.BA.BusinessObjects
 
         public override int GetHashCode()
         {
-            System.Text.StringBuilder builder = new System.Text.StringBuilder();
-            builder.Append(this.GetType().FullName);
-            builder.Append(_itemCode);
-            builder.Append(_itemName);
-            builder.Append(_itemSpec);
-            builder.Append(_itemDesc);
-            builder.Append(_itemPrimaryDesc);
-            builder.Append(_itemDetailDesc);
-            builder.Append(_itemWarranty);
-            builder.Append(_specialHandleDesc);
-            builder.Append(_itemOriginal);
-            builder.Append(_gBItemCode);
-            builder.Append(_listingYear);
-            builder.Append(_designDate);
-            builder.Append(_releaseDate);
-            builder.Append(_launchDate);
-            builder.Append(_decommisionDate);
-            builder.Append(_comments);
-            builder.Append(_uMCode);
-            builder.Append(_materialTypeCode);
-            builder.Append(_weight);
-            builder.Append(_isOnetimeMateriel);
-            builder.Append(_itemRoleType);
-            builder.Append(_aBCCode);
-            builder.Append(_itemSpellingCode);
-            builder.Append(_packingType);
-            builder.Append(_revision);
-            builder.Append(_createdDate);
-            builder.Append(_updatedDate);
-            builder.Append(_version);
-            return builder.ToString().GetHashCode();
+            return base.GetHashCode();
         }
 
         public virtual System.String ItemCode
