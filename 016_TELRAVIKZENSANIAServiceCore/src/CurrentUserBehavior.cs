@@ -7,7 +7,7 @@ using System.ServiceModel.Dispatcher;
 namespace TELRAVIK.ZENSANIA.Service.Core
 {
     /// <summary>
-    /// 调用方的当前用户(调用上下文的 currentUserId)随请求传给服务; 服务端处理请求时以他为当前用户
+    /// 调用方的当前用户(调用上下文的 currentUserId)随请求传给服务; 此标识未经验证, 服务端处理请求时不以他为当前用户
     /// </summary>
     public class CurrentUserBehavior : IEndpointBehavior
     {
@@ -43,8 +43,7 @@ namespace TELRAVIK.ZENSANIA.Service.Core
 
             public object AfterReceiveRequest(ref Message request, IClientChannel channel, InstanceContext instanceContext)
             {
-                int index = request.Headers.FindHeader(CurrentUserKey, CultureBehaviour.HeaderNamespace);
-                CallContext.SetData(CurrentUserKey, index >= 0 ? request.Headers.GetHeader<string>(index) : null);
+                CallContext.SetData(CurrentUserKey, null);
                 return null;
             }
 

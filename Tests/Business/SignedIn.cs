@@ -1,7 +1,7 @@
 namespace TELRAVIK.ZENSANIA.Tests.Business
 {
     /// <summary>
-    /// The current user of a call, as the service passes it on (call context currentUserId): the data access stamps him as creator and updater.
+    /// The current user of a call (call context currentUserId): the data access stamps him as creator and updater.
     /// </summary>
     internal static class SignedIn
     {
