@@ -91,6 +91,12 @@ namespace TELRAVIK.ZENSANIA.Tests.Framework
 
             Assert.AreEqual(4, page.TotalRecordCount);
             Assert.AreEqual(new[] { "B1" }, Codes(page));
+
+            PagingOptions count = PagingOptions.FetchRecordCount;
+            count.SortBy.Add(new SortBy("Qty", false));
+            ZENSANIAList<Sample> counted = new SampleManager().GetByCriteria(count, new List<Filter>());
+            Assert.AreEqual(4, counted.TotalRecordCount);
+            Assert.AreEqual(new[] { "B2" }, Codes(counted));
         }
 
         [Test]

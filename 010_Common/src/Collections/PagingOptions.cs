@@ -53,11 +53,11 @@ namespace TELRAVIK.Framework.Common.Collections
         }
 
         /// <summary>
-        /// 只取总记录数
+        /// 只取总记录数 (记录只读第一页的一条)
         /// </summary>
         public static PagingOptions FetchRecordCount
         {
-            get { return new PagingOptions { PageSize = 0, FetchTotalRecordCount = true }; }
+            get { return new PagingOptions { PageSize = 1, FetchTotalRecordCount = true }; }
         }
     }
 }
